@@ -1,0 +1,11 @@
+namespace Garratix.BusinessLogic.Cmn
+{
+    public class ProductTreeNode : BaseEntity
+    {
+        public string EntityID { get; set; }
+        public string ParentID { get; set; }
+        public string Text { get; set; }
+        public string FullText { get; set; }
+        public bool IsActive { get; set; }
+    }
+}

@@ -1,0 +1,18 @@
+using System;
+namespace Garratix.BusinessLogic.Darokhanes
+{
+    public partial class DarokhaneDepartmentGrade_Show : BaseEntity
+    {
+
+        public int DarokhaneDepartmentGradeID { get; set; }
+        public int DarokhaneID { get; set; }
+        public short DepartmentID { get; set; }
+        public string DepUserText { get; set; }
+        public string PFullDate { get; set; }
+        public Nullable<int> UserID { get; set; }
+        public int DepartmentGradeID { get; set; }
+        public string Code { get; set; }
+        public Nullable<int> InsertEditDateID { get; set; }
+        public Nullable<int> InsertEditUserID { get; set; }
+    }
+}

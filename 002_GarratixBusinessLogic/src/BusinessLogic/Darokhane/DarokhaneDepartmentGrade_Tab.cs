@@ -1,0 +1,15 @@
+using System;
+
+namespace Garratix.BusinessLogic.Darokhanes
+{
+    public partial class DarokhaneDepartmentGrade_Tab
+    {
+        public int DarokhaneDepartmentGradeID { get; set; }
+        public int DarokhaneID { get; set; }
+        public short DepartmentID { get; set; }
+        public Nullable<int> UserID { get; set; }
+        public int DepartmentGradeID { get; set; }
+        public Nullable<int> InsertEditDateID { get; set; }
+        public Nullable<int> InsertEditUserID { get; set; }
+    }
+}

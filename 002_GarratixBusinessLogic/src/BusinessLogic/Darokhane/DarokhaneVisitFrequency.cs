@@ -1,0 +1,16 @@
+using System;
+namespace Garratix.BusinessLogic.Darokhanes
+{
+    public partial class DarokhaneVisitFrequency  
+    {
+        public int DarokhaneVisitFrequencyID { get; set; }
+        public string Title { get; set; }
+        public Nullable<int> BeginDateID { get; set; }
+        public int EndDateID { get; set; }
+        public string Desc { get; set; }
+        public int Frequency { get; set; }
+        public Nullable<int> InsertEditDateID { get; set; }
+        public Nullable<int> InsertEditUserID { get; set; }
+    
+    }
+}

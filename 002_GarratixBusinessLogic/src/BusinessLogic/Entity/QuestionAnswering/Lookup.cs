@@ -1,0 +1,21 @@
+using System;
+using System.Collections.Generic;
+using Encrypt_DecryptFile.Encryption;
+using System.Security.Cryptography;
+using Garratix.Common.Xml;
+using Garratix.BusinessLogic.DAL;
+
+namespace Garratix.BusinessLogic.QGs
+{
+    public class LookUp
+    {
+        public int LookupID { get; set; }
+        public string EName { get; set; }
+        public string PName { get; set; }
+        public Nullable<int> InsertEditDateID { get; set; }
+        public Nullable<int> InsertEditUserID { get; set; }
+
+
+        public virtual ICollection<FormQuestionAnswer> NpFormQuestionAnswers { get; set; }
+    }
+}

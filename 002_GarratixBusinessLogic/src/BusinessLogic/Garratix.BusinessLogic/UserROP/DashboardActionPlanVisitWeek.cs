@@ -1,0 +1,17 @@
+using System;
+using Garratix.BusinessLogic.Cmn;
+
+namespace Garratix.BusinessLogic.Profile
+{
+    public class DashboardActionPlanVisitWeek : BaseEntity
+    {
+        public string Entity { get; set; }
+        public string Type { get; set; }
+        public int? PYear { get; set; }
+        public int? PMonthID { get; set; }
+        public string PMonthName { get; set; }
+        public int? WeekNumber { get; set; }
+        public string WeekText { get; set; }
+        public int? TypeCount { get; set; }
+    }
+}

@@ -1,0 +1,19 @@
+using System;
+
+namespace Garratix.BusinessLogic.Profile
+{
+    public class UserSMSUser
+    {
+        public Int32 UserSmsID { get; set; }
+        public Int32 UserID_SendSms { get; set; }
+        public Int32 UserID_ReceiveSMS { get; set; }
+        public string DisplayName { get; set; }
+        public byte UserTypeID { get; set; }
+        public string Email { get; set; }
+        public string Telephone { get; set; }
+        public Int32? InsertDateID { get; set; }
+        public Int32? InsertUserID { get; set; }
+        public Int32? EditDateID { get; set; }
+        public Int32? EditUserID { get; set; }
+    }
+}

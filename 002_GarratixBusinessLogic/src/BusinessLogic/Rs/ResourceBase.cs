@@ -1,0 +1,6 @@
+namespace Garratix.BusinessLogic.Rs
+{
+    public class ResourceBase
+    {        
+    }
+}

@@ -1,0 +1,37 @@
+using TELLEVEL.DataUtility;
+using TELLEVEL.DataUtility.Forms;
+using System;
+using Garratix.BusinessLogic.Services;
+using Garratix.BusinessLogic.Cmn.Interface;
+using Garratix.BusinessLogic.Cmn.Base;
+using Garratix.BusinessLogic.Cmn;
+using Garratix.BusinessLogic.Srm;
+using Garratix.BusinessLogic.Foroshes.Request;
+using Garratix.BusinessLogic.Rs;
+using Garratix.BusinessLogic.GedController;
+
+namespace Garratix.BusinessLogic.Doctors
+{
+    public class ForoshDelete_Preview
+    {
+        public int ID { get; set; }
+        public Nullable<int> RowID { get; set; }
+        public Nullable<int> ForoshDateID { get; set; }
+        public string ForoshDate { get; set; }
+        public Nullable<int> PakhshID { get; set; }
+        public Nullable<int> PakhshMarkazID { get; set; }
+        public string Pakhsh_Name { get; set; }
+        public string PakhshMarkaz_Name { get; set; }
+        public Nullable<int> DarokhaneID { get; set; }
+        public string Darokhane_Name { get; set; }
+        public Nullable<int> ProductID { get; set; }
+        public string ProductCode { get; set; }
+        public string Product_Name { get; set; }
+        public Nullable<int> KhalesNum { get; set; }
+        public Nullable<long> KhalesFee { get; set; }
+        public Nullable<int> InsertDateID { get; set; }
+        public string InsertDate { get; set; }
+        public Nullable<int> InsertUserID { get; set; }
+        public string InsertUser_DisplayName { get; set; }
+    }
+}

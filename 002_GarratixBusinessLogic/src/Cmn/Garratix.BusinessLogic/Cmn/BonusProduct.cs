@@ -1,0 +1,24 @@
+using Garratix.BusinessLogic.Doctors;
+using System;
+
+namespace Garratix.BusinessLogic.Cmn
+{
+    public class BonusProduct
+    {
+        public int BonusProductID { get; set; }
+        public string Name { get; set; }
+        public int FromDateID { get; set; }
+        public int ToDateID { get; set; }
+        public string Description { get; set; }
+        public bool IsActive { get; set; }
+        public Nullable<int> InsertDateID { get; set; }
+        public Nullable<int> InsertUserID { get; set; }
+        public Nullable<int> EditDateID { get; set; }
+        public Nullable<int> EditUserID { get; set; }
+        public Nullable<int> ProductID { get; set; }
+        public Nullable<int> RivalProductID { get; set; }
+
+        public virtual Product NpProduct { get; set; }
+        public virtual RivalProduct NpRivalProduct { get; set; }
+    }
+}

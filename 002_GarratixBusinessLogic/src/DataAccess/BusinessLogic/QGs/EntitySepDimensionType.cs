@@ -1,0 +1,20 @@
+using System;
+using Garratix.BusinessLogic.Doctors;
+
+namespace Garratix.BusinessLogic.QGs
+{
+    public class EntitySepDimensionType
+    {
+        public int EntitySepDimensionTypeID { get; set; }
+        public byte EntityID { get; set; }
+        public byte SepDimensionType { get; set; }
+        public string Text { get; set; }
+        public Nullable<int> EditDateID { get; set; }
+        public Nullable<int> EditUserID { get; set; }
+        public Nullable<int> InsertDateID { get; set; }
+        public Nullable<int> InsertUserID { get; set; }
+
+        public virtual Entity NpEntity { get; set; }
+
+    }
+}

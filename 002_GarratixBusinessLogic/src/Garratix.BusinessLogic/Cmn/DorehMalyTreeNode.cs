@@ -1,0 +1,10 @@
+namespace Garratix.BusinessLogic.Cmn
+{
+    public class DorehMalyTreeNode
+    {
+        public string EntityID { get; set; }  //ID yek Node Declaratuon mishavad sepas prefix G ya D bara Dovre ya doreh tolid ezafeh mishavad
+        public string ParentID { get; set; }  //Darje Parent Node         
+        public string Text { get; set; }  //Anch dar Tree Namayesh Dade Mishavad
+        public string FullText { get; set; }  //Anch dar Tree Namayesh Dade Mishavad        
+    }
+}

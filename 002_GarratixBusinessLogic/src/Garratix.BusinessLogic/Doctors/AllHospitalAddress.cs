@@ -1,0 +1,32 @@
+using Garratix.BusinessLogic.Cmn.Interface;
+using System;
+
+namespace Garratix.BusinessLogic.Doctors
+{
+    public class AllHospitalAddress : BaseEntity
+    {
+        public int HospitalAddressID { get; set; }
+
+        public int HospitalID { get; set; }
+
+        public Nullable<int> LocationID { get; set; }
+
+        public string HospitalAddress { get; set; }
+
+        public string PostCode { get; set; }
+
+        public string Telephone { get; set; }
+
+        public Nullable<int> InsertDateID { get; set; }
+        public Nullable<int> InsertUserID { get; set; }
+        public Nullable<int> EditDateID { get; set; }
+        public Nullable<int> EditUserID { get; set; }
+
+        public Nullable<double> LAT { get; set; }
+        public Nullable<double> LANG { get; set; }
+
+        public Nullable<int> RouteID { get; set; }
+        public string RouteName { get; set; }
+        public string LocationText { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Garratix.BusinessLogic.Doctors
+{
+    public interface IRouteService
+    {
+        int CreateRoute(string Name);
+    }
+}

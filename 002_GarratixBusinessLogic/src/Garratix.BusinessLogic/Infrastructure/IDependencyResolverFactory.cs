@@ -1,0 +1,7 @@
+namespace Garratix.BusinessLogic.Infrastructure
+{
+    public interface IDependencyResolverFactory
+    {
+        IDependencyResolver CreateInstance();
+    }
+}

@@ -1,0 +1,29 @@
+using System;
+using Garratix.BusinessLogic.Base;
+using Garratix.BusinessLogic.Data;
+using Dapper;
+using Garratix.Common;
+using Garratix.BusinessLogic.ViewModel;
+using Garratix.BusinessLogic.Data.Doctors;
+using Garratix.BusinessLogic.Helper;
+using Garratix.BusinessLogic.Data.Input;
+using Garratix.BusinessLogic.Data.Tours;
+using Garratix.BusinessLogic.Data.Cmn;
+
+namespace Garratix.BusinessLogic.Profile;
+
+public class DashboardVisitComparativeMonth : BaseEntity
+{
+    public string Entity { get; set; }
+    public string Type { get; set; }
+    public int? NemaiandeID { get; set; }
+    public string DisplayName { get; set; }
+    public int? PYear { get; set; }
+    public int? PMonthID { get; set; }
+    public string PMonthName { get; set; }
+    public int? DateID { get; set; }
+    public string PFullDate { get; set; }
+    public string PDayOfWeek { get; set; }
+    public int? TypeCount { get; set; }
+
+}

@@ -1,0 +1,19 @@
+using Garratix.BusinessLogic.Base;
+using Garratix.BusinessLogic.Data;
+
+namespace Garratix.BusinessLogic.Profile;
+
+public class ParentDepartmentUser
+{
+    public string Department_Name { get; set; }
+    public string DepartmentFullText { get; set; }
+    public string User_DisplayName { get; set; }
+    
+    public string DepartmentID { get; set; }
+    public string ParentDepartmentID { get; set; }
+    public int? UserID { get; set; }
+
+    public bool? Department_IsActive { get; set; }
+    public bool? User_IsActive { get; set; }
+
+}

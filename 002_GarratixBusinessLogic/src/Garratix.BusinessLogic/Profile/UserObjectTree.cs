@@ -1,0 +1,16 @@
+using Garratix.BusinessLogic.Base;
+
+namespace Garratix.BusinessLogic.Profile;
+
+public class UserObjectTree : BaseEntity
+{
+    public long TreeID { get; set; }
+    public long TreeParentID { get; set; }
+    public string Name { get; set; }
+    public int RealID { get; set; }
+    public string Type { get; set; }
+    public int UserHasResource { get; set; }
+    public bool EnablePrint { get; set; }
+    public bool EnableExport { get; set; }
+    public bool Selected { get; set; }
+}

@@ -1,0 +1,7 @@
+namespace Garratix.BusinessLogic.Rs
+{
+    public interface IResourceManager
+    {
+        T GetResManager<T>() where T : ResourceBase;
+    }
+}

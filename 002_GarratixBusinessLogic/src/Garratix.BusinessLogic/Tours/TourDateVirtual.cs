@@ -1,0 +1,11 @@
+using Garratix.Common.Classes;
+
+namespace Garratix.BusinessLogic.Tours
+{
+   public class TourDate
+    {
+       public short PYear { get; set; }
+       public int PMonthID { get; set; }
+
+    }// end class TourDate
+}// end namespace

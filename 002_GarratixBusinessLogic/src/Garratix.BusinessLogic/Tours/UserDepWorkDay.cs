@@ -1,0 +1,12 @@
+namespace Garratix.BusinessLogic.Tours
+{
+    public class UserDepWorkDay
+    {
+        public int DaroElmiVisitNum { get; set; }
+        public int DaroPubVisitNum { get; set; }
+        public int DocElmiVisitNum { get; set; }
+        public int DocPubVisitNum { get; set; }
+        public string DisplayName { get; set; }
+        public int UserID { get; set; }
+    }// end class UserDepWorkDay
+}// end namespace Garratix.BusinessLogic.Tours

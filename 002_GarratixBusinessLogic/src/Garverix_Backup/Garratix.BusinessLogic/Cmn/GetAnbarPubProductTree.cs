@@ -1,0 +1,17 @@
+using System;
+using Garratix.Common.Constants;
+
+
+namespace Garratix.BusinessLogic.Cmn
+{
+    public class GetAnbarPubProductTree
+    {
+        public int TreeID { get; set; }
+        public int TreeParentID { get; set; }
+        public int RealID { get; set; }
+        public string Name { get; set; }
+        public string Type { get; set; }
+        public int UserHasResource { get; set; }
+    }
+
+}

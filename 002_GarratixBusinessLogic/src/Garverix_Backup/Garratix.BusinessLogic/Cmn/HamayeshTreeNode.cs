@@ -1,0 +1,14 @@
+using Garratix.Common.Constants;
+using changeOFflatLongToAddress;
+
+
+namespace Garratix.BusinessLogic.Cmn
+{
+    public class HamayeshTreeNode
+    {
+        public string EntityID { get; set; }
+        public string ParentID { get; set; }
+        public string Text { get; set; }
+        public string FullText { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+using Garratix.Common.Constants;
+
+
+namespace Garratix.BusinessLogic.Cmn
+{
+    public class ImportHamkaran_Errors
+    {
+
+        public string ErrorMessage { get; set; }
+        public int ID { get; set; }
+    }
+}

@@ -1,0 +1,16 @@
+using Garratix.Common.Constants;
+using changeOFflatLongToAddress;
+
+
+namespace Garratix.BusinessLogic.Cmn
+{
+    public class LocationTreeNode :BaseEntity
+    {
+        public string EntityID { get; set; }
+        public string ParentID { get; set; }
+        public string Text { get; set; }
+        public string FullText { get; set; }
+        public byte Code{ get; set; }
+
+    }
+}

@@ -1,0 +1,27 @@
+using Garratix.Common.Constants;
+using Garratix.Common.Utils;
+using Garratix.BusinessLogic.Configuration;
+using System.Data.Common;
+using System.Data.SqlClient;
+using Dapper;
+using Garratix.BusinessLogic.Cmn;
+
+namespace Garratix.BusinessLogic.Cmn
+{
+    public class PakhshMarkazSearch : BaseEntity
+    {
+        public string MarkazName { get; set; }
+        public string Code { get; set; }
+        public int PakhshID { get; set; }
+        public int PakhshMarkazID { get; set; }
+        public string PakhshName { get; set; }
+        public string Tel { get; set; }
+        public string Fax { get; set; }
+        public string WebSite { get; set; }
+        public string Email { get; set; }
+        public string Address { get; set; }
+        public bool IsActive { get; set; }
+        public bool IsCentralStock { get; set; }
+
+    }
+}

@@ -1,0 +1,16 @@
+using System;
+using Garratix.Common.Constants;
+using changeOFflatLongToAddress;
+
+
+namespace Garratix.BusinessLogic.Cmn
+{
+    public class PointHospital : BaseEntity
+    {
+        public Nullable<int> HospitalID { get; set; }
+        public string Address { get; set; }
+        public Nullable<double> LAT { get; set; }
+        public Nullable<double> LANG { get; set; }
+        public string DisplayName { get; set; }
+    }
+}

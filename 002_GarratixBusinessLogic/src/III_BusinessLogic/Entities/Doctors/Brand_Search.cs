@@ -1,0 +1,13 @@
+namespace Garratix.BusinessLogic.Doctors
+{
+    public class Brand_Search
+    {
+        public int BrandID { get; set; }
+        public string Name { get; set; }
+
+        public short CompanyID { get; set; }
+        public string CompanyName { get; set; }
+        public bool IsActive { get; set; }
+
+    }
+}

@@ -1,0 +1,13 @@
+namespace Garratix.BusinessLogic.Doctors
+{
+  public  class DoctorDoctorBuildingSearch
+    {
+        public int DoctorBuildingID { get; set; }
+        public string Name { get; set; }
+        public string Address { get; set; }
+        public string LocationName { get; set; }
+        public string RouteName { get; set; }
+        public double? LAT { get; set; }
+        public double? LANG { get; set; }
+    }
+}

@@ -1,0 +1,58 @@
+using System;
+using System.Collections.Generic;
+
+namespace Garratix.BusinessLogic.Darokhanes
+{
+    public class DarokhaneVisit : BaseEntity
+    {
+        public int DarokhaneVisitID { get; set; }
+        public int DarokhaneID { get; set; }
+        public string VisitAddress { get; set; }
+        public Nullable<bool> IsMissedCall { get; set; }
+        public Nullable<int> CallTypeID { get; set; }
+        public Nullable<byte> ClockSetID { get; set; }
+        public Nullable<int> LocationID { get; set; }
+        public int NemaiandeID { get; set; }
+        public Nullable<int> VisitDateID { get; set; }
+        public string VisitTime { get; set; }
+        public Nullable<int> TourID { get; set; }
+        public Nullable<int> TourVisitSubTourID { get; set; }
+        public Nullable<byte> AccLevel { get; set; }
+        public Nullable<byte> AccLevelStatus { get; set; }
+        public Nullable<byte> MasirLevel { get; set; }
+        public Nullable<byte> MasirLevelStatus { get; set; }
+        public Nullable<bool> IsPubVisit { get; set; }
+        public Nullable<byte> VisitGroupID { get; set; }
+        public string VisitDesc { get; set; }
+        public Nullable<int> InsertDateID { get; set; }
+        public Nullable<int> InsertUserID { get; set; }
+        public Nullable<int> EditDateID { get; set; }
+        public Nullable<int> EditUserID { get; set; }
+        public Nullable<double> LAT { get; set; }
+        public Nullable<double> LANG { get; set; }
+        public Nullable<int> ClientDateID { get; set; }
+        public string ClientStartTime { get; set; }
+        public string ClientEndTime { get; set; }
+        public Nullable<int> VisitDeviceTypeID { get; set; }
+        public Nullable<int> DoubleNemaiandeID { get; set; }
+        public Nullable<int> VisitImportanceDfnID { get; set; }
+        public Nullable<int> RouteID { get; set; }
+        public Nullable<double> AddressLAT { get; set; }
+        public Nullable<double> AddressLANG { get; set; }
+        //--NP>>
+        public virtual Garratix.BusinessLogic.Doctors.ActionPlanClockSet NpActionPlanClockSet { get; set; }
+        public virtual Garratix.BusinessLogic.Doctors.CallType NpCallType { get; set; }
+        public virtual Darokhane NpDarokhane { get; set; }
+        public virtual Garratix.BusinessLogic.Doctors.Location NpLocation { get; set; }
+        public virtual Garratix.BusinessLogic.Tours.Tour NpTour { get; set; }
+        public virtual Garratix.BusinessLogic.Tours.TourVisitSubTour NpTourVisitSubTour { get; set; }
+        public virtual Garratix.BusinessLogic.Profile.User NpUser { get; set; }
+        public virtual ICollection<DarokhaneVisitProduct> NpDarokhaneVisitProducts { get; set; }
+        public virtual ICollection<Garratix.BusinessLogic.Cmn.DarokhaneVisitInvoice> NpDarokhaneVisitInvoice { get; set; }
+        public virtual ICollection<Garratix.BusinessLogic.Cmn.DarokhaneVisitInvoiceDetail> NpDarokhaneVisitInvoiceDetails { get; set; }
+        public virtual ICollection<DarokhaneVisitSample> NpDarokhaneVisitSamples { get; set; }
+        public virtual Garratix.BusinessLogic.Profile.User NPUserDoubleNemiandeID { get; set; }
+        public virtual Garratix.BusinessLogic.Cmn.Route NpRoute { get; set; }
+
+    }
+}

@@ -1,0 +1,7 @@
+namespace Garratix.BusinessLogic.Rs
+{
+    public class AnbarTypeResource : ResourceBase
+    {
+        public string AnbarTypeWhere { get; set; }
+    }
+}

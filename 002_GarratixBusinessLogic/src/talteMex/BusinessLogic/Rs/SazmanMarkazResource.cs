@@ -1,0 +1,7 @@
+namespace Garratix.BusinessLogic.Rs
+{
+    public class SazmanMarkazResource : ResourceBase
+    {
+        public string SazmanMarkazWhere { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Garratix.BusinessLogic.Rs
+{
+    public class SazmanResource : ResourceBase
+    {
+        public string SazmanWhere { get; set; }
+    }
+}

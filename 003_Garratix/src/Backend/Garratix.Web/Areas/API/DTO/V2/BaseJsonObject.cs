@@ -1,0 +1,7 @@
+namespace Garratix.Web.API.DTO
+{
+    public class BaseJsonObject
+    {
+        public bool Selected { get; set; }
+    }
+}

@@ -1,0 +1,29 @@
+namespace Garratix.Controllers {
+    using System.Diagnostics;
+    using System.Web;
+    using System.Web.Mvc;
+    using System.Web.Mvc.Ajax;
+    using System.Web.Mvc.Html;
+    using System.Web.Routing;
+    using T4MVC;
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("T4MVC", "2.0")]
+    [DebuggerNonUserCode]
+    public class T4MVC_MessageController : Garratix.Controllers.MessageController {
+        public T4MVC_MessageController() : 
+                base(Dummy.Instance) {
+        }
+        
+        [NonAction()]
+        public override System.Web.Mvc.ActionResult ReceivedSMS() {
+            T4MVC_System_Web_Mvc_ActionResult callInfo = new T4MVC_System_Web_Mvc_ActionResult(Area, Name, ActionNames.ReceivedSMS);
+            return callInfo;
+        }
+        
+        [NonAction()]
+        public override System.Web.Mvc.ActionResult SentSms() {
+            T4MVC_System_Web_Mvc_ActionResult callInfo = new T4MVC_System_Web_Mvc_ActionResult(Area, Name, ActionNames.SentSms);
+            return callInfo;
+        }
+    }
+}

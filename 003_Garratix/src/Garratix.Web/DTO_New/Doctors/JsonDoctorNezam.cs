@@ -1,0 +1,7 @@
+namespace Garratix.API.DTO.Doctors
+{
+    public class JsonDoctorNezam
+    {
+
+    }
+}

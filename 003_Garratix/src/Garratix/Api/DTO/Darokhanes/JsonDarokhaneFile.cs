@@ -1,0 +1,19 @@
+using Garratix.Web.API.DTO;
+using System;
+
+namespace Garratix.API.DTO.Darokhanes
+{
+   public class JsonDarokhaneFile : BaseJsonObject
+   {
+      #region Properties
+
+      public int Counter { get; set; }
+
+      public string Name { get; set; }
+
+      public int Type { get; set; }
+
+      #endregion Properties
+
+   }
+}

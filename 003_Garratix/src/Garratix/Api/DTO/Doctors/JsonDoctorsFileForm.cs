@@ -1,0 +1,19 @@
+using Garratix.Web.API.DTO;
+
+namespace Garratix.API.DTO.Doctors
+{
+	public class JsonDoctorsFileForm : BaseJsonObject
+	{
+		#region Properties
+
+		public string Title { get; set; }
+
+		public string PFullDate { get; set; }
+
+		public string AnsweringCode { get; set; }
+
+
+		#endregion Properties
+
+	}
+}
