@@ -7,7 +7,6 @@ using Dapper;
 using Garratix.BusinessLogic.Darokhanes;
 using Garratix.BusinessLogic.Data;
 using Garratix.BusinessLogic.Doctors;
-using Garratix.BusinessLogic.Location;
 using Garratix.Common.Utils;
 
 namespace Garratix.BusinessLogic.App

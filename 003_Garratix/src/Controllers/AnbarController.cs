@@ -1,16 +1,9 @@
 using Excel;
 using Garratix.BusinessLogic;
-using Garratix.BusinessLogic.Articles;
 using Garratix.BusinessLogic.Cmn;
 using Garratix.BusinessLogic.Doctors;
 using Garratix.BusinessLogic.Infrastructure;
-using Garratix.BusinessLogic.Mariz;
-using Garratix.BusinessLogic.Mariz.Article.Viewmodel;
-using Garratix.BusinessLogic.MOR;
-using Garratix.BusinessLogic.SMSGateway;
-using Garratix.Common.Tools;
 using Garratix.Pages;
-using Garratix.Pages.Extensions;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

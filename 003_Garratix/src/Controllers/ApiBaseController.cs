@@ -7,7 +7,6 @@ using Garratix.BusinessLogic.Darokhanes;
 using Garratix.BusinessLogic.Doctors;
 using Garratix.BusinessLogic.Hospitals;
 using Garratix.BusinessLogic.Infrastructure;
-using Garratix.BusinessLogic.Pharmacy;
 using Garratix.BusinessLogic.Profile;
 using Garratix.Common;
 using Garratix.Controllers.Filters;

@@ -3,7 +3,6 @@ using Garratix.BusinessLogic;
 using Garratix.BusinessLogic.Cmn;
 using Garratix.BusinessLogic.Doctors;
 using Garratix.BusinessLogic.Infrastructure;
-using Garratix.BusinessLogic.Maps;
 using Garratix.BusinessLogic.Profile;
 using Garratix.Common;
 using Garratix.Models;

@@ -2,7 +2,6 @@ using Garratix.API.DTO.Doctors;
 using Garratix.BusinessLogic;
 using Garratix.BusinessLogic.Doctors;
 using Garratix.BusinessLogic.Infrastructure;
-using Garratix.BusinessLogic.Maps;
 using Garratix.BusinessLogic.Profile;
 using Garratix.Common;
 using Garratix.Models;

@@ -1,6 +1,5 @@
 using Garratix.API.DTO;
 using Garratix.BusinessLogic.Infrastructure;
-using Garratix.BusinessLogic.Mdl.Contracts;
 using Garratix.Models;
 using System;
 using System.Web;
@@ -9,20 +8,10 @@ using System.Data.SqlClient;
 using System.Web.UI.WebControls;
 
 using System.Data.Entity;
-using Garratix.BusinessLogic.Mdl.Entities;
 using Garratix.Common.Xml;
-using Garratix.BusinessLogic.Cmn.Contracts;
-using Garratix.BusinessLogic.Cmn.Entities;
 using Newtonsoft.Json;
-using Garratix.BusinessLogic.Fnd.Entities;
-using Garratix.Common.Coding;
-using Garratix.BusinessLogic.Fnd.Contracts;
 using System.ComponentModel.DataAnnotations;
 using System.Web.Http;
-using Garratix.BusinessLogic.Base.Entities;
-using Garratix.Common.Conversions.FarsiAndArabicChars;
-using Garratix.API.Logic.GPS;
-using Garratix.API.DTO.GPS;
 
 namespace Garratix.Controllers
 {

@@ -2,7 +2,6 @@ using Garratix.BusinessLogic.Cmn;
 using Garratix.BusinessLogic.Darokhanes;
 using Garratix.BusinessLogic.Doctors;
 using Garratix.BusinessLogic.Infrastructure;
-using Garratix.Common.Enums;
 using Garratix.Models;
 using Garratix.Web.API.DTO;
 using Garratix.Web.API.DTO.Darokhanes;

@@ -1,5 +1,4 @@
 using Garratix.BusinessLogic.Cmn;
-using Garratix.BusinessLogic.Cmn.Interface;
 using Garratix.BusinessLogic.Doctors;
 using System;
 using System.Collections.Generic;

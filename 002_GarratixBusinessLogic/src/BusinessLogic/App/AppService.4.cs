@@ -1,25 +1,13 @@
-using Garratix.BusinessLogic.App.DTO;
-using Garratix.BusinessLogic.Account.DTO;
 using Garratix.BusinessLogic.Data;
-using Garratix.BusinessLogic.Settings;
 using Garratix.Common;
-using Garratix.Common.Exceptions;
 using System;
 using System.Collections.Generic;
 using System.Data.Entity;
 using System.Linq;
-using Garratix.BusinessLogic.SMS;
-using Garratix.BusinessLogic.Security.DTO;
 using Garratix.BusinessLogic.Security;
-using Garratix.BusinessLogic.DTO;
-using Garratix.BusinessLogic.Account;
 using System.Dynamic;
-using Garratix.BusinessLogic.Doctors.DTO;
 using Garratix.BusinessLogic.Doctors;
-using Garratix.BusinessLogic.Darokhanes.DTO;
 using Garratix.BusinessLogic.Darokhanes;
-using Garratix.BusinessLogic.Darokhanes.DTO.FavoriteDarokhanes;
-using Garratix.BusinessLogic.Doctors.DTO.Reserve;
 
 namespace Garratix.BusinessLogic.App
 {

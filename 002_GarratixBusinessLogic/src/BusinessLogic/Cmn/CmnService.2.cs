@@ -1,8 +1,5 @@
-using Garratix.BusinessLogic.Common;
-using Garratix.BusinessLogic.Core;
 using Garratix.BusinessLogic.Data;
 using Garratix.BusinessLogic.Doctors;
-using Garratix.BusinessLogic.Service;
 using System;
 using System.Collections.Generic;
 using System.Data;

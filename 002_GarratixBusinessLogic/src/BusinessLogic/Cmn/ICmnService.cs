@@ -7,11 +7,8 @@ using Garratix.BusinessLogic.Profile;
 using Garratix.BusinessLogic.Darokhanes;
 using Garratix.BusinessLogic.Foroshes;
 using Garratix.BusinessLogic.Tours;
-using Garratix.BusinessLogic.Contracts;
 using System.Data;
 using Garratix.BusinessLogic.Hospitals;
-using Garratix.BusinessLogic.External;
-using Garratix.BusinessLogic.Forosh.ResponseModel;
 
 namespace Garratix.BusinessLogic.Cmn
 {

@@ -5,13 +5,8 @@ using Garratix.Common;
 using Garratix.BusinessLogic.Data;
 using System.Data.SqlClient;
 using Dapper;
-using Garratix.BusinessLogic.ViewData;
-using Selvirel.Common;
 using System.Data.Objects;
-using Garratix.BusinessLogic.Users;
 using Garratix.BusinessLogic.Rs;
-using Garratix.BusinessLogic.Services;
-using Garratix.BusinessLogic.Rs.DarokhaneProductAdoptions;
 
 namespace Garratix.BusinessLogic.Darokhanes
 {

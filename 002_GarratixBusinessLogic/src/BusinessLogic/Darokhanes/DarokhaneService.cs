@@ -6,28 +6,14 @@ using System.Data;
 using Garratix.BusinessLogic.Caching;
 using Garratix.BusinessLogic.Data;
 using Garratix.Common;
-using Garratix.Common.Logging;
 
 using Garratix.Common.Utils;
 using Garratix.BusinessLogic.Cmn;
-using Garratix.BusinessLogic.Consts;
-using Garratix.BusinessLogic.Doctors.Requests.IsForDoctor;
-using Garratix.BusinessLogic.Doctors.Requests.Darokhane;
-using Garratix.BusinessLogic.Doctors.Requests.Doctor;
-using Garratix.BusinessLogic.Doctors.Requests.DoctorVisit;
-using Garratix.BusinessLogic.Reports.Requests.DoctorVisit;
-using Garratix.BusinessLogic.Insurance.InsuranceBooklet.Response;
 using Garratix.BusinessLogic.Hospitals;
-using Garratix.BusinessLogic.DoctorPackages;
-using Garratix.BusinessLogic.LocationTrees;
 using Microsoft.Practices.ServiceLocation;
 using Garratix.BusinessLogic.Infrastructure;
-using Garratix.BusinessLogic.SalesInvoiceManagements.Requests;
 using Garratix.BusinessLogic.Doctors;
 using Garratix.BusinessLogic.Tours;
-using Garratix.BusinessLogic.Products;
-using Garratix.BusinessLogic.Users;
-using Garratix.BusinessLogic.Registry;
 using Garratix.BusinessLogic.Darokhanes.Requests;
 
 namespace Garratix.BusinessLogic.Darokhanes

@@ -2,17 +2,7 @@ using System;
 using System.Data.Objects;
 using Garratix.BusinessLogic.Darokhanes;
 using Garratix.BusinessLogic.Doctors;
-using Garratix.BusinessLogic.Products;
-using Garratix.BusinessLogic.Discussions;
-using Garratix.BusinessLogic.Taskes;
-using Garratix.Common.Utilities;
 using Garratix.BusinessLogic.Cmn;
-using Garratix.BusinessLogic.DayPlan;
-using Garratix.BusinessLogic.Discussions.s89;
-using Garratix.Common.BusinessObjectBase;
-using Garratix.BusinessLogic.MojoodyAnbar;
-using Garratix.BusinessLogic.Physiciancalendar.Dtos;
-using Garratix.BusinessLogic.Chat;
 
 namespace Garratix.BusinessLogic.Data
 {

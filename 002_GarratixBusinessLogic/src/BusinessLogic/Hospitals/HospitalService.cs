@@ -1,5 +1,4 @@
 using Garratix.BusinessLogic.Cmn;
-using Garratix.BusinessLogic.Common;
 using Garratix.BusinessLogic.Darokhanes;
 using Garratix.BusinessLogic.Data;
 using Garratix.BusinessLogic.Doctors;

@@ -1,6 +1,5 @@
 using Garratix.BusinessLogic.App;
 using Garratix.BusinessLogic.Cmn;
-using Garratix.BusinessLogic.Communications;
 using Garratix.BusinessLogic.Darokhanes;
 using Garratix.BusinessLogic.Doctors;
 using Garratix.BusinessLogic.Hospitals;

@@ -1,5 +1,4 @@
 using Garratix.BusinessLogic.Profile;
-using Garratix.BusinessLogic.Reception;
 using Garratix.Common;
 using Garratix.BusinessLogic.Data;
 using Garratix.BusinessLogic.Doctors;

@@ -9,11 +9,8 @@ using System.Text;
 using System.Web;
 using Garratix.Common;
 using Garratix.BusinessLogic;
-using Garratix.Common.Utilities;
 using Garratix.BusinessLogic.Doctors;
-using Garratix.Darokhane.BusinessLogic.DTOs;
 using Dapper;
-using Garratix.Darokhane.BusinessLogic;
 
 namespace Garratix.BusinessLogic.App
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Garratix.BusinessLogic.Profile;
 using Garratix.BusinessLogic.Data;
-using Garratix.BusinessLogic.ProductSpec;
 using Garratix.Common;
 using Garratix.BusinessLogic.Infrastructure;
 using Garratix.BusinessLogic.Rs;

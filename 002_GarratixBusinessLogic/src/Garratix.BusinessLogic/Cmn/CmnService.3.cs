@@ -8,7 +8,6 @@ using System.Data.Objects.DataClasses;
 using Garratix.BusinessLogic.Profile;
 using Garratix.BusinessLogic.Doctors;
 using Garratix.Common;
-using Garratix.Common.IoC;
 using Garratix.BusinessLogic.Data;
 using Microsoft.Practices.Unity;
 

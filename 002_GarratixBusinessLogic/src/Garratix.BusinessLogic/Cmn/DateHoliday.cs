@@ -1,7 +1,5 @@
 using Garratix.BusinessLogic.Doctors;
 using Garratix.Common.Resource;
-using Garratix.Data.Cmn;
-using Garratix.Data.Cmn.SP;
 using System.ComponentModel.DataAnnotations;
 
 namespace Garratix.BusinessLogic.Cmn

@@ -1,8 +1,6 @@
-using Garratix.Data.Cmn;
 using System;
 using System.ComponentModel.DataAnnotations;
 using Garratix.Common.Resource;
-using Garratix.Data.Cmn.SP;
 using System.Linq.Expressions;
 using System.Transactions;
 using System.Security.Policy;

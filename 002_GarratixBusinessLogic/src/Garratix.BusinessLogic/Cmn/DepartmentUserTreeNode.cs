@@ -1,4 +1,3 @@
-using Garratix.Common.Service;
 
 namespace Garratix.BusinessLogic.Cmn
 {

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using Garratix.Common.Resource;
-using Garratix.Common.Service;
 
 namespace Garratix.BusinessLogic.Cmn
 {

@@ -1,6 +1,4 @@
-using Garratix.Data.Cmn.SP;
 using Garratix.BusinessLogic.Cmn;
-using Garratix.Common.Service;
 using System.ComponentModel.DataAnnotations;
 
 namespace Garratix.BusinessLogic.Cmn

@@ -1,4 +1,3 @@
-using Garratix.Common.Service;
 using System;
 using System.ComponentModel.DataAnnotations;
 

@@ -1,8 +1,4 @@
 using Dapper;
-using Garratix.Common.Service;
-using Garratix.Data.ADO;
-using Garratix.Data.Cmn;
-using Garratix.Data.Cmn.SP;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Web;

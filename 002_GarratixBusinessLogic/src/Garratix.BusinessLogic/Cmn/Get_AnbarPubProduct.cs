@@ -1,7 +1,4 @@
 using Dapper;
-using Garratix.Data.ADO;
-using Garratix.Data.Cmn;
-using Garratix.Data.Cmn.SP;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
 

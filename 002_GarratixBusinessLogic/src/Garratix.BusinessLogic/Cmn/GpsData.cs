@@ -1,5 +1,4 @@
 using System;
-using Garratix.CoreLayer;
 
 namespace Garratix.BusinessLogic.Cmn
 {

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 
-using Garratix.Data.Cmn.SP;
 
 namespace Garratix.BusinessLogic.Cmn
 {

@@ -1,9 +1,7 @@
-using Garratix.Data.Cmn;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using Garratix.Common.Resource;
-using Garratix.Data.Cmn.SP;
 using System.Linq.Expressions;
 using System.Transactions;
 using System.Security.Policy;

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using Dapper;
 using Garratix.BusinessLogic.Caching;
-using Garratix.BusinessLogic.Configurations;
 using Garratix.BusinessLogic.Data;
 using Garratix.BusinessLogic.Doctors;
 using Garratix.BusinessLogic.Rs;
@@ -13,7 +12,6 @@ using Garratix.Common;
 using Microsoft.Practices.Unity;
 using System.Data.EntityClient;
 using Garratix.BusinessLogic.Configuration;
-using Garratix.BusinessLogic.Data.Common;
 using System.Data.SqlClient;
 
 namespace Garratix.BusinessLogic.Darokhanes

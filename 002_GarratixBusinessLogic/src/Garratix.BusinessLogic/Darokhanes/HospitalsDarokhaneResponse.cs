@@ -1,4 +1,3 @@
-using Garratix.BusinessLogic.Cmn.Interface;
 using System;
 
 namespace Garratix.BusinessLogic.Doctors

@@ -1,15 +1,9 @@
-using Brivavo.Utility.ServiceModels;
-using Brivavo.Utility.Strings;
 using Garratix.BusinessLogic.Caching;
-using Garratix.BusinessLogic.Classes;
 using Garratix.BusinessLogic.Configuration;
 using Garratix.BusinessLogic.Cmn;
 using Garratix.BusinessLogic.Data;
 using Garratix.BusinessLogic.Darokhanes;
-using Garratix.BusinessLogic.Services;
 using Garratix.BusinessLogic.Rs;
-using TELLEVEL.DataUtility;
-using TELLEVEL.DataUtility.Forms;
 using System;
 using System.Data.Entity;
 using System.Data.SqlClient;
@@ -17,8 +11,6 @@ using System.ServiceModel;
 using System.ServiceModel.Activation;
 using System.Transactions;
 using System.Web;
-using Brivavo.Utility.Types;
-using Garratix.BusinessLogic.Cmn.Entity;
 using System.Data.Entity.Infrastructure;
 
 namespace Garratix.BusinessLogic.Doctors

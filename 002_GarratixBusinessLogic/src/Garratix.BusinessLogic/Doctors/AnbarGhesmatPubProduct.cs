@@ -1,8 +1,6 @@
-using Garratix.Data.Cmn;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using Garratix.Common.Resource;
-using Garratix.Data.Cmn.SP;
 using Garratix.BusinessLogic.Cmn;
 
 

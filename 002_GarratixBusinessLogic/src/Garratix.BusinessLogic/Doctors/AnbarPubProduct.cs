@@ -1,7 +1,5 @@
-using Garratix.Data.Cmn;
 using System.ComponentModel.DataAnnotations;
 using Garratix.Common.Resource;
-using Garratix.Data.Cmn.SP;
 using Garratix.BusinessLogic.Cmn;
 
 

@@ -1,11 +1,7 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using Dapper;
-using Garratix.Common.CustomException;
 using Garratix.Common.Resource;
-using Garratix.Data.Doctors;
-using Garratix.Data.Doctors.SP;
-using Garratix.Data.Cmn;
 using System.Web;
 using Garratix.BusinessLogic.Cmn;
 

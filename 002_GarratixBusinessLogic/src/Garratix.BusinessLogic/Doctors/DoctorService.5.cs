@@ -9,7 +9,6 @@ using Garratix.BusinessLogic.Data;
 using Garratix.BusinessLogic.Doctors;
 using Garratix.BusinessLogic.Caching;
 using Garratix.BusinessLogic.Rs;
-using Garratix.Common.Utilities;
 
 namespace Garratix.BusinessLogic.Doctors
 {

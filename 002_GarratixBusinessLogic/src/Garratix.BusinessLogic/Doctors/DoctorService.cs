@@ -9,7 +9,6 @@ using Garratix.BusinessLogic.Caching;
 using Garratix.BusinessLogic.Data;
 using Garratix.BusinessLogic.Infrastructure;
 using Garratix.Common;
-using Garratix.Common.Data;
 using Garratix.BusinessLogic.Rs;
 using System.Data.Objects;
 using Dapper;

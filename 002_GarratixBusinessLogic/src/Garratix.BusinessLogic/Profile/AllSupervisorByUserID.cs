@@ -1,6 +1,5 @@
 using Garratix.BusinessLogic.Cmn;
 using Garratix.BusinessLogic.Configuration;
-using Garratix.BusinessLogic.DataTransferObjects;
 using Garratix.BusinessLogic.Base;
 using Garratix.BusinessLogic.Data;
 

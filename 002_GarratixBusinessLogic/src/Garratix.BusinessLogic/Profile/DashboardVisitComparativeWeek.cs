@@ -3,12 +3,6 @@ using Garratix.BusinessLogic.Base;
 using Garratix.BusinessLogic.Data;
 using Dapper;
 using Garratix.Common;
-using Garratix.BusinessLogic.ViewModel;
-using Garratix.BusinessLogic.Data.Doctors;
-using Garratix.BusinessLogic.Helper;
-using Garratix.BusinessLogic.Data.Input;
-using Garratix.BusinessLogic.Data.Tours;
-using Garratix.BusinessLogic.Data.Cmn;
 
 namespace Garratix.BusinessLogic.Profile;
 

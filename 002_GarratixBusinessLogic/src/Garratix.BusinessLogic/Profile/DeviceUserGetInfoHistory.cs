@@ -1,9 +1,6 @@
 using Garratix.BusinessLogic.Base;
 using Garratix.BusinessLogic.Cmn;
 using Garratix.BusinessLogic.Data;
-using Garratix.BusinessLogic.Data.Cmn;
-using Garratix.BusinessLogic.Data.Input;
-using Garratix.BusinessLogic.Data.Profile;
 using Garratix.BusinessLogic.Doctors;
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,4 @@
 using Garratix.BusinessLogic.Data;
-using Garratix.BusinessLogic.Data.Profile;
 using Garratix.BusinessLogic.Base;
 
 namespace Garratix.BusinessLogic.Profile;

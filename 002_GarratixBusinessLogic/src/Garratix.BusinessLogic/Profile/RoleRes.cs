@@ -1,5 +1,4 @@
 using Garratix.BusinessLogic.Cmn;
-using Garratix.BusinessLogic.Data.Doctors;
 using Garratix.BusinessLogic.Base;
 
 namespace Garratix.BusinessLogic.Profile;

@@ -1,7 +1,4 @@
 using Garratix.BusinessLogic.Doctors;
-using Garratix.BusinessLogic.Data.Cmn;
-using Garratix.BusinessLogic.Data.Input;
-using Garratix.BusinessLogic.Data.Profile;
 using System;
 using Garratix.BusinessLogic.Base;
 using Garratix.BusinessLogic.Cmn;

@@ -1,6 +1,4 @@
 using Garratix.BusinessLogic.Cmn;
-using Garratix.BusinessLogic.Data.Cmn;
-using Garratix.BusinessLogic.Data.Profile;
 using Garratix.BusinessLogic.Doctors;
 using Garratix.BusinessLogic.Base;
 using Garratix.BusinessLogic.Data;

@@ -1,5 +1,3 @@
-using Garratix.BusinessLogic.Data.Cmn;
-using Garratix.BusinessLogic.Data.Profile;
 using Garratix.BusinessLogic.Doctors;
 using Garratix.BusinessLogic.Base;
 using Garratix.BusinessLogic.Data;

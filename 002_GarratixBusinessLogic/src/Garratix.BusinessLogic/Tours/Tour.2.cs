@@ -1,13 +1,10 @@
 using Garratix.BusinessLogic.Cmn;
-using Garratix.BusinessLogic.Data.Cmn;
-using Garratix.BusinessLogic.Data.Tours;
 using Garratix.BusinessLogic.Profile;
 using System.Collections.Generic;
 using Garratix.BusinessLogic.Base;
 using Garratix.BusinessLogic.Data;
 using Garratix.BusinessLogic.Doctors;
 using Garratix.BusinessLogic.Darokhanes;
-using Garratix.BusinessLogic.GrantchiDrg;
 
 namespace Garratix.BusinessLogic.Tours;
 

@@ -1,4 +1,3 @@
-using Garratix.Common.Classes;
 
 namespace Garratix.BusinessLogic.Tours
 {

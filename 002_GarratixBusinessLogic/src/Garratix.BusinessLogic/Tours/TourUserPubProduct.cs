@@ -1,12 +1,8 @@
 using Garratix.BusinessLogic.Cmn;
-using Garratix.BusinessLogic.Data.Cmn;
-using Garratix.BusinessLogic.Data.Tours;
-using Garratix.BusinessLogic.Input;
 using Garratix.BusinessLogic.Profile;
 using Garratix.BusinessLogic.Doctors;
 using Garratix.BusinessLogic.Base;
 using Garratix.BusinessLogic.Data;
-using Garratix.BusinessLogic.GrantchiDrg;
 
 namespace Garratix.BusinessLogic.Tours;
 

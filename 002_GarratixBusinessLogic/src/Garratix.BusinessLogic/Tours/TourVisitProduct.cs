@@ -1,4 +1,3 @@
-using Garratix.BusinessLogic.Data.Tours;
 using System.Collections.Generic;
 using Garratix.BusinessLogic.Base;
 using Garratix.BusinessLogic.Cmn;

@@ -1,8 +1,5 @@
 using Garratix.BusinessLogic.Cmn;
-using Garratix.BusinessLogic.Data.Cmn;
-using Garratix.BusinessLogic.Data.Tours;
 using Garratix.BusinessLogic.Doctors;
-using Garratix.BusinessLogic.Input;
 using Garratix.BusinessLogic.Profile;
 using Garratix.BusinessLogic.Base;
 using Garratix.BusinessLogic.Data;

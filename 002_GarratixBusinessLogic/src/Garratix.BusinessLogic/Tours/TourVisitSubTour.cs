@@ -1,6 +1,4 @@
 using Garratix.BusinessLogic.Cmn;
-using Garratix.BusinessLogic.Data.Cmn;
-using Garratix.BusinessLogic.Data.Tours;
 using Garratix.BusinessLogic.Profile;
 using System.Collections.Generic;
 using Garratix.BusinessLogic.Base;

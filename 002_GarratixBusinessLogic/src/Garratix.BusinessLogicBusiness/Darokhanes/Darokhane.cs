@@ -1,7 +1,5 @@
 using Garratix.BusinessLogic.Cmn;
-using Garratix.BusinessLogic.Cmn.Interface;
 using Garratix.BusinessLogic.Doctors;
-using Garratix.BusinessLogic.Modir;
 using System;
 using System.Collections.Generic;
 

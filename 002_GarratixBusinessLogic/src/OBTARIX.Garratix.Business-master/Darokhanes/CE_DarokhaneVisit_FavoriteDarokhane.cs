@@ -1,4 +1,3 @@
-using Garratix.BusinessLogic.BaseInfo;
 using Garratix.BusinessLogic.Profile;
 using Garratix.Common;
 using System;

@@ -1,5 +1,3 @@
-using Garratix.BusinessLogic.BaseInfo;
-using Garratix.Common.Utilities;
 using System;
 using System.Data.Entity;
 

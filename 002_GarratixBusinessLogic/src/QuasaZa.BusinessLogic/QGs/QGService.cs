@@ -9,7 +9,6 @@ using System.Data.EntityClient;
 using Garratix.BusinessLogic.Caching;
 using Garratix.BusinessLogic.Rs;
 using Garratix.BusinessLogic.Configuration;
-using Garratix.BusinessLogic.Core;
 using Garratix.BusinessLogic.Doctors;
 #region Using
 using System.Collections.Generic;
@@ -31,15 +30,12 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
 using Garratix.BusinessLogic.Data;
-using Garratix.BusinessLogic.Entities;
 using System.Data.SqlClient;
 using System.Data;
 using Dapper;
 using Garratix.BusinessLogic.Caching;
 using Garratix.BusinessLogic.Configuration;
-using Garratix.BusinessLogic.Configuration.UserSession;
 using Garratix.BusinessLogic.Infrastructure;
-using Garratix.BusinessLogic.Logging;
 using Garratix.Common;
 using Garratix.BusinessLogic.Doctors;
 using Garratix.BusinessLogic.Rs;
@@ -49,7 +45,6 @@ using System.ServiceModel;
 using Garratix.BusinessLogic.Data;
 using System.Linq;
 using System.Linq.Expressions;
-using Garratix.BusinessLogic.Core.Querification.Serialization;
 
 namespace Garratix.BusinessLogic.QGs
 {

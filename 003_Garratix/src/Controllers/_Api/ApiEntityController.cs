@@ -16,7 +16,6 @@ using System.Net.Http;
 using System.Web.Http;
 using JWT;
 using Garratix.Web.API.DTO.Doctors;
-using Garratix.Web.API.DTO.Doctor;
 using Garratix.Controllers.Filters;
 using Garratix.API;
 using Garratix.API.DTO.Darokhanes;

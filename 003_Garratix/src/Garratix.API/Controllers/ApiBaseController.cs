@@ -7,13 +7,10 @@ using Garratix.BusinessLogic.Infrastructure;
 using Garratix.Common;
 using Garratix.BusinessLogic.Cmn;
 using Garratix.Web.API.DTO.Cmn;
-using Garratix.BusinessLogic.Forms;
 
-using Garratix.Web.Mvc;
 using Garratix.BusinessLogic;
 using Garratix.Models;
 using Garratix.Web.API.DTO;
-using Garratix.Web.API.DTO.Common;
 using Garratix.Controllers.Filters;
 using Garratix.API.DTO.Cmn;
 using Garratix.BusinessLogic.Profile;

@@ -2,10 +2,7 @@ using System;
 using System.Net.Http;
 using System.Web.Http;
 using System.Web.Mvc;
-using Garratix.Common.Authorization;
-using Garratix.Services;
 using System.Security.Cryptography;
-using Garratix.Common.Enumerations.Account;
 using Garratix.Web.API.DTO;
 
 namespace Garratix.API.WebAPI

@@ -1,5 +1,4 @@
 using System.Web.Http;
-using Garratix.BusinessLogic.Utilities;
 using Garratix.Common;
 using System;
 using System.Collections.Generic;
@@ -12,10 +11,7 @@ using Garratix.API.DTO;
 using Newtonsoft.Json.Linq;
 using Garratix.Web.API.DTO;
 using Garratix.Controllers.Filters;
-using Garratix.BusinessLogic.Expenses;
-using Garratix.BusinessLogic.Expenses.Plans;
 using Garratix.Web.API.DTO.Doctors;
-using CaptchaMvc.Infrastructure;
 using Kavenegar;
 using Garratix.API.DTO.Cmn;
 using System.Data.SqlClient;
@@ -23,7 +19,6 @@ using Garratix.BusinessLogic.Cmn;
 using Garratix.BusinessLogic.Doctors;
 using System.Security.Policy;
 using Garratix.API.Services;
-using Garratix.BusinessLogic.Maintenance;
 
 namespace Garratix.Controllers
 {

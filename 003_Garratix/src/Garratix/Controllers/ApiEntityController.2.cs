@@ -7,7 +7,6 @@ using Garratix.BusinessLogic.Darokhanes;
 using Garratix.BusinessLogic.Doctors;
 using Garratix.BusinessLogic.Hospitals;
 using Garratix.BusinessLogic.Infrastructure;
-using Garratix.BusinessLogic.Modules.Doctor.Event;
 using Garratix.BusinessLogic.Profile;
 using Garratix.Controllers.Filters;
 using Garratix.Models;
@@ -18,7 +17,6 @@ using Newtonsoft.Json.Linq;
 using System;
 using System.Linq;
 using System.Web.Http;
-using TaskSchedulerEngine.Exceptions;
 
 namespace Garratix.Controllers
 {

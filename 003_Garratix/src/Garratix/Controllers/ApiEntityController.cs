@@ -6,7 +6,6 @@ namespace Garratix.Controllers
     using System.Web.Http;
     using Garratix.BusinessLogic.Cmn;
     using Garratix.BusinessLogic.Infrastructure;
-    using Garratix.Cmn.Enums;
     using Garratix.Controllers.Filters;
     using Garratix.Models;
     using Garratix.Web.API.DTO;

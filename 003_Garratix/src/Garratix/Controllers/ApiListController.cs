@@ -9,7 +9,7 @@ using Garratix.Web.API.DTO.Cmn;
 using Garratix.Controllers.Filters;
 namespace Garratix.Controllers
 {
-    [SessionTimeoutAttribute]
+    [SessionTimeout]
     public class ApiListController : ApiController
     {
         [HttpPost]

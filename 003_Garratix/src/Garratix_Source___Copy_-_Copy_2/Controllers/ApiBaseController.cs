@@ -1,15 +1,12 @@
 using System.Web;
 using System.Web.Http;
 using Garratix.BusinessLogic;
-using Garratix.BusinessLogic.Constants;
 using Garratix.BusinessLogic.Infrastructure;
 using Garratix.BusinessLogic.Profile;
-using Garratix.BusinessLogic.Profile.Constants;
 using Garratix.Controllers.Filters;
 using Garratix.Models;
 using Garratix.Web.API.DTO;
 using Garratix.Web.API;
-using Garratix.Web.API.DTO.Customers;
 using Garratix.API.DTO;
 using Garratix.API.DTO.Tablet;
 using Kavenegar;

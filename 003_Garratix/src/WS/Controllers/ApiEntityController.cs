@@ -1,4 +1,3 @@
-using Garratix.API.DTO.Admin;
 using Garratix.API.DTO.Darokhanes;
 using Garratix.API.DTO.Doctors;
 using Garratix.API.DTO.Tablet;

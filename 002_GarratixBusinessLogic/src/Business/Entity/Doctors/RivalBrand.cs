@@ -1,9 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Garratix.BusinessLogic.Services;
-using Garratix.BusinessLogic.Cmn.Interface;
-using TELLEVEL.DataUtility.Forms;
-using TELLEVEL.DataUtility;
 using Garratix.BusinessLogic.Cmn;
 
 namespace Garratix.BusinessLogic.Doctors

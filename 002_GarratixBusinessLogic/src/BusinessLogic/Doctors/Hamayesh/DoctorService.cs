@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using Garratix.BusinessLogic.Caching;
-using Garratix.BusinessLogic.Configuration.GarratixConfiguration;
 using Garratix.BusinessLogic.Data;
 using System.Linq;
-using Garratix.BusinessLogic.Tracking;
 using Garratix.Common;
 
 namespace Garratix.BusinessLogic.Doctors

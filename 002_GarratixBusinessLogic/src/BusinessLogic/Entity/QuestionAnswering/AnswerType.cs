@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Encrypt_DecryptFile.Encryption;
 using System.Security.Cryptography;
 using Garratix.Common.Xml;
-using Garratix.BusinessLogic.DAL;
 
 namespace Garratix.BusinessLogic.QGs
 {

@@ -2,7 +2,6 @@ using System;
 using Encrypt_DecryptFile.Encryption;
 using System.Security.Cryptography;
 using Garratix.Common.Xml;
-using Garratix.BusinessLogic.DAL;
 
 namespace Garratix.BusinessLogic.QGs
 {

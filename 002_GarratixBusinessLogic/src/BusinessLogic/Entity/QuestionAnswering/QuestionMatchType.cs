@@ -1,7 +1,6 @@
 using Encrypt_DecryptFile.Encryption;
 using System.Security.Cryptography;
 using Garratix.Common.Xml;
-using Garratix.BusinessLogic.DAL;
 
 namespace Garratix.BusinessLogic.QGs
 {

@@ -1,10 +1,5 @@
-using TELLEVEL.DataUtility;
-using TELLEVEL.DataUtility.Forms;
 using System;
 using System.Collections.Generic;
-using Garratix.BusinessLogic.Services;
-using Garratix.BusinessLogic.Cmn.Interface;
-using Garratix.BusinessLogic.Cmn.Base;
 using Garratix.BusinessLogic.Cmn;
 using Garratix.BusinessLogic.Profile;
 

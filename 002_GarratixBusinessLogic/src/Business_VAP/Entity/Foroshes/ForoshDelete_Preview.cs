@@ -1,14 +1,6 @@
-using TELLEVEL.DataUtility;
-using TELLEVEL.DataUtility.Forms;
 using System;
-using Garratix.BusinessLogic.Services;
-using Garratix.BusinessLogic.Cmn.Interface;
-using Garratix.BusinessLogic.Cmn.Base;
 using Garratix.BusinessLogic.Cmn;
-using Garratix.BusinessLogic.Srm;
-using Garratix.BusinessLogic.Foroshes.Request;
 using Garratix.BusinessLogic.Rs;
-using Garratix.BusinessLogic.GedController;
 
 namespace Garratix.BusinessLogic.Doctors
 {

@@ -1,11 +1,6 @@
-using TELLEVEL.DataUtility;
-using TELLEVEL.DataUtility.Forms;
 using System;
 using Garratix.BusinessLogic.Rs;
 using Garratix.BusinessLogic.Cmn;
-using Garratix.BusinessLogic.Services;
-using Garratix.BusinessLogic.Cmn.Interface;
-using Garratix.BusinessLogic.Accesses;
 
 namespace Garratix.BusinessLogic.Doctors
 {

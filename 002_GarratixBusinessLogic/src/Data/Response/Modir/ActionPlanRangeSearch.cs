@@ -1,12 +1,6 @@
 using System;
-using TELLEVEL.DataUtility;
-using TELLEVEL.DataUtility.Forms;
 using System.Data.SqlClient;
-using Garratix.BusinessLogic.Services;
 using Garratix.BusinessLogic.Cmn;
-using Garratix.BusinessLogic.Data.Drivers;
-using Garratix.BusinessLogic.Cmn.Interface;
-using Brivavo.Utility.Extentions;
 
 namespace Garratix.BusinessLogic.Doctors
 {

@@ -1,4 +1,3 @@
-using Garratix.Common.Constants;
 using Garratix.BusinessLogic.Data;
 using Garratix.BusinessLogic.Darokhanes;
 using System;

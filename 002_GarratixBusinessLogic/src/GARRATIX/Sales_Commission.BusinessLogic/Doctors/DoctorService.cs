@@ -1,6 +1,5 @@
 using Garratix.BusinessLogic.Caching;
 using Garratix.BusinessLogic.Data;
-using Garratix.BusinessLogic.GeocoderClasses;
 using Garratix.BusinessLogic.Rs;
 using Garratix.Common;
 using Dapper;

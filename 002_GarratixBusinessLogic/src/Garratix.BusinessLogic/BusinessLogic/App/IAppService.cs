@@ -1,7 +1,5 @@
-using Garratix.BusinessLogic.CrmOutbounds;
 using Garratix.BusinessLogic.Darokhanes;
 using Garratix.BusinessLogic.Doctors;
-using Garratix.BusinessLogic.Settings;
 using Garratix.Common;
 using System;
 using System.Collections.Generic;

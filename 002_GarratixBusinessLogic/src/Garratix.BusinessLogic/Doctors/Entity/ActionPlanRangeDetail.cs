@@ -1,8 +1,4 @@
 using System;
-using Garratix.BusinessLogic.Services;
-using Garratix.BusinessLogic.Cmn.Interface;
-using TELLEVEL.DataUtility.Forms;
-using TELLEVEL.DataUtility;
 using Garratix.BusinessLogic.Cmn;
 
 namespace Garratix.BusinessLogic.Doctors

@@ -2,17 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Web;
-using Garratix.BusinessLogic.Data.Exceptions;
 using Garratix.BusinessLogic.Data;
 using Garratix.BusinessLogic.Cmn;
-using Garratix.BusinessLogic.Util;
 using Garratix.BusinessLogic.Rs;
 using System.Data.SqlClient;
-using Garratix.BusinessLogic.XmlManager;
 using Garratix.BusinessLogic.Caching;
 using Garratix.BusinessLogic.Doctors;
-using Garratix.BusinessLogic.Clinics;
-using Garratix.BusinessLogic.Publics;
 using System.Xml.Serialization;
 using System.Data.Objects;
 using Garratix.BusinessLogic.Configuration;
@@ -20,7 +15,6 @@ using System.Data.Objects.SqlClient;
 using Garratix.Common;
 using Garratix.BusinessLogic.Profile;
 using Garratix.BusinessLogic.Infrastructure;
-using Garratix.BusinessLogic.Enum;
 using System.Dynamic;
 
 namespace Garratix.BusinessLogic.Tours

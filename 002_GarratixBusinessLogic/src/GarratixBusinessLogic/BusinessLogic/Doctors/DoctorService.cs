@@ -4,13 +4,10 @@ using Garratix.BusinessLogic.Cmn;
 using Garratix.BusinessLogic.Caching;
 using Garratix.BusinessLogic.Configuration;
 using Garratix.BusinessLogic.Data;
-using Garratix.BusinessLogic.Events;
-using Garratix.Common.Exceptions;
 using Garratix.Common.Utils;
 using Garratix.BusinessLogic.Doctors.Requests;
 using System.Collections.Generic;
 using System.Linq;
-using Garratix.Common.Extensions;
 using Garratix.Common;
 using System.Data.Objects;
 

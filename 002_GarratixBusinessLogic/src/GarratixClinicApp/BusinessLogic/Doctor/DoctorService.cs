@@ -2,11 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Garratix.BusinessLogic.Data;
-using Garratix.BusinessLogic.Common;
 using Garratix.BusinessLogic.Rs;
-using Garratix.Common.DataAccess;
 using Garratix.Common;
-using Garratix.Common.Exceptions;
 using Garratix.BusinessLogic.Profile;
 
 namespace Garratix.BusinessLogic.Doctors

@@ -1,4 +1,3 @@
-using Garratix.Common.Constants;
 using Garratix.Common.Utils;
 using Garratix.BusinessLogic.Configuration;
 using System.Data.Common;

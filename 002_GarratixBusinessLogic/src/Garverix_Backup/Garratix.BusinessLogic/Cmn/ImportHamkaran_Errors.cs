@@ -1,4 +1,3 @@
-using Garratix.Common.Constants;
 
 
 namespace Garratix.BusinessLogic.Cmn

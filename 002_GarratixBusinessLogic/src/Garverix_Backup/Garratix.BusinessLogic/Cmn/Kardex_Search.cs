@@ -1,5 +1,4 @@
 using System;
-using Garratix.Common.Constants;
 using Garratix.Common.Utils;
 using Garratix.BusinessLogic.Configuration;
 using System.Data.Common;

@@ -1,5 +1,4 @@
 using System;
-using Garratix.Common.Constants;
 
 
 namespace Garratix.BusinessLogic.Cmn

@@ -1,5 +1,3 @@
-using Garratix.Common.Constants;
-using changeOFflatLongToAddress;
 
 
 namespace Garratix.BusinessLogic.Cmn

@@ -1,6 +1,4 @@
 using System;
-using Garratix.Common.Constants;
-using changeOFflatLongToAddress;
 
 
 namespace Garratix.BusinessLogic.Cmn

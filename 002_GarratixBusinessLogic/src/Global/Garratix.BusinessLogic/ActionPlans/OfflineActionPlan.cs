@@ -4,7 +4,6 @@ using System.Data.Entity;
 using System.Data.SqlClient;
 using System.Web;
 using Garratix.BusinessLogic.Data;
-using Garratix.BusinessLogic.Models;
 using Newtonsoft.Json;
 using Garratix.BusinessLogic.Darokhanes;
 using Garratix.BusinessLogic.Doctors;

@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using System.Data.Objects;
 using System.Linq;
 using Garratix.BusinessLogic.Data;
-using Garratix.BusinessLogic.Models;
 using Newtonsoft.Json;
 using Garratix.BusinessLogic.Darokhanes;
 using Garratix.BusinessLogic.Doctors;

@@ -1,13 +1,8 @@
-using Garratix.BusinessLogic.Blqs;
 using Garratix.BusinessLogic.Cmn;
-using Garratix.BusinessLogic.Darokhanes.Search;
 using Garratix.BusinessLogic.Data;
 using Garratix.BusinessLogic.Doctors;
 using Garratix.BusinessLogic.Infrastructure;
-using Garratix.BusinessLogic.Location;
-using Garratix.BusinessLogic.Pub;
 using Garratix.BusinessLogic.Rs;
-using Garratix.Common.Database;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,6 +1,4 @@
-using Garratix.BusinessLogic.BusinessActions.Darokhanes;
 using Garratix.Common;
-using Garratix.Common.Configuration;
 
 namespace Garratix.BusinessLogic.Darokhanes
 {

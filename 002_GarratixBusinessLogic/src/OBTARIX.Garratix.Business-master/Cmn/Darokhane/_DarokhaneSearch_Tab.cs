@@ -1,4 +1,3 @@
-using Garratix.BusinessLogic.BusinessActions.Darokhanes;
 
 namespace Garratix.BusinessLogic.Darokhanes
 {

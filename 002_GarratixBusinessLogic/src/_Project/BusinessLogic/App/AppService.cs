@@ -1,17 +1,7 @@
 using Garratix.BusinessLogic.App;
 using Garratix.BusinessLogic.Data;
-using Garratix.BusinessLogic.FeatureAccess;
-using Garratix.BusinessLogic.Roles;
-using Garratix.BusinessLogic.Users;
-using Garratix.BusinessLogic.ServicePoints;
-using Garratix.BusinessLogic.Notifications;
 using Garratix.BusinessLogic.Doctors;
 using Garratix.BusinessLogic.Darokhanes;
-using Garratix.BusinessLogic.Notes;
-using Garratix.BusinessLogic.Configs;
-using Garratix.BusinessLogic.SysEntities;
-using Garratix.BusinessLogic.Tickets;
-using Garratix.BusinessLogic.Utility;
 using System.Collections.Generic;
 using System.Linq;
 

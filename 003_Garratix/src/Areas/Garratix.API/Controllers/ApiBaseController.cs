@@ -12,15 +12,12 @@ using Garratix.BusinessLogic;
 using Garratix.BusinessLogic.Cmn;
 using Garratix.BusinessLogic.Doctors;
 using Garratix.BusinessLogic.Infrastructure;
-using Garratix.BusinessLogic.Product;
 using Garratix.BusinessLogic.Profile;
 using Garratix.BusinessLogic.Tours;
 using Garratix.Controllers.Filters;
-using Garratix.DataAccess;
 using Garratix.Models;
 using Garratix.Web.API.DTO;
 using Garratix.Web.API.DTO.Cmn;
-using Garratix.Web.API.DTO.Common;
 using Garratix.Web.API.DTO.Doctors;
 using Newtonsoft.Json.Linq;
 

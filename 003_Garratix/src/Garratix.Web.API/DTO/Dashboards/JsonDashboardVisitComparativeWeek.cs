@@ -1,4 +1,3 @@
-using Kavenegar.Core.Utils;
 
 
 namespace Garratix.Web.API.DTO.Dashboards

@@ -1,4 +1,3 @@
-using Kavenegar.Core.Utils;
 using System.Xml.Serialization;
 
 namespace Garratix.Web.API.DTO.Doctors

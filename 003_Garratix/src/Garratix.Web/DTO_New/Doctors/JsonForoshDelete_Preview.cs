@@ -1,4 +1,3 @@
-using Garratix.Common.Utilities;
 
 namespace Garratix.API.DTO.Doctors
 {

@@ -22,8 +22,6 @@ using Garratix.Web.API.DTO.Tablet;
 using Garratix.API.DTO.Tablet;
 using Garratix.API.DTO.Doctors;
 using Garratix.API.DTO.Darokhanes;
-using Garratix.API.DTO.Users;
-using Garratix.BusinessLogic.Users;
 
 namespace Garratix.Controllers
 {

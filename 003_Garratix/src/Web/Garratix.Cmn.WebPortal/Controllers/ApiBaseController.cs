@@ -4,7 +4,6 @@ using Garratix.BusinessLogic.Cmn;
 using Garratix.BusinessLogic.Doctors;
 using Garratix.BusinessLogic.Infrastructure;
 using Garratix.BusinessLogic.Profile;
-using Garratix.BusinessLogic.Telemedicine;
 using Garratix.Controllers.Filters;
 using Garratix.Models;
 using Garratix.Web.API.DTO;

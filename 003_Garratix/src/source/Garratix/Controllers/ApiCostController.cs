@@ -16,7 +16,6 @@ using Garratix.Web.API.DTO.Cmn;
 using System.Data.Entity.Validation;
 using Garratix.BusinessLogic;
 using Garratix.Common;
-using Garratix.API.DTO.Tablet.PublishmentPractices;
 
 namespace Garratix.Controllers
 {

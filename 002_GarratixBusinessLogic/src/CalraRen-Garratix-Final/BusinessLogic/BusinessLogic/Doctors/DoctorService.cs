@@ -8,9 +8,7 @@ using System.Web.Caching;
 using Garratix.BusinessLogic.Caching;
 using Garratix.BusinessLogic.Cmn;
 using Garratix.BusinessLogic.Data;
-using Garratix.BusinessLogic.Helpers;
 using Garratix.BusinessLogic.Rs;
-using Garratix.BusinessLogic.Utilities;
 using Microsoft.Practices.Unity;
 
 namespace Garratix.BusinessLogic.Doctors

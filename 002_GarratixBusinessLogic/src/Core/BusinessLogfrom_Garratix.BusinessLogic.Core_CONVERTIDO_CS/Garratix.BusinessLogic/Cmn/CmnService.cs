@@ -1,4 +1,3 @@
-using Garratix.BusinessLogic.Common;
 using Garratix.BusinessLogic.Data;
 using Garratix.BusinessLogic.Doctors;
 using Garratix.BusinessLogic.QGs;

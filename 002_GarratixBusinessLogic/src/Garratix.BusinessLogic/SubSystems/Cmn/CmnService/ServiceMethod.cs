@@ -4,7 +4,6 @@ using Garratix.BusinessLogic.Doctors;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Garratix.BusinessLogic.Work;
 using System.Data.Objects;
 using System.Data.Objects.SqlClient;
 

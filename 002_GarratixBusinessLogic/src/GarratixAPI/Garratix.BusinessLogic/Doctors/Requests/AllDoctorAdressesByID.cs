@@ -1,7 +1,4 @@
 using System;
-using Garratix.BusinessLogic.Cmn.Interface;
-using TELLEVEL.DataUtility.Forms;
-using TELLEVEL.DataUtility;
 using Garratix.BusinessLogic.Cmn;
 using Newtonsoft.Json;
 

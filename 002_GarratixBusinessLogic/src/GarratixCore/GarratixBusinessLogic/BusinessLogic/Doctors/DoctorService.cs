@@ -8,26 +8,14 @@ using System.Runtime.Serialization.Formatters.Binary;
 using System.Web;
 using System.Web.Caching;
 using Garratix.BusinessLogic.Caching;
-using Garratix.BusinessLogic.Common;
-using Garratix.BusinessLogic.Common.Lookups;
 using Garratix.BusinessLogic.Data;
 using Garratix.BusinessLogic.Darokhanes;
-using Garratix.BusinessLogic.Designs;
-using Garratix.BusinessLogic.Designs.Tree;
 using Garratix.BusinessLogic.Doctors.Entities;
-using Garratix.BusinessLogic.Doctors.Infos;
 using Garratix.BusinessLogic.Infrastructure;
-using Garratix.BusinessLogic.Infrastructure.Excel;
-using Garratix.BusinessLogic.Offices;
-using Garratix.BusinessLogic.PharmacyNetworks;
-using Garratix.BusinessLogic.PharmacyNetworks.DrugStoreRelationshipCounts;
 using Garratix.BusinessLogic.Profile;
 using Garratix.BusinessLogic.Rs;
 using Garratix.BusinessLogic.Security;
-using Garratix.BusinessLogic.Services;
 using Garratix.Common;
-using Garratix.Common.Constatnt;
-using Garratix.Common.Lookup;
 
 
 namespace Garratix.BusinessLogic.Doctors

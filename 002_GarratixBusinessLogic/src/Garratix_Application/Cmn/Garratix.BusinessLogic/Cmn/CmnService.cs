@@ -6,7 +6,6 @@ using Garratix.BusinessLogic.Data;using Garratix.BusinessLogic.Doctors;
 using Dapper;
 using System.Data.SqlClient;
 using System.ComponentModel.DataAnnotations;
-using Garratix.BusinessLogic.XmlModel;
 using System.Xml.Serialization;
 using System.IdentityModel.Selectors;
 using Garratix.BusinessLogic.Rs;

@@ -1,18 +1,8 @@
 using Garratix.BusinessLogic.Data;
 using Garratix.BusinessLogic.Darokhanes;
 using Garratix.BusinessLogic.Doctors;
-using Garratix.BusinessLogic.Languages;
-using Garratix.BusinessLogic.Locations;
 using Garratix.BusinessLogic.Messages;
-using Garratix.BusinessLogic.Nemaianades;
-using Garratix.BusinessLogic.Nobats;
-using Garratix.BusinessLogic.NobatTimings;
-using Garratix.BusinessLogic.NobatTransactions;
-using Garratix.BusinessLogic.Patients;
-using Garratix.BusinessLogic.Payments;
 using Garratix.BusinessLogic.Rs;
-using Garratix.BusinessLogic.Sessions;
-using Garratix.BusinessLogic.Users;
 using Garratix.Common;
 using Newtonsoft.Json;
 using System;
@@ -23,8 +13,6 @@ using System.Data.Objects;
 using System.Linq;
 using System.Linq.Expressions;
 using Dapper;
-using Garratix.BusinessLogic.Docs;
-using Garratix.BusinessLogic.DoctorJobs;
 
 namespace Garratix.BusinessLogic.App
 {

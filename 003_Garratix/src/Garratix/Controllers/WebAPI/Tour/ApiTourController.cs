@@ -8,7 +8,6 @@ using Garratix.BusinessLogic.Tours;
 using Garratix.BusinessLogic.Profile;
 using Garratix.Controllers.Filters;
 using Garratix.Models;
-using Garratix.Models.Common;
 using Garratix.Web.API.DTO;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;

@@ -1,5 +1,4 @@
 using System.Web;
-using Garratix.Common.Cmn.Infrastructure.Domain;
 
 namespace Garratix.API.DTO.Cmn
 {

@@ -2,11 +2,6 @@ using System.Net.Http;
 using System.Web.Http;
 using System.Xml.Serialization;
 using AutoMapper;
-using Garratix.BusinessLogic.Cmn.Interface;
-using Garratix.Common.Cmn.Infrastructure.DTO.Framework;
-using Garratix.Common.Cmn.Infrastructure.Domain;
-using Garratix.Common.Cmn.WcfService.Framework;
-using Garratix.Common.Data.Cmn;
 using Unity;
 using Garratix.Web.API.DTO;
 

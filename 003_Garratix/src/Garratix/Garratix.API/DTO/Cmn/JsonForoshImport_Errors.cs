@@ -1,5 +1,4 @@
 using System.Web;
-using Garratix.Common.Cmn.Infrastructure.Domain;
 using Garratix.Web.API.DTO;
 
 namespace Garratix.API.DTO.Cmn

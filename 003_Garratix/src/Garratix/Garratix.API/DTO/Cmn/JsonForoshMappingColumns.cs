@@ -1,12 +1,7 @@
-using Garratix.Common.Cmn.Infrastructure.Domain;
-using Garratix.Common.Data.Cmn;
 using Garratix.Web.API.DTO;
 using System.Net.Http;
 using System.Web.Http;
 using AutoMapper;
-using Garratix.BusinessLogic.Cmn.Interface;
-using Garratix.Common.Cmn.Infrastructure.DTO.Framework;
-using Garratix.Common.Cmn.WcfService.Framework;
 using Unity;
 using System.Xml.Serialization;
 

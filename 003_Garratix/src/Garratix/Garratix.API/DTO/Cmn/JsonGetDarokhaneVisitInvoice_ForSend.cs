@@ -1,7 +1,5 @@
 using System;
 using System.Web;
-using Garratix.Common.Cmn.Infrastructure.DTO.Framework;
-using Garratix.Common.Data.Cmn;
 
 namespace Garratix.API.DTO.Cmn
 {

@@ -1,5 +1,4 @@
 using System.Web;
-using Garratix.Common.Cmn.Infrastructure.DTO.Framework;
 
 namespace Garratix.API.DTO.Cmn
 {

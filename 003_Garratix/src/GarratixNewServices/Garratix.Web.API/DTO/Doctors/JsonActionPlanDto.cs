@@ -2,18 +2,7 @@ using System;
 using System.Xml.Serialization;
 using Garratix.BusinessLogic.ActionPlans;
 using Garratix.BusinessLogic.Infrastructure;
-using Garratix.BusinessLogic.JalaliDateEN;
 using Garratix.Common;
-using Garratix.Common.Enums;
-using Garratix.Common.Helper;
-using Garratix.Domain.Entities.ActionPlans;
-using Garratix.Domain.Exceptions;
-using Garratix.Domain.Interfaces;
-using Garratix.Domain.Interfaces.ActionPlans;
-using Garratix.Domain.Queries.ActionPlans;
-using Garratix.Web.SharedContext.Controller;
-using Garratix.Web.SharedContext.Results;
-using Garratix.Web.SharedContext.SharedModel;
 
 namespace Garratix.Web.API.DTO.Doctors
 {

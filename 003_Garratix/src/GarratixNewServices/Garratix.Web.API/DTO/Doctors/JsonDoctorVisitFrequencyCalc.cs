@@ -1,21 +1,8 @@
 using System;
 using Garratix.BusinessLogic.Doctors;
 using Garratix.BusinessLogic.Infrastructure;
-using Garratix.BusinessLogic.JalaliDateEN;
 using Garratix.Common;
-using Garratix.Common.Utilities;
-using Garratix.Domain.Entities.ActionPlans;
-using Garratix.Domain.Entities.Doctors;
-using Garratix.Domain.Exceptions;
-using Garratix.Domain.Interfaces;
-using Garratix.Domain.Interfaces.Doctors;
-using Garratix.Domain.Queries;
-using Garratix.Domain.Queries.ActionPlans;
-using Garratix.Domain.Queries.Doctors;
-using Garratix.Web.SharedContext.Controller;
-using Garratix.Web.SharedContext.Results;
 using System.Xml.Serialization;
-using Garratix.Web.SharedContext.SharedModel;
 
 namespace Garratix.Web.API.DTO.Doctors
 {

@@ -1,5 +1,4 @@
 using Garratix.BusinessLogic.Cmn;
-using Garratix.BusinessLogic.Cmn.Interface;
 using System;
 using System.Collections.Generic;
 

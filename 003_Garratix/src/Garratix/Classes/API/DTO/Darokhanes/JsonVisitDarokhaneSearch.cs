@@ -1,4 +1,3 @@
-using Garratix.Common.Transport.Darokhanes;
 using System;
 using System.Xml.Serialization;
 

@@ -10,7 +10,6 @@ using Garratix.Web.API.DTO;
 using Garratix.BusinessLogic.Infrastructure;
 using Garratix.BusinessLogic.Doctors;
 using System.Text.RegularExpressions;
-using Garratix.BusinessLogic.Notifications;
 using Garratix.Models;
 
 namespace Garratix.API.Services

@@ -1,4 +1,3 @@
-using Garratix.BusinessLogic.Cmn.Interface;
 using Garratix.BusinessLogic.Cmn;
 using System;
 

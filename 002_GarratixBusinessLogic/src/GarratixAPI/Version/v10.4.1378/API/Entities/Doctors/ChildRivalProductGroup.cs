@@ -1,6 +1,3 @@
-using Garratix.BusinessLogic.Services;
-using Garratix.BusinessLogic.Cmn.Interface;
-using TELLEVEL.DataUtility;
 using System;
 using System.Data.Entity;
 using Garratix.BusinessLogic.Cmn;

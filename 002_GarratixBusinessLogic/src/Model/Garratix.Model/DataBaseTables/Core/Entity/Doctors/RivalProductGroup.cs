@@ -1,11 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Garratix.BusinessLogic.Services;
-using Garratix.BusinessLogic.Cmn.Interface;
-using TELLEVEL.DataUtility.Forms;
-using TELLEVEL.DataUtility;
 using Garratix.BusinessLogic.Cmn;
-using Garratix.BusinessLogic.Cmn.Entity;
 
 namespace Garratix.BusinessLogic.Doctors
 {

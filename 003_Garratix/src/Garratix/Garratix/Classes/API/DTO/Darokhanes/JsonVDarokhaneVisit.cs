@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using Garratix.Common.Transport.Darokhanes;
 
 namespace Garratix.Web.API.DTO.Darokhanes
 {

@@ -1,28 +1,15 @@
 using System;
 using System.Data.Entity;
-using TELLEVEL.General.Utilities;
-using TELLEVEL.DataUtility;
-using TELLEVEL.DataUtility.Forms;
 using Garratix.BusinessLogic.Cmn;
 using Garratix.BusinessLogic.Data;
-using Garratix.BusinessLogic.Cmn.Interface;
-using Garratix.BusinessLogic.Services;
 using Garratix.BusinessLogic.Rs;
-using Garratix.BusinessLogic.Modir;
 using Garratix.BusinessLogic.Configuration;
-using Garratix.BusinessLogic.Cmn.Entity;
 using System.Web;
 using System.Data.SqlClient;
 using Garratix.BusinessLogic.Profile;
 using Garratix.BusinessLogic.Security;
-using Garratix.BusinessLogic.Cmn.Enum;
-using Garratix.BusinessLogic.Cmn.Interface.Base;
 using Garratix.BusinessLogic.Caching;
-using Garratix.BusinessLogic.Supervisor;
-using Garratix.BusinessLogic.Frequency;
-using Garratix.BusinessLogic.Excel;
 using Excel = TELLEVEL.Excel.ExcelInteraction;
-using Garratix.BusinessLogic.Payment;
 using Utility = TELLEVEL.DataUtility.Utility;
 
 namespace Garratix.BusinessLogic.Doctors

@@ -1,0 +1,1 @@
+<%@ Application Inherits="Garratix.MvcApplication" Language="C#" %>
