@@ -24,7 +24,6 @@ namespace Garratix.BusinessLogic.Cmn
 
         readonly private ResourceManager _resourceManager;
         readonly private ICacheManager _cacheManager;
-        private string ConnectionString;
 
         public List<ProductTreeNode> GetProductTree()
         {

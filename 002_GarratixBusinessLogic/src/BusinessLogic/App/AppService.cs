@@ -10,7 +10,7 @@ using Dapper;
 using Garratix.BusinessLogic.Tours;
 namespace Garratix.BusinessLogic.App
 {
-    public class AppService : IAppService
+    public partial class AppService : IAppService
     {
         private string ConnectionString = GarratixConfig.ConnectionString;
 

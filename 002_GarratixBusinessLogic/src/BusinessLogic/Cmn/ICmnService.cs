@@ -78,9 +78,9 @@ namespace Garratix.BusinessLogic.Cmn
         List<GpsData> GetAllGpsDataBySerialAndDate(int  deviceId, int dateId, int clocksetId, int pointTypeId);
         List<VisitPathInfo> GetAllVisitByDeviceAndDate(int deviceId, int dateId);
         List<VisitPathInfo> LoadGpsPointTodayPlans(int deviceId, int dateId);
-        List<Doctors.PointDoctor> GetPointsDoctorByDoctorId(int doctorId);
-        List<Doctors.PointDarokhane> GetPointsDarokhaneByDarokhaneId(int darokhaneId);
-        List<Doctors.PointHospital> GetPointsHospitalByhospitalId(int hospitalId);
+        List<Cmn.PointDoctor> GetPointsDoctorByDoctorId(int doctorId);
+        List<Cmn.PointDarokhane> GetPointsDarokhaneByDarokhaneId(int darokhaneId);
+        List<Cmn.PointHospital> GetPointsHospitalByhospitalId(int hospitalId);
         List<VisitPathInfo> GetAllDoctorDarokhanePointsByDeviceAndDates(int deviceId, int dateId);
         List<GetAllDoctorDarokhanePoints> GetAllDoctorDarokhanePointsByDeviceAndDate(int deviceId, int dateId, string routeIds, int routeStatus, int clocksetId);
         List<GetAllDoctorDarokhaneVisitPoints> GetAllDoctorDarokhaneVisitPoints(int userId, int dateId, string routeIds, int routeStatus, int clocksetId);
@@ -383,7 +383,7 @@ namespace Garratix.BusinessLogic.Cmn
     string InvoiceDateFrom, string InvoiceDateTo, int InvoiceStatusDfnID, int InvoiceDetailStatusDfnID, int CauseNoInvoiceDfnID, int PaymentTypeDfnID,
     string OrdererName, string DeliveryDays, string DeliveryTime_From, string DeliveryTime_To, int DarokhanePakhshCodeDeteceStatus, string InvoiceDesc, int StartIndex, int RecordNum);
         List<GetDarokhaneVisitInvoiceDetails> GetDarokhaneVisitInvoiceDetailsByID(int DarokhaneVisitInvoiceID);
-        List<Hospitals.GetDarokhaneVisitInvoice_ForSend> GetDarokhaneVisitInvoiceDetailsByID_ForSend(string DarokhaneVisitInvoiceID);
+        List<Cmn.GetDarokhaneVisitInvoice_ForSend> GetDarokhaneVisitInvoiceDetailsByID_ForSend(string DarokhaneVisitInvoiceID);
         List<ExternalSalesChannel> GetAllExternalSalesChannel();
         void DarokhaneVisitInvoiceDetails_Staus_Up(List<VisitInvoiceSendStatus> lstVisitInvoiceSendStatus, int UserID, int ServerDateID, string ServerTime);
         void DeleteDarokhaneVisitInvoice(int entityId, int entityVisitInvoiceId);

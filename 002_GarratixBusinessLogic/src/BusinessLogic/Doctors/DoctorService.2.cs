@@ -13,7 +13,6 @@ namespace Garratix.BusinessLogic.Doctors
     using System.Data.SqlClient;
     using System.Linq;
     using System.Transactions;
-    using Attachment = Data.Attachment;
 
     #region DoctorService Class
 

@@ -11,7 +11,6 @@ using System.Data.SqlClient;
 using System.Configuration;
 using System.Net.Http;
 using Newtonsoft.Json;
-using Decoder = Garratix.BusinessLogic.Helper.Decoder;
 using Garratix.BusinessLogic.QGs;
 
 

@@ -5,9 +5,8 @@ using System.Linq;
 
 namespace Garratix.BusinessLogic.Cmn
 {
-    public class CmnService : ICmnService
+    public partial class CmnService : ICmnService
     {
-        private string ConnectionString;
 
 
         #region Definition

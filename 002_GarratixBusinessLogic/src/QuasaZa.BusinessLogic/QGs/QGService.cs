@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Web;
 using System.Data.SqlClient;
+using SqlTransaction = System.Data.SqlClient.SqlTransaction;
 using Garratix.BusinessLogic.Data;
 using Garratix.BusinessLogic.Infrastructure;
 using System.Data.EntityClient;

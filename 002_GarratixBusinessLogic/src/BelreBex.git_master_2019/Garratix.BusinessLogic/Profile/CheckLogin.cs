@@ -2,6 +2,7 @@ using Garratix.BusinessLogic.Cmn;
 using Garratix.BusinessLogic.Configuration;
 using Garratix.BusinessLogic.Infrastructure;
 using Garratix.BusinessLogic.Profile;
+using Garratix.BusinessLogic.Doctors;
 using System;
 using System.Data.EntityClient;
 using System.Security.Cryptography;

@@ -20,7 +20,6 @@ namespace Garratix.BusinessLogic.Cmn
     {
         #region Fields
 
-        private string ConnectionString;
 
         #endregion
 

@@ -12,43 +12,6 @@ namespace Garratix.BusinessLogic.Data
 {
     public partial class GarratixObjectContext : ObjectContext
     {
-        public ObjectSet<Doctor> Doctors
-        {
-            get
-            {
-                if ((this._Doctors == null))
-                {
-                    this._Doctors = base.CreateObjectSet<Doctor>("Doctors");
-                }
-
-                return this._Doctors;
-            }
-        }
-
-        public ObjectSet<BusinessLogic.Profile.UserRes> UserRes
-        {
-            get
-            {
-                if ((this._UserRes == null))
-                {
-                    this._UserRes = base.CreateObjectSet<BusinessLogic.Profile.UserRes>("UserRes");
-                }
-
-                return this._UserRes;
-            }
-        }
-        public ObjectSet<Darokhane> Darokhanes
-        {
-            get
-            {
-                if ((this._Darokhanes == null))
-                {
-                    this._Darokhanes = base.CreateObjectSet<Darokhane>("Darokhanes");
-                }
-
-                return this._Darokhanes;
-            }
-        }
 
         public ObjectResult<VisitDoctorSearch> SP_MW_VisitDoctorSearch(string displayName,
                                                                         string nezam,

@@ -17,7 +17,6 @@ namespace Garratix.BusinessLogic.App
     {
         private readonly ICacheManager _cacheManager;
         private readonly ResourceManager _resourceManager;
-        private string ConnectionString = "";
         
         public AppService()
         {

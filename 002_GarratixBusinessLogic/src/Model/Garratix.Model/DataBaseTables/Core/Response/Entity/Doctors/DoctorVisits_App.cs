@@ -9,8 +9,6 @@ using System.Data.SqlClient;
 using Garratix.BusinessLogic.Profile;
 using Garratix.BusinessLogic.Security;
 using Garratix.BusinessLogic.Caching;
-using Excel = TELLEVEL.Excel.ExcelInteraction;
-using Utility = TELLEVEL.DataUtility.Utility;
 
 namespace Garratix.BusinessLogic.Doctors
 {
