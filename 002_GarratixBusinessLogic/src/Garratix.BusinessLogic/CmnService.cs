@@ -5,7 +5,6 @@ using Garratix.BusinessLogic.Data;
 using Garratix.BusinessLogic.Rs;
 using Garratix.BusinessLogic.Security;
 using Garratix.Common;
-using Microsoft.Practices.Unity;
 using System.Data.Entity;
 using System.Data.Objects;
 using System.Data.Objects.SqlClient;

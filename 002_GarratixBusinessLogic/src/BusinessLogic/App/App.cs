@@ -3,7 +3,6 @@ using Garratix.BusinessLogic.ActionPlans;
 using Garratix.BusinessLogic.Data;
 using Garratix.BusinessLogic.Darokhanes;
 using Garratix.BusinessLogic.Doctors;
-using Microsoft.Practices.Unity;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Collections.Generic;

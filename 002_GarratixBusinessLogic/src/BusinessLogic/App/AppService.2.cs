@@ -5,7 +5,6 @@ using Garratix.BusinessLogic.Cmn;
 using Garratix.BusinessLogic.Darokhanes;
 using Garratix.BusinessLogic.Data;
 using Garratix.BusinessLogic.Doctors;
-using Microsoft.Practices.Unity;
 
 namespace Garratix.BusinessLogic.App
 {

@@ -9,7 +9,6 @@ using System.Linq;
 using System.Data.SqlClient;
 using System.Data.Objects.SqlClient;
 using System.Xml.XPath;
-using Microsoft.Practices.Unity;
 using Dapper;
 
 namespace Garratix.BusinessLogic.Cmn

@@ -10,7 +10,6 @@ using Garratix.Common;
 using Garratix.Common.Utils;
 using Garratix.BusinessLogic.Cmn;
 using Garratix.BusinessLogic.Hospitals;
-using Microsoft.Practices.ServiceLocation;
 using Garratix.BusinessLogic.Infrastructure;
 using Garratix.BusinessLogic.Doctors;
 using Garratix.BusinessLogic.Tours;

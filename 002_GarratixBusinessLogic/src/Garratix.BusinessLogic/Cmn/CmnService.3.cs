@@ -9,7 +9,6 @@ using Garratix.BusinessLogic.Profile;
 using Garratix.BusinessLogic.Doctors;
 using Garratix.Common;
 using Garratix.BusinessLogic.Data;
-using Microsoft.Practices.Unity;
 
 namespace Garratix.BusinessLogic.Cmn
 {

@@ -9,7 +9,6 @@ using Garratix.BusinessLogic.Data;
 using Garratix.BusinessLogic.Doctors;
 using Garratix.BusinessLogic.Rs;
 using Garratix.Common;
-using Microsoft.Practices.Unity;
 using System.Data.EntityClient;
 using Garratix.BusinessLogic.Configuration;
 using System.Data.SqlClient;

@@ -11,7 +11,6 @@ using System.ServiceModel;
 using System.ServiceModel.Activation;
 using System.Transactions;
 using System.Web;
-using System.Data.Entity.Infrastructure;
 
 namespace Garratix.BusinessLogic.Doctors
 {

@@ -3,7 +3,6 @@ using Garratix.BusinessLogic.Doctors;
 using Garratix.Common;
 using System;
 using System.Collections.Generic;
-using System.Data.Entity.Infrastructure;
 using System.Linq;
 
 namespace Garratix.BusinessLogic.App

@@ -9,7 +9,6 @@ using Garratix.BusinessLogic.Caching;
 using Garratix.BusinessLogic.Cmn;
 using Garratix.BusinessLogic.Data;
 using Garratix.BusinessLogic.Rs;
-using Microsoft.Practices.Unity;
 
 namespace Garratix.BusinessLogic.Doctors
 {
