@@ -24,7 +24,7 @@ using System.Web.Http.Description;
 namespace Garratix.Controllers
 {
   [SessionTimeout]
-  public class ApiBaseController : ApiController
+  public partial class ApiBaseController : ApiController
   {
     [HttpPost]
     public JsonResponse CreateAnbarPubProduct([FromBody] JObject args)

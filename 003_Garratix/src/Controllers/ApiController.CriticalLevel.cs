@@ -10,7 +10,6 @@ using Newtonsoft.Json;
 
 using System.Data.Entity;
 using Kavenegar;
-using Microsoft.AspNet.SignalR;
 
 
 using Garratix.BusinessLogic.Infrastructure;

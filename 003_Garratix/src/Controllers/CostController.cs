@@ -9,7 +9,6 @@ using Garratix.Common;
 
 using System.Data.Entity;
 using Garratix.BusinessLogic.Cmn;
-using Microsoft.AspNet.SignalR;
 
 
 namespace Garratix.Controllers

@@ -29,7 +29,6 @@ using Garratix.Common.Xml;
 using Garratix.Models;
 
 using Garratix.BusinessLogic.Cmn;
-using Microsoft.AspNet.SignalR;
 
 using Garratix.Pages;
 using System.Text;

@@ -20,6 +20,7 @@ using Garratix.Controllers.Filters;
 using Garratix.API;
 using Garratix.API.DTO.Darokhanes;
 using Garratix.BusinessLogic.Doctors;
+using HttpPost = System.Web.Http.HttpPostAttribute;
 
 namespace Garratix.Controllers
 {

@@ -18,7 +18,7 @@ using Garratix.BusinessLogic.Profile;
 namespace Garratix.Controllers
 {
     [SessionTimeout]
-    public class ApiBaseController : ApiController
+    public partial class ApiBaseController : ApiController
     {
 
         [HttpPost]

@@ -27,15 +27,13 @@ using Garratix.Web.API.DTO.Reports;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Garratix.BusinessLogic.Reports;
-using Vote = Garratix.DataModel.Vote;
-using Person = Garratix.BusinessLogic.Person;
 using EntityPoint = Garratix.BusinessLogic.Cmn.EntityPoint;
 using VDarokhaneDecEconomicCode = Garratix.BusinessLogic.Darokhanes.VDarokhaneDecEconomicCode;
 
 namespace Garratix.Controllers
 {
     [SessionTimeout]
-    public class ApiEntityController : ApiController
+    public partial class ApiEntityController : ApiController
     {
         #region Entity
 

@@ -49,6 +49,7 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
 using AutoMapper;
+using LookUp = Garratix.BusinessLogic.QGs.LookUp;
 
 namespace Garratix.Controllers
 {

@@ -21,7 +21,7 @@ using AutoComplete = Garratix.BusinessLogic.Doctors.AutoComplete;
 namespace Garratix.Controllers
 {
     [SessionTimeout]
-    public class ApiBaseController : ApiController
+    public partial class ApiBaseController : ApiController
     {
         [HttpPost]
         public JsonResponse<JsonHolidaysMonth[]> GetMonthHolidays([FromBody] JObject args)
@@ -124,18 +124,6 @@ namespace Garratix.Controllers
         }
 
 
-
-        [HttpPost]
-        public JsonResponse<JsonProduct[]> GetAllProducts_Resource()
-        {
-            JsonResponse<JsonProduct[]> retModel = new JsonResponse<JsonProduct[]>();
-
-
-            JsonProduct[] newList = GarratixMapper.Map<Product, JsonProduct>(IoC.Resolve<IDoctorService>().GetAllProducts_Resource());
-            retModel.Success = true;
-            retModel.Data = newList;
-            return retModel;
-        }
 
         [HttpPost]
         public JsonResponse<JsonProductGroup[]> GetAllProductGroups_Tab([FromBody] JsonEntityIdsDeviceToken jsonEntityIdsModel)

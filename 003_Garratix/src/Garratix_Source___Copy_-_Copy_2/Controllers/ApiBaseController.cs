@@ -16,6 +16,7 @@ using System.Text;
 using System.Net.Http.Headers;
 using System.Threading.Tasks;
 using System.Net;
+using ICmnService = Garratix.BusinessLogic.Cmn.ICmnService;
 namespace Garratix.Controllers
 {
     public partial class ApiBaseController : ApiController

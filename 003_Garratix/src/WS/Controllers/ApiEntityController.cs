@@ -27,7 +27,7 @@ using System.Web.Http;
 namespace Garratix.Controllers
 {
     [SessionTimeout]
-    public class ApiEntityController : ApiController
+    public partial class ApiEntityController : ApiController
     {
 
 

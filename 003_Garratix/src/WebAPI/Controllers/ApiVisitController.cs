@@ -22,8 +22,6 @@ using Garratix.Web.API.DTO;
 using Garratix.Web.API.DTO.Darokhanes;
 using Garratix.Web.API.DTO.Doctors;
 using Garratix.Web.API.DTO.Tours;
-using Microsoft.Owin;
-using Microsoft.Owin.Security;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;

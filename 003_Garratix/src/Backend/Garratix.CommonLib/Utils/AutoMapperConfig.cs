@@ -9,6 +9,7 @@ using DoctorVisitFrequencyCalcDtoV2 = Garratix.Web.API.DTO.V2.Doctors.DoctorVisi
 using Garratix.BusinessLogic.Darokhanes;
 using Garratix.Web.API.DTO.Darokhanes;
 using Garratix.Web.API.DTO.Doctors;
+using PharmacyWeeklyPlanOffline = Garratix.BusinessLogic.Darokhanes.PharmacyWeeklyPlanOffline;
 
 namespace Garratix.Common.Utils
 {

@@ -24,7 +24,7 @@ using Newtonsoft.Json;
 
 namespace Garratix.Controllers
 {
-    [SessionTimeoutAttribute]
+    [SessionTimeout]
     public class ImportController : Controller
     {
         public System.Data.DataTable GlobalDt = new System.Data.DataTable();

@@ -13,19 +13,17 @@ using System.Net.Http.Headers;
 using System.Web.Http;
 using System.Web.UI.HtmlControls;
 using static Garratix.BusinessLogic.Cmn.BaseStatic;
-using static Garratix.BusinessLogic.Cmn.EPrintTitle;
 using ApiDto = Garratix.API.DTO;
 using WebDto = Garratix.Web.API.DTO;
 using BL = Garratix.BusinessLogic;
 using BLC = Garratix.BusinessLogic.Cmn;
 using BLD = Garratix.BusinessLogic.Doctors;
-using BLM = Garratix.BusinessLogic.GarratixNet;
 using BLP = Garratix.BusinessLogic.Profile;
 
 namespace Garratix.Controllers
 {
     [SessionTimeout]
-    public class ApiBaseController : ApiController
+    public partial class ApiBaseController : ApiController
     {
         #region Device
 

@@ -20,7 +20,7 @@ using System.Web.Http;
 namespace Garratix.Controllers
 {
     [SessionTimeout]
-    public class ApiBaseController : ApiController
+    public partial class ApiBaseController : ApiController
     {
 
         #region Hamayesh

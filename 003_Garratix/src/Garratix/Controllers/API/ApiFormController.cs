@@ -251,16 +251,6 @@ namespace Garratix.Controllers
             };
         }
         [HttpPost]
-        public JsonResponse<JsonForm[]> GetAllActiveForm()
-        {
-            var data = GarratixMapper.Map<BusinessLogic.QGs.Form, JsonForm>(IoC.Resolve<BusinessLogic.QGs.IQGService>().GetAllActiveForm());
-            return new JsonResponse<JsonForm[]>()
-            {
-                Data = data,
-            };
-        }
-
-        [HttpPost]
         public JsonResponse<JsonForm[]> GetFormListForVisit([FromBody] JObject args)
         {
             int entityId = args["entityId"].ToObject<int>();

@@ -11,7 +11,6 @@ namespace Garratix.Controllers.V2
     using API.DTO;
     using API.DTO.V2;
     using Web.API.DTO.V2.Doctors;
-    using API.DTO.V2.Doctors;
     using System.Collections.Generic;
     [JWTAuthentication]
     [System.Web.Http.RoutePrefix("api/v2/{controller}/{action}")]

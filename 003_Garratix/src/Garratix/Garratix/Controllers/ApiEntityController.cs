@@ -19,8 +19,6 @@ using System.Web;
 using System.Web.Caching;
 using System.Web.Http;
 using AutoMapper;
-using OfficeOpenXml;
-using Convert = Garratix.Common.Extension.Convert;
 
 namespace Garratix.Controllers
 {

@@ -13,9 +13,7 @@ using Garratix.Common;
 using Garratix.Controllers.Filters;
 using Garratix.Web.API.DTO;
 using Garratix.Web.API.DTO.Tours;
-using Microsoft.AspNet.SignalR;
 using Newtonsoft.Json;
-using Owin;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -31,7 +29,6 @@ using Garratix.BusinessLogic.Doctors;
 using System.Security.Cryptography;
 using Garratix.BusinessLogic.Tours;
 using System.Web.UI;
-using static Garratix.API.DTO.Tablet.JsonToursForTabletBase;
 
 
 

@@ -7,6 +7,8 @@ namespace Garratix.BraleraNiksanWservice {
     using System.Web.Services.Protocols;
     using System.Xml.Serialization;
     using System.ComponentModel;
+    using ModelStructure = Garratix.BraleraMelvilorWservice.ModelStructure;
+    using SettingStructure = Garratix.BraleraMelvilorWservice.SettingStructure;
     
     
     /// <remarks/>

@@ -13,7 +13,6 @@ using Garratix.API.DTO.Tablet;
 using Garratix.API.DTO.Tablet.Cost;
 using Garratix.Web.API.DTO;
 using Garratix.Web.API.DTO.Cmn;
-using System.Data.Entity.Validation;
 using Garratix.BusinessLogic;
 using Garratix.Common;
 

@@ -7,7 +7,6 @@ namespace Garratix.Controllers {
   using System.Web.Http;
   using System.Web.Mvc;
   using Common;
-  using Common.Extensions;
   using Garratix;
   using Garratix.API.DTO;
   using Garratix.API.DTO.Darokhanes;
@@ -26,6 +25,7 @@ namespace Garratix.Controllers {
   using Garratix.Web.API.DTO;
   using Newtonsoft.Json.Linq;
   using System.Web;
+  using JsonDoctor = Garratix.Web.API.DTO.Doctors.JsonDoctor;
 
   public partial class ApiEntityController : ApiController
   {
