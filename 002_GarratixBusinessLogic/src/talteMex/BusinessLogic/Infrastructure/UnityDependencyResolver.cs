@@ -12,7 +12,9 @@ using Garratix.BusinessLogic.Profile;
 using Garratix.BusinessLogic.QGs;
 using Garratix.BusinessLogic.Reports;
 using Garratix.BusinessLogic.Tours;
-using Microsoft.Practices.Unity;
+using Unity;
+using Unity.Injection;
+using Unity.Lifetime;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -192,7 +194,7 @@ namespace Garratix.BusinessLogic.Infrastructure
         }
         #endregion
     }
-    public class UnityPerExecutionContextLifetimeManager : LifetimeManager
+    public class UnityPerExecutionContextLifetimeManager : LifetimeManager, ITypeLifetimeManager
     {
         private Guid _key;
         public UnityPerExecutionContextLifetimeManager()
@@ -208,9 +210,14 @@ namespace Garratix.BusinessLogic.Infrastructure
             this._key = key;
         }
 
+        protected override LifetimeManager OnCreateLifetimeManager()
+        {
+            return new UnityPerExecutionContextLifetimeManager();
+        }
+
         #region IContainerAccessibleLifetimeManager Members
 
-        public override object GetValue()
+        public override object GetValue(ILifetimeContainer lifetimeContainer = null)
         {
             object value = null;
 
@@ -236,10 +243,10 @@ namespace Garratix.BusinessLogic.Infrastructure
                 }
             }
 
-            return value;
+            return value ?? NoValue;
         }
 
-        public override void RemoveValue()
+        public override void RemoveValue(ILifetimeContainer lifetimeContainer = null)
         {
             if (OperationContext.Current != null)
             {
@@ -260,7 +267,7 @@ namespace Garratix.BusinessLogic.Infrastructure
             }
         }
 
-        public override void SetValue(object newValue)
+        public override void SetValue(object newValue, ILifetimeContainer lifetimeContainer = null)
         {
             if (OperationContext.Current != null)
             {

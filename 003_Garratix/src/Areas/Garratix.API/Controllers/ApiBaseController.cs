@@ -386,14 +386,14 @@ namespace Garratix.Controllers
         [HttpPost]
         public JsonResponse<JsonDayOfWeek[]> GetAllDayOfWeeks()
         {
-            var data = GarratixMapper.Map<Garratix.BusinessLogic.Doctors.DayOfWeek, JsonDayOfWeek>(IoC.Resolve<IDoctorService>().GetAllDayOfWeeks());
+            var data = GarratixMapper.Map<Garratix.BusinessLogic.Doctors.DayOfWeeek, JsonDayOfWeek>(IoC.Resolve<IDoctorService>().GetAllDayOfWeeks());
             return new JsonResponse<JsonDayOfWeek[]> { Data = data, Success = true };
         }
         [HttpPost]
         public JsonResponse<JsonDayOfWeek[]> GetAllDayOfWeeksByName([FromBody] JObject args)
         {
             string name = args["name"].ToObject<string>();
-            var data = GarratixMapper.Map<Garratix.BusinessLogic.Doctors.DayOfWeek, JsonDayOfWeek>(IoC.Resolve<IDoctorService>().GetAllDayOfWeeksByName(BaseStatic.ReplaceFunction(name)));
+            var data = GarratixMapper.Map<Garratix.BusinessLogic.Doctors.DayOfWeeek, JsonDayOfWeek>(IoC.Resolve<IDoctorService>().GetAllDayOfWeeksByName(BaseStatic.ReplaceFunction(name)));
             return new JsonResponse<JsonDayOfWeek[]> { Data = data, Success = true };
         }
 
