@@ -7,6 +7,7 @@ namespace Garratix.BraleraNiksanWservice {
     using System.Web.Services.Protocols;
     using System.Xml.Serialization;
     using System.ComponentModel;
+    using Garratix.BraleraMelvilorWservice;
     
     
     /// <remarks/>
