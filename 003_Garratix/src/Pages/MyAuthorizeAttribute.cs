@@ -1,6 +1,5 @@
 using System.Web;
 using System.Web.Mvc;
-using System.Web.Security;
 using Garratix.BusinessLogic;
 using Garratix.BusinessLogic.Infrastructure;
 using Garratix.BusinessLogic.Profile;
@@ -9,7 +8,8 @@ namespace Garratix.Pages
 {
     /// <summary>
     /// Lets through the logged-in user who has the right to the page ("/{controller}/{action}", the way the Web API
-    /// actions check "/WebAPI/{controller}/{action}"); everyone else goes to the login page.
+    /// actions check "/WebAPI/{controller}/{action}"). Everyone else gets 401, which forms authentication turns
+    /// into the way to the login page (loginUrl in Web.config).
     /// </summary>
     public class MyAuthorizeAttribute : AuthorizeAttribute
     {
@@ -21,12 +21,6 @@ namespace Garratix.Pages
             var route = httpContext.Request.RequestContext.RouteData;
             var page = "/" + route.GetRequiredString("controller") + "/" + route.GetRequiredString("action");
             return IoC.Resolve<IUserService>().UserHasWebServiceUrlPermission(GarratixContext.Current.User.UserID, page);
-        }
-
-        protected override void HandleUnauthorizedRequest(AuthorizationContext filterContext)
-        {
-            var returnUrl = filterContext.HttpContext.Request.RawUrl;
-            filterContext.Result = new RedirectResult(FormsAuthentication.LoginUrl + "?ReturnUrl=" + HttpUtility.UrlEncode(returnUrl));
         }
     }
 }
