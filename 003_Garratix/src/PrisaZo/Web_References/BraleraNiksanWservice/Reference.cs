@@ -7,8 +7,7 @@ namespace Garratix.BraleraNiksanWservice {
     using System.Web.Services.Protocols;
     using System.Xml.Serialization;
     using System.ComponentModel;
-    using ModelStructure = Garratix.BraleraMelvilorWservice.ModelStructure;
-    using SettingStructure = Garratix.BraleraMelvilorWservice.SettingStructure;
+    using Garratix.BraleraMelvilorWservice;
     
     
     /// <remarks/>
