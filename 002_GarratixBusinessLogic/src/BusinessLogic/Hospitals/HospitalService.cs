@@ -15,7 +15,7 @@ using System.Linq;
 
 namespace Garratix.BusinessLogic.Hospitals
 {
-    public class HospitalService : IHospitalService
+    public partial class HospitalService : IHospitalService
     {
         private const string HOSPITALS_PATTERN_KEY = "Garratix.hospital.";
         private const string HOSPITALS_BY_ID_KEY = "Garratix.hospital.id-{0}";

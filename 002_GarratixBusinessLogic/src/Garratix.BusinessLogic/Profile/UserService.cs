@@ -25,7 +25,7 @@ namespace Garratix.BusinessLogic.Profile
     /// <summary>
     /// Represents the User service
     /// </summary>
-    public class UserService : IUserService
+    public partial class UserService : IUserService
     {
         /// <summary>
         /// Key for caching

@@ -19,7 +19,7 @@ using System.Dynamic;
 
 namespace Garratix.BusinessLogic.Tours
 {
-    public class TourService : ITourService
+    public partial class TourService : ITourService
     {
         #region Fields
 
