@@ -110,7 +110,8 @@ namespace Garratix.BusinessLogic.Darokhanes
 								  && d.NpDoctorAddresses.Any(a => a.NpLocation.TreeCode.StartsWith(locationTreeCode))
 							orderby d.DisplayName
 							select d;
-				return new PagedList<Doctor>(query, startIndex / pageSize, pageSize);
+				var totalCount = query.Count();
+				return new PagedList<Doctor>(query.Skip(startIndex).Take(pageSize).ToList(), startIndex, pageSize, totalCount);
 			}
 		}
 

@@ -195,7 +195,8 @@ namespace Garratix.BusinessLogic.Doctors
                                                                      && a.NpLocation.TreeCode.StartsWith(locationTreeCode))
                             orderby d.Name
                             select d;
-                return new PagedList<Darokhane>(query, startIndex / pageSize, pageSize);
+                var totalCount = query.Count();
+                return new PagedList<Darokhane>(query.Skip(startIndex).Take(pageSize).ToList(), startIndex, pageSize, totalCount);
             }
         }
 
@@ -203,7 +204,9 @@ namespace Garratix.BusinessLogic.Doctors
         {
             using (var ctx = new GarratixObjectContext(ConnectionString))
             {
-                return new PagedList<TradeZone>(TradeZonesSearch(ctx, locationTreeCode, tradeZoneName), startIndex / pageSize, pageSize);
+                var query = TradeZonesSearch(ctx, locationTreeCode, tradeZoneName);
+                var totalCount = query.Count();
+                return new PagedList<TradeZone>(query.Skip(startIndex).Take(pageSize).ToList(), startIndex, pageSize, totalCount);
             }
         }
 
