@@ -321,7 +321,7 @@ namespace Garratix.Controllers
             String get_Pass = Request["password"].ToString();
 
             //بررسی پیچیدگی پسورد در زمان لاگین
-            BusinessLogic.Doctors.CheckLogin objventtt = new BusinessLogic.Doctors.CheckLogin();
+            BusinessLogic.Profile.CheckLogin objventtt = new BusinessLogic.Profile.CheckLogin();
             if (objventtt.validatePassword(get_Pass) == false)
             {
                 bpassComplex = true;

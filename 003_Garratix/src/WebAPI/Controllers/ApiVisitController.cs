@@ -45,7 +45,7 @@ namespace Garratix.Controllers
         {
             int userid = GarratixContext.Current.GetUser(deviceToken).UserID;
 
-            DarokhaneVisitFrequencyCalc[] darokhaneVisitFrequencyCalcs = IoC.Resolve<IDarokhaneService>().GetAllDarokhaneVisitFrequencyCalcByIds_Tab(BaseStatic.ReplaceFunction(darokhaneIds), userid);
+            DarokhaneVisitFrequencyCalc[] darokhaneVisitFrequencyCalcs = IoC.Resolve<IDarokhaneService>().GetAllDarokhaneVisitFrequencyCalcByIds_Tab(BaseStatic.ReplaceFunction(darokhaneIds), userid).ToArray();
             var list = Models.GarratixMapper.Map<DarokhaneVisitFrequencyCalc, JsonDarokhaneVisitFrequencyCalc>(darokhaneVisitFrequencyCalcs);
             JsonResponse<JsonDarokhaneVisitFrequencyCalc[]> jsonResponse = new JsonResponse<JsonDarokhaneVisitFrequencyCalc[]> { Data = list, Success = true };
             return jsonResponse;
@@ -57,7 +57,7 @@ namespace Garratix.Controllers
         {
             int userid = GarratixContext.Current.GetUser(jsonEntityIdsModel.DeviceTockenID).UserID;
 
-            DoctorVisitFrequencyCalc[] doctorVisitFrequencyCalcs = IoC.Resolve<IDoctorService>().GetAllDoctorVisitFrequencyCalcByIds_Tab(BaseStatic.ReplaceFunction(jsonEntityIdsModel.DoctorIDs), userid);
+            DoctorVisitFrequencyCalc[] doctorVisitFrequencyCalcs = IoC.Resolve<IDoctorService>().GetAllDoctorVisitFrequencyCalcByIds_Tab(BaseStatic.ReplaceFunction(jsonEntityIdsModel.DoctorIDs), userid).ToArray();
             var list = Models.GarratixMapper.Map<DoctorVisitFrequencyCalc, JsonDoctorVisitFrequencyCalc>(doctorVisitFrequencyCalcs);
             JsonResponse<JsonDoctorVisitFrequencyCalc[]> jsonResponse = new JsonResponse<JsonDoctorVisitFrequencyCalc[]> { Data = list, Message = "", Success = true };
             return jsonResponse;
@@ -69,7 +69,7 @@ namespace Garratix.Controllers
         {
             int userid = GarratixContext.Current.GetUser(jsonEntityIdsModel.DeviceTockenID).UserID;
 
-            DarokhaneVisitFrequencyCalc[] darokhaneVisitFrequencyCalcs = IoC.Resolve<IDarokhaneService>().GetAllDarokhaneVisitFrequencyCalcByIds_Tab(BaseStatic.ReplaceFunction(jsonEntityIdsModel.DarokhaneIDs), userid);
+            DarokhaneVisitFrequencyCalc[] darokhaneVisitFrequencyCalcs = IoC.Resolve<IDarokhaneService>().GetAllDarokhaneVisitFrequencyCalcByIds_Tab(BaseStatic.ReplaceFunction(jsonEntityIdsModel.DarokhaneIDs), userid).ToArray();
             var list = Models.GarratixMapper.Map<DarokhaneVisitFrequencyCalc, JsonDarokhaneVisitFrequencyCalc>(darokhaneVisitFrequencyCalcs);
             JsonResponse<JsonDarokhaneVisitFrequencyCalc[]> jsonResponse = new JsonResponse<JsonDarokhaneVisitFrequencyCalc[]> { Data = list, Success = true };
             return jsonResponse;

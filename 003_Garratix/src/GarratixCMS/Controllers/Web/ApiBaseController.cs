@@ -64,7 +64,7 @@ namespace Garratix.Controllers
             int SkillGroupID = ((dynamic)args).skillgroupID.ToObject<int>();
 
             ICmnService _CmnService = IoC.Resolve<ICmnService>();
-            Skill[] dbSkill = _CmnService.GetSkillsBySkillGroup(SkillGroupID);
+            Skill[] dbSkill = _CmnService.GetSkillsBySkillGroup(SkillGroupID).ToArray();
             JsonSkill[] jsonSkill = Models.GarratixMapper.Map<Garratix.BusinessLogic.Doctors.Skill, Garratix.Web.API.DTO.Doctors.JsonSkill>(dbSkill, null);
             return new JsonResponse<JsonSkill[]>()
             {
@@ -128,7 +128,7 @@ namespace Garratix.Controllers
         {
 
             ICmnService _CmnService = IoC.Resolve<ICmnService>();
-            SkillGroupSkill[] dbSkillGroupSkill = _CmnService.GetSkillGroups();
+            SkillGroupSkill[] dbSkillGroupSkill = _CmnService.GetSkillGroups().ToArray();
             JsonSkillGroupSkill[] jsonSkillGroupSkill = Models.GarratixMapper.Map<Garratix.BusinessLogic.Doctors.SkillGroupSkill, Garratix.API.DTO.Doctors.JsonSkillGroupSkill>(dbSkillGroupSkill, null);
             JsonResponse<JsonSkillGroupSkill[]> response = new JsonResponse<JsonSkillGroupSkill[]>()
             {
@@ -145,7 +145,7 @@ namespace Garratix.Controllers
             string Name = ((dynamic)args).Name.ToObject<string>();
 
 
-            SkillGroup[] _SkillGroup = IoC.Resolve<ICmnService>().SearchSkillGroupsByName(Name);
+            SkillGroup[] _SkillGroup = IoC.Resolve<ICmnService>().SearchSkillGroupsByName(Name).ToArray();
             JsonSkillGroup[] _JsonSkillGroup = Models.GarratixMapper.Map<Garratix.BusinessLogic.Doctors.SkillGroup, Garratix.API.DTO.Doctors.JsonSkillGroup>(_SkillGroup, null);
             JsonResponse<JsonSkillGroup[]> response = new JsonResponse<JsonSkillGroup[]>()
             {

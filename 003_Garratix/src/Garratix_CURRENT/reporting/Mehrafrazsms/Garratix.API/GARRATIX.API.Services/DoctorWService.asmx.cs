@@ -9,6 +9,7 @@ using System.Web.UI;
 using Garratix.Web.API.DTO;
 using Garratix.BusinessLogic.Infrastructure;
 using Garratix.BusinessLogic.Doctors;
+using Garratix.BusinessLogic.Profile;
 using System.Text.RegularExpressions;
 using Garratix.Models;
 
