@@ -1,65 +1,50 @@
-using System;
 using System.Data;
 using System.Data.EntityClient;
 using System.Data.Objects;
 using System.Data.SqlClient;
-using System.IO;
 using System.Linq;
-using System.Reflection;
-using System.Xml.Linq;
-using Garratix.Stubs;
+using Garratix.BusinessLogic.Data;
+using Garratix.BusinessLogic.Infrastructure;
 using Xunit;
 
 namespace Garratix.Tests
 {
-    // The EF model embedded in Garratix.BusinessLogic, loaded through the connection string the services build.
+    // The EF model embedded in Garratix.BusinessLogic, through the GarratixObjectContext that the IoC builds from Web.config.
     public class EfModelTests
     {
-        private static EntityConnection Connect()
+        private static GarratixObjectContext Context()
         {
-            EdmResources.Register();
-            // res://*/ looks in the loaded assemblies: the services that build this string live in this one
-            Assembly.Load("Garratix.BusinessLogic");
-            var builder = new EntityConnectionStringBuilder
-            {
-                Provider = "System.Data.SqlClient",
-                ProviderConnectionString = WebConfigConnectionString(),
-                Metadata = "res://*/Data.GarratixModel.csdl|res://*/Data.GarratixModel.ssdl|res://*/Data.GarratixModel.msl"
-            };
-            return new EntityConnection(builder.ToString());
+            Site.Start();
+            return IoC.Resolve<GarratixObjectContext>();
         }
 
-        // TELLEVELConnectionString of the site's Web.config: the SQL Server on this machine.
-        private static string WebConfigConnectionString()
+        private static void AssertFailsOnlyAtTheConnection(System.Action call)
         {
-            var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!File.Exists(Path.Combine(dir.FullName, "003_Garratix", "Web.config")))
-                dir = dir.Parent;
-            return XDocument.Load(Path.Combine(dir.FullName, "003_Garratix", "Web.config")).Descendants("add")
-                .First(e => (string)e.Attribute("name") == "TELLEVELConnectionString").Attribute("connectionString").Value;
+            var error = Assert.Throws<EntityException>(call);
+            Assert.IsType<SqlException>(error.InnerException);
         }
 
         [Fact]
         public void ModelLoadsAndEveryMappingValidates()
         {
-            using (var connection = Connect())
-            using (var command = connection.CreateCommand())
+            using (var context = Context())
             {
                 // the first query generates the views of every entity and association set: a bad mapping throws here
-                command.CommandText = "SELECT u.UserID FROM GarratixEntities.Users AS u";
-                Assert.Contains("[dbo].[Tbl_User]", command.ToTraceString());
+                Assert.Contains("[dbo].[Tbl_User]", ((ObjectQuery)context.Users.Select(u => u.UserID)).ToTraceString());
             }
         }
 
         [Fact]
-        public void ImportNamedWithALeadingSpaceFailsOnlyAtTheConnection()
+        public void FunctionImportsOfEachKindFailOnlyAtTheConnection()
         {
-            using (var context = new ObjectContext(Connect()))
+            using (var context = Context())
             {
-                context.DefaultContainerName = "GarratixEntities";
-                var error = Assert.Throws<EntityException>(() => context.ExecuteFunction(" SP_MW_Route_Del",
-                    new ObjectParameter("RouteID", 1), new ObjectParameter("UserID", 1)));
-                Assert.IsType<SqlException>(error.InnerException);
+                AssertFailsOnlyAtTheConnection(() => context.SP_MW_GetGarratixVersion().ToList());
+                AssertFailsOnlyAtTheConnection(() => context.SP_Tbl_UserResProductGroupINSERT(1, 2, 3, 14030101, 1).ToList());
+                var deviceId = new ObjectParameter("DeviceID", typeof(int));
+                AssertFailsOnlyAtTheConnection(() => context.SP_MW_Device_Ins("tablet", "0912", "SN-1", 1, "", 1, deviceId));
+                // a name the code passes with a leading space
+                AssertFailsOnlyAtTheConnection(() => context.ExecuteFunction(" SP_MW_Route_Del", new ObjectParameter("RouteID", 1), new ObjectParameter("UserID", 1)));
             }
         }
     }

@@ -56,6 +56,7 @@ namespace Garratix.Tests
             IoC.InitializeWith(new DependencyResolverFactory());
             if (_client != null)
                 return;
+            Garratix.Stubs.EdmResources.Register();
             UnityConfig.RegisterComponents();
             Garratix.Common.Utils.AutoMapperConfig.RegisterMappings();
             var config = new HttpConfiguration();
