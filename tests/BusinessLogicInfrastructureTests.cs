@@ -1,9 +1,14 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
+using System.Data.EntityClient;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.Remoting.Messaging;
 using System.Runtime.Remoting.Proxies;
 using Garratix.BusinessLogic.Caching;
+using Garratix.BusinessLogic.Darokhanes;
+using Garratix.BusinessLogic.Data;
 using Garratix.BusinessLogic.Infrastructure;
 using Garratix.BusinessLogic.Profile;
 using Garratix.BusinessLogic.Rs;
@@ -75,6 +80,23 @@ namespace Garratix.Tests
             Assert.Equal("1=0", resources.GetResManager<UserResource>(6).UserWhere);
         }
 
+        [Fact]
+        public void IoCBuildsARegisteredServiceWithItsArgumentsOncePerRequest()
+        {
+            Site.Request();
+            Site.Start();
+            var service = IoC.Resolve<IDarokhaneService>();
+            Assert.IsType<DarokhaneService>(service);
+            Assert.IsType<TELLEVELDbRepository>(typeof(DarokhaneService).GetField("_repository", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(service));
+            Assert.Same(service, IoC.Resolve<IDarokhaneService>());
+            var context = IoC.Resolve<GarratixObjectContext>();
+            Assert.Equal(ConfigurationManager.ConnectionStrings["TELLEVELConnectionString"].ConnectionString, ((EntityConnection)context.Connection).StoreConnection.ConnectionString);
+
+            Site.Request();
+            Assert.NotSame(service, IoC.Resolve<IDarokhaneService>());
+            Assert.NotSame(context, IoC.Resolve<GarratixObjectContext>());
+        }
+
         // IUserService with only GetAllUserResByUserId, over the given rows.
         private class UserServiceRows : RealProxy
         {
@@ -90,7 +112,7 @@ namespace Garratix.Tests
             }
         }
 
-        private class Resolver : IDependencyResolver, IDependencyResolverFactory
+        internal class Resolver : IDependencyResolver, IDependencyResolverFactory
         {
             private readonly object _userService;
             public Resolver(object userService) { _userService = userService; }

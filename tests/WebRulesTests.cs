@@ -1,0 +1,105 @@
+using System;
+using System.Collections.Generic;
+using System.Net;
+using System.Net.Http;
+using System.Net.Http.Headers;
+using System.Reflection;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
+using System.Web;
+using System.Web.Mvc;
+using System.Web.Routing;
+using Garratix.BusinessLogic.Infrastructure;
+using Garratix.BusinessLogic.Profile;
+using Garratix.Controllers;
+using Garratix.Controllers.V2;
+using Garratix.Pages;
+using Xunit;
+
+namespace Garratix.Tests
+{
+    // Issue 6: who gets through to the MVC pages (MyAuthorize) and to the V2 actions (JWTAuthentication).
+    public class WebRulesTests
+    {
+        // IUserService whose UserHasWebServiceUrlPermission grants only the given user the given page.
+        private class PagePermission : RealProxy
+        {
+            private readonly int _userId;
+            private readonly string _page;
+
+            public PagePermission(int userId, string page) : base(typeof(IUserService)) { _userId = userId; _page = page; }
+
+            public override IMessage Invoke(IMessage msg)
+            {
+                var call = (IMethodCallMessage)msg;
+                var granted = call.MethodName == "UserHasWebServiceUrlPermission" && (int)call.Args[0] == _userId && (string)call.Args[1] == _page;
+                return new ReturnMessage(granted, null, 0, call.LogicalCallContext, call);
+            }
+        }
+
+        // MyAuthorize on Management/BonusProductAdd for a request routed the way UrlRoutingModule routes it.
+        private static ActionResult Authorize(int? userId)
+        {
+            Site.Request(userId);
+            var http = new HttpContextWrapper(HttpContext.Current);
+            var route = new RouteData();
+            route.Values["controller"] = "Management";
+            route.Values["action"] = "BonusProductAdd";
+            http.Request.RequestContext = new RequestContext(http, route);
+            var action = new ReflectedActionDescriptor(typeof(ManagementController).GetMethod("BonusProductAdd"), "BonusProductAdd",
+                new ReflectedControllerDescriptor(typeof(ManagementController)));
+            var filter = new AuthorizationContext(new ControllerContext(http, route, new ManagementController()), action);
+            new MyAuthorizeAttribute().OnAuthorization(filter);
+            return filter.Result;
+        }
+
+        [Fact]
+        public void MyAuthorizeLetsThroughOnlyALoggedInUserWithTheRightToThePage()
+        {
+            IoC.InitializeWith(new BusinessLogicInfrastructureTests.Resolver(new PagePermission(5, "/Management/BonusProductAdd").GetTransparentProxy()));
+            try
+            {
+                Assert.Null(Authorize(5));
+                Assert.IsType<HttpUnauthorizedResult>(Authorize(6));
+                Assert.IsType<HttpUnauthorizedResult>(Authorize(null));
+            }
+            finally
+            {
+                Site.Start();
+            }
+        }
+
+        // The V2 AuthController with the secrets the start script puts in the environment.
+        internal static AuthController V2Auth(string tokenExpirationHour)
+        {
+            Environment.SetEnvironmentVariable("ACCESS_SECRET_KEY", "access-key-of-the-test");
+            Environment.SetEnvironmentVariable("REFRESH_SECRET_KEY", "refresh-key-of-the-test");
+            Environment.SetEnvironmentVariable("TOKEN_EXPIRATION_HOUR", tokenExpirationHour);
+            return new AuthController();
+        }
+
+        private static HttpResponseMessage Doctors(string token)
+        {
+            var request = new HttpRequestMessage(HttpMethod.Post, "WebAPI/Doctor/Doctors") { Content = new StringContent("{}") };
+            request.Content.Headers.ContentType = new MediaTypeHeaderValue("application/json");
+            request.Headers.Authorization = new AuthenticationHeaderValue("Bearer", token);
+            return Site.Client.SendAsync(request).Result;
+        }
+
+        [Fact]
+        public void JwtAuthenticationAcceptsTheAccessTokenOfAuthAndRefusesAnExpiredOrAlteredOne()
+        {
+            Site.Request();
+            Site.Start();
+            var auth = V2Auth("12");
+            var token = auth.GenerateAccessToken(auth.GetJWTPayload(7));
+            var other = auth.GenerateAccessToken(auth.GetJWTPayload(8)).Split('.');
+            var expired = (string)typeof(AuthController).GetMethod("GenerateToken", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(auth,
+                new object[] { new Dictionary<string, object> { { "user_id", 7 }, { "token_type", "access" }, { "exp", DateTimeOffset.UtcNow.AddMinutes(-1).ToUnixTimeSeconds() } }, "access-key-of-the-test" });
+
+            Site.AssertReachesSqlServer(Doctors(token), "GetAllDoctorsWithRelations");
+            Assert.Equal(HttpStatusCode.Unauthorized, Doctors(expired).StatusCode);
+            Assert.Equal(HttpStatusCode.Unauthorized, Doctors(token.Split('.')[0] + "." + other[1] + "." + token.Split('.')[2]).StatusCode);
+        }
+    }
+}
