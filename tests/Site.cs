@@ -53,7 +53,6 @@ namespace Garratix.Tests
         {
             ConfigSystem.SetValue(null, _siteConfig);
             GarratixConfig.ConnectionString = ConfigurationManager.ConnectionStrings["TELLEVELConnectionString"].ConnectionString;
-            Garratix.Stubs.EdmResources.Register();
             IoC.InitializeWith(new DependencyResolverFactory());
             if (_client != null)
                 return;
