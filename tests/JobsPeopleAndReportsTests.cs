@@ -1,0 +1,107 @@
+using System.Data;
+using System.Data.SqlClient;
+using System.Net;
+using System.Net.Http;
+using Garratix.Controllers;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace Garratix.Tests
+{
+    // J23-J31 and J33: visit questions, messages, GPS, map reports, dashboards, pickers, users, devices, dates and the
+    // partner export API, each through its route (or MVC action) down to the database call that SqlClient cannot open here.
+    public class JobsPeopleAndReportsTests
+    {
+        [Fact]
+        public void J23_VisitQuestions_ProductCriteriaMatchingOpensTheQGServiceConnection()
+        {
+            Site.Request(7);
+            var json = JObject.Parse(Site.Post("WebAPI/ApiQuestion/GetVisibleProductCriteriaDfnIds", "{\"ParentDfnID\":1,\"TourID\":3,\"ProductID\":4}").Body());
+
+            // the action answers the raw ADO failure of QGService: SqlClient could not reach the server
+            Assert.False((bool)json["Success"]);
+            Assert.StartsWith("Snix_Connect", (string)json["Message"]);
+        }
+
+        [Fact]
+        public void J24_Messages_SentMessageSearchReachesTheMessageService()
+        {
+            Site.Request(7);
+            var r = Site.Post("WebAPI/ApiMessage/MessageSearch", "{\"msg\":\"salam\",\"date\":\"1403/01/05\",\"startIndex\":0}");
+            Site.AssertReachesSqlServer(r, "MessageService.MessageSearch");
+        }
+
+        [Fact]
+        public void J25_Gps_MapNodesOfADeviceReachTheGpsPointsQuery()
+        {
+            Site.Request(7);
+            var r = Site.Post("WebAPI/ApiBase/LoadGMapNodes", "{\"deviceId\":3,\"dateId\":14030101,\"clocksetId\":1,\"pointTypeId\":1}");
+            Site.AssertReachesSqlServer(r, "CmnService.GetAllGpsDataBySerialAndDate");
+        }
+
+        [Fact]
+        public void J26_MapReports_UserInFieldDataReachesTheMapReportsProcedure()
+        {
+            Site.Request(7);
+            var r = Site.Post("WebAPI/ApiMapReports/GetUserInFieldData", "{\"DeviceID\":3,\"DateID\":14030101,\"MinimumInterval\":5,\"ActionPlanClockSetID\":1}");
+            Site.AssertReachesSqlServer(r, "MapReportsService.GetUserInFieldData");
+        }
+
+        [Fact]
+        public void J27_Dashboards_DoctorGradePieReachesItsProcedure()
+        {
+            Site.Request(7);
+            var r = Site.Post("WebAPI/ApiUser/GetDashboardDoctorGradePie", "{\"userIds\":\"7,8\"}");
+            Site.AssertReachesSqlServer(r, "GarratixObjectContext.SP_MW_Dash_DoctorGrade_Pie");
+        }
+
+        [Fact]
+        public void J28_Pickers_DoctorLookUpReadsTheFormAnswerThroughTheQGService()
+        {
+            Site.Start();
+            Site.Request(7);
+            var error = Assert.Throws<EntityException>(() => new FormController().DoctorLookUp(5));
+            Assert.IsType<SqlException>(error.InnerException);
+            Assert.Contains("QGService.GetFormQuestionAnswerById", error.StackTrace);
+        }
+
+        [Fact]
+        public void J29_Users_UserSearchReachesItsProcedure()
+        {
+            Site.Request(7);
+            var r = Site.Post("WebAPI/ApiUser/UserSearch", "{\"displayName\":\"a\",\"departmentIds\":\"3,\",\"userTypeId\":0,\"isAppUser\":1,\"isActive\":1,\"isActionPlan\":0,\"startIndex\":0,\"hasActionPlanRange\":0,\"ActionPlanRangeIDs\":\"\"}");
+            Site.AssertReachesSqlServer(r, "GarratixObjectContext.SP_MW_UserSearch");
+        }
+
+        [Fact]
+        public void J30_Devices_DeviceSearchReachesItsProcedure()
+        {
+            Site.Request(7);
+            var r = Site.Post("WebAPI/ApiBase/SearchDevice", "{\"Name\":\"tab\",\"SerialNumber\":\"\",\"PhoneNumber\":\"\",\"Description\":\"\",\"IsActive\":1,\"HasUser\":-1,\"NemaiandeIDs\":\"\",\"StartIndex\":0,\"RecordNum\":10}");
+            Site.AssertReachesSqlServer(r, "GarratixObjectContext.SP_MW_Device_Search");
+        }
+
+        [Fact]
+        public void J31_Dates_DiffBetweenTwoShamsiDatesAsksTheSqlFunction()
+        {
+            Site.Request(7);
+            var r = Site.Post("WebAPI/ApiBase/GetDiffBetween2Dates", "{\"date1\":\"1403/01/01\",\"date2\":\"1403/02/01\"}");
+            Site.AssertReachesSqlServer(r, "CmnService.GetDiffBetween2Dates");
+        }
+
+        [Fact]
+        public void J33_PartnerExport_RefusesPlainHttpAndLooksTheKeyUpInSqlServer()
+        {
+            Site.Request();
+            var plain = Site.Client.GetAsync("WebAPI/WebService/Tours").Result;
+            Assert.Equal(HttpStatusCode.Forbidden, plain.StatusCode);
+            Assert.Equal("HTTPS is required.", (string)JObject.Parse(plain.Body())["Message"]);
+
+            var request = new HttpRequestMessage(HttpMethod.Get, "https://localhost/WebAPI/WebService/Tours");
+            request.Headers.Add("X-Api-Key", "partner-key-1");
+            var secure = Site.Client.SendAsync(request).Result;
+            Assert.Equal(HttpStatusCode.InternalServerError, secure.StatusCode);
+            Assert.StartsWith("Authentication service error: Snix_Connect", (string)JObject.Parse(secure.Body())["Message"]);
+        }
+    }
+}
