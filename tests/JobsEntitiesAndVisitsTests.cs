@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Xunit;
 
 namespace Garratix.Tests
@@ -76,6 +77,15 @@ namespace Garratix.Tests
             Site.Request(7);
             var response = Site.Post("WebAPI/ApiActionPlan/CreateActionPlanRange", "{\"Name\":\"weekly\",\"Type\":1,\"Range\":7,\"IsActive\":true,\"dayNums\":\"1,2,3\",\"Limit\":20}");
             Site.AssertReachesSqlServer(response, "GarratixObjectContext.SP_MW_ActionPlanRange_Detail_Ins");
+        }
+
+        [Fact]
+        public void J10_ActionPlans_OfflinePharmacyPlanCarriesItsActionPlansToTheApp()
+        {
+            Site.Start();
+            var plan = new BusinessLogic.Darokhanes.PharmacyWeeklyPlanOffline { ActionPlans = new List<BusinessLogic.Doctors.ActionPlan> { new BusinessLogic.Doctors.ActionPlan { ActionPlanID = 5, StartDateID = 14030105 } } };
+            var json = AutoMapper.Mapper.Map<List<Web.API.DTO.Darokhanes.JsonPharmacyWeeklyPlanOffline>>(new List<BusinessLogic.Darokhanes.PharmacyWeeklyPlanOffline> { plan });
+            Assert.Equal(14030105, json[0].ActionPlans[0].StartDateID);
         }
 
         [Fact]

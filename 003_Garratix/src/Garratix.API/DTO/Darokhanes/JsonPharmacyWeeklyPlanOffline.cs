@@ -13,7 +13,7 @@ namespace Garratix.Web.API.DTO.Darokhanes
         public int AddressCount { get; set; }
         public string Grade { get; set; }
 
-        public List<JsonActionPlan> ActionPlans { get; set; }
+        public List<JsonActionPlanInfo> ActionPlans { get; set; }
         public List<JsonHospitalInfo> Hospitals { get; set; }
         public List<JsonAddressInfo> Addresses { get; set; }
         public List<JsonLocationInfo> Location { get; set; }
