@@ -1,12 +1,15 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Web.Mvc;
 using System.Web.Services;
 using Garratix.Controllers;
 using Garratix.Web.API.DTO;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace Garratix.Tests
@@ -51,6 +54,75 @@ namespace Garratix.Tests
             var error = Assert.Throws<TargetInvocationException>(() => checkLogin.Invoke(service, new object[] { "admin", "Secret1!" }));
             Assert.Contains("System.Data.SqlClient.SqlException", error.ToString());
             Assert.Contains("GetAllUsersForLogin", error.ToString());
+        }
+
+        // Every page's data-api form, posted as garratix.js posts it (its inputs with their starting values, by a
+        // logged-in web user), reaches its action's own code: the database call or an answer of the action.
+        [Fact]
+        public void EveryPageFormReachesItsWebApiAction()
+        {
+            var failures = new List<string>();
+            var forms = 0;
+            foreach (var view in Directory.GetFiles(Path.Combine(SiteRoot(), "Views"), "*.cshtml", SearchOption.AllDirectories))
+            {
+                foreach (Match form in Regex.Matches(File.ReadAllText(view), "<form[^>]*data-api=\"~/([^\"]+)\"[^>]*>(.*?)</form>", RegexOptions.Singleline))
+                {
+                    forms++;
+                    Site.Request(7);
+                    var response = Site.Post(form.Groups[1].Value, FormJson(form.Groups[2].Value).ToString(), fromApp: false);
+                    var body = response.Body();
+                    if (response.StatusCode == HttpStatusCode.NotFound || !(body.Contains("System.Data.SqlClient.SqlException") || body.Contains("\"Success\""))
+                        || body.Contains("NullReferenceException") || body.Contains("Object reference not set") || body.Contains("Can not convert Null"))
+                        failures.Add(Path.GetFileName(view) + " -> " + form.Groups[1].Value + ": " + (int)response.StatusCode + " " + body.Substring(0, Math.Min(body.Length, 600)));
+                }
+            }
+            Assert.True(forms > 0);
+            Assert.True(failures.Count == 0, string.Join("\n", failures));
+        }
+
+        // The JSON object garratix.js makes of a form's named inputs.
+        private static JObject FormJson(string form)
+        {
+            var json = new JObject();
+            foreach (Match input in Regex.Matches(form, "<(input|select|textarea)\\b([^>]*)>(?:(.*?)</(?:select|textarea)>)?", RegexOptions.Singleline))
+            {
+                var attributes = input.Groups[2].Value;
+                var name = Attribute(attributes, "name");
+                if (name == null)
+                    continue;
+                var type = Attribute(attributes, "data-type") ?? Attribute(attributes, "type");
+                var value = input.Groups[1].Value == "input" ? Attribute(attributes, "value") ?? "" : input.Groups[1].Value == "textarea" ? input.Groups[3].Value : SelectedOption(input.Groups[3].Value);
+                JToken token;
+                if (Attribute(attributes, "type") == "checkbox")
+                    token = Regex.IsMatch(attributes, "\\bchecked\\b");
+                else if (value == "")
+                    token = JValue.CreateNull();
+                else if (type == "number")
+                    token = decimal.Parse(value) % 1 == 0 ? new JValue(long.Parse(value)) : new JValue(decimal.Parse(value));
+                else if (type == "bool")
+                    token = value == "true";
+                else
+                    token = value;
+                var path = name.Split('.');
+                var target = json;
+                foreach (var part in path.Take(path.Length - 1))
+                    target = (JObject)(target[part] ?? (target[part] = new JObject()));
+                target[path.Last()] = token;
+            }
+            return json;
+        }
+
+        private static string Attribute(string attributes, string name)
+        {
+            var match = Regex.Match(attributes, "(?<![\\w-])" + name + "=\"([^\"]*)\"");
+            return match.Success ? WebUtility.HtmlDecode(match.Groups[1].Value) : null;
+        }
+
+        private static string SelectedOption(string options)
+        {
+            var all = Regex.Matches(options, "<option\\b([^>]*)>").Cast<Match>().Select(o => o.Groups[1].Value).ToList();
+            var chosen = all.FirstOrDefault(o => Regex.IsMatch(o, "\\bselected\\b")) ?? all.FirstOrDefault();
+            return chosen == null ? "" : Attribute(chosen, "value") ?? "";
         }
     }
 }
