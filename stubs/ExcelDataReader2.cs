@@ -1,6 +1,7 @@
 // Stands in for ExcelDataReader 2's "Excel" API (ExcelReaderFactory, IExcelDataReader with IsFirstRowAsColumnNames
 // and AsDataSet), handing on to the served ExcelDataReader 3.6: the reading of .xls and .xlsx files is 3.6's; the
-// DataSet (one table per sheet) is built here from its rows, since ExcelDataReader.DataSet is not served.
+// DataSet (one table per sheet) is built here from its rows, since ExcelDataReader.DataSet is not served; like the
+// real one, it hands the rows over accepted (Unchanged), so a Delete() only marks a row until AcceptChanges().
 using System;
 using System.Data;
 using System.IO;
@@ -61,6 +62,7 @@ namespace Excel
                 dataSet.Tables.Add(ReadSheet());
             }
             while (_reader.NextResult());
+            dataSet.AcceptChanges();
             return dataSet;
         }
 

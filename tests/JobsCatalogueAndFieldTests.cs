@@ -3,6 +3,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.IO;
 using System.IO.Compression;
+using System.Linq;
 using System.Text;
 using System.Web;
 using System.Web.Mvc;
@@ -44,6 +45,21 @@ namespace Garratix.Tests
             var error = Assert.Throws<EntityException>(() => import._ExecuteOpration(new Workbook("forosh.xlsx", Xlsx("ProductCode", "7001"))));
             Assert.IsType<SqlException>(error.InnerException);
             Assert.Contains("CmnService.GetForoshMappingColumnsColName", error.StackTrace);
+        }
+
+        [Fact]
+        public void J14_ExcelImport_FileAddShowsTheRowsAroundABlankRow()
+        {
+            Site.Request(7);
+            Site.Start();
+            var import = new ImportController();
+            import.ControllerContext = new ControllerContext(new Upload(new NameValueCollection { { "sheetNumber", "0" } }), new RouteData(), import);
+
+            var shown = Assert.IsType<PartialViewResult>(import.FileAdd(new Workbook("forosh.xlsx", Xlsx("ProductCode", "7001", "7002", null, "7004"))));
+
+            var table = Assert.IsType<DataTable>(shown.Model);
+            Assert.Equal(new[] { "7001", "7002", "7004" }, table.Rows.Cast<DataRow>().Select(row => row["ProductCode"].ToString()));
+            Assert.Equal(3, import.ViewBag.RowCount);
         }
 
         [Fact]
@@ -107,9 +123,14 @@ namespace Garratix.Tests
             Site.AssertReachesSqlServer(r, "GarratixObjectContext.SP_MW_Forms_Filled_ByEntityObjectID");
         }
 
-        // A one-sheet .xlsx workbook: a header row and one data row of inline strings.
-        private static byte[] Xlsx(string header, string value)
+        // A one-sheet .xlsx workbook: a header row and a data row of inline strings for each value (none for a null:
+        // a blank row).
+        private static byte[] Xlsx(string header, params string[] values)
         {
+            var rows = new StringBuilder();
+            for (var i = 0; i < values.Length; i++)
+                if (values[i] != null)
+                    rows.Append("<row r=\"" + (i + 2) + "\"><c r=\"A" + (i + 2) + "\" t=\"inlineStr\"><is><t>" + values[i] + "</t></is></c></row>");
             var memory = new MemoryStream();
             using (var zip = new ZipArchive(memory, ZipArchiveMode.Create))
             {
@@ -117,7 +138,7 @@ namespace Garratix.Tests
                 Entry(zip, "xl/_rels/workbook.xml.rels", "<Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\"><Relationship Id=\"rId1\" Type=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships/worksheet\" Target=\"worksheets/sheet1.xml\"/></Relationships>");
                 Entry(zip, "xl/worksheets/sheet1.xml", "<worksheet xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\"><sheetData>"
                     + "<row r=\"1\"><c r=\"A1\" t=\"inlineStr\"><is><t>" + header + "</t></is></c></row>"
-                    + "<row r=\"2\"><c r=\"A2\" t=\"inlineStr\"><is><t>" + value + "</t></is></c></row></sheetData></worksheet>");
+                    + rows + "</sheetData></worksheet>");
             }
             return memory.ToArray();
         }

@@ -1,4 +1,12 @@
 using System.Collections.Generic;
+using System.Configuration;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading.Tasks;
+using Garratix.API.Services;
+using Garratix.BusinessLogic.Cmn;
 using Xunit;
 
 namespace Garratix.Tests
@@ -94,6 +102,74 @@ namespace Garratix.Tests
             Site.Request(7);
             var response = Site.Post("WebAPI/ApiBase/SendVisitInvoiceDetailsByID", "{\"ChannelType_DfnID\":1630301,\"PakhshID\":2,\"EntityID\":1,\"ExternalSalesChannelID\":1,\"CompanyID\":null,\"BrandID\":null,\"ProductID\":null,\"DarokhaneVisitInvoiceID\":\"5,6\"}");
             Site.AssertReachesSqlServer(response, "GarratixObjectContext.SP_MW_Get_DarokhaneVisitInvoiceDetails_ForSend");
+        }
+
+        [Fact]
+        public void J11_VisitInvoices_SendPostsTheInvoiceToTheSalesChannelAtItsSetting()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var url = "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port + "/BraleraMelvilor/WebService";
+            var settings = (SettingsBase)typeof(OutputWservices).Assembly.GetType("Garratix.Properties.Settings").GetProperty("Default").GetValue(null);
+            var address = settings["Garratix_BraleraMelvilorWservice_WebService"];
+            settings["Garratix_BraleraMelvilorWservice_WebService"] = url;
+            try
+            {
+                var request = Task.Run(() => AnswerOneSoapCall(listener, "<CreateResult><IsSuccess>true</IsSuccess><Message>ثبت شد</Message></CreateResult>"));
+                var rows = new List<GetDarokhaneVisitInvoice_ForSend>
+                {
+                    new GetDarokhaneVisitInvoice_ForSend { VisitInvoiceID = 55, DarokhanePakhshCode = "D-901", PFullDate = "1403/05/12", PersonelCode = "P7", ProductCode = "7001", ProductName = "A", Num = 3 },
+                    new GetDarokhaneVisitInvoice_ForSend { VisitInvoiceID = 55, DarokhanePakhshCode = "D-901", PFullDate = "1403/05/12", PersonelCode = "P7", ProductCode = "7002", ProductName = "B", Num = 4 }
+                };
+
+                var answer = new OutputWservices().BraleRaBehSendInvoice(rows);
+
+                Assert.True(answer.Success);
+                Assert.Equal("ثبت شد", answer.Message);
+                var envelope = request.Result;
+                Assert.StartsWith("POST /BraleraMelvilor/WebService ", envelope);
+                Assert.Contains("<H_CustomerCode>D-901</H_CustomerCode>", envelope);
+                Assert.Contains("<H_ReferenceNo>55</H_ReferenceNo>", envelope);
+                Assert.Contains("<D_GdsCode>7001</D_GdsCode>", envelope);
+                Assert.Contains("<D_GdsCode>7002</D_GdsCode>", envelope);
+                Assert.Contains("<D_Amount>4</D_Amount>", envelope);
+            }
+            finally
+            {
+                settings["Garratix_BraleraMelvilorWservice_WebService"] = address;
+                listener.Stop();
+            }
+        }
+
+        // Reads one HTTP request off the listener, answers it with a SOAP envelope around the Create result, and
+        // returns what was posted.
+        private static string AnswerOneSoapCall(TcpListener listener, string result)
+        {
+            using (var client = listener.AcceptTcpClient())
+            using (var stream = client.GetStream())
+            {
+                var reader = new StreamReader(stream, Encoding.UTF8);
+                var request = new StringBuilder();
+                var length = 0;
+                string line;
+                while ((line = reader.ReadLine()) != "")
+                {
+                    request.AppendLine(line);
+                    if (line.StartsWith("Content-Length:", System.StringComparison.OrdinalIgnoreCase))
+                        length = int.Parse(line.Substring(15).Trim());
+                }
+                var body = new char[length];
+                for (var read = 0; read < length; )
+                    read += reader.Read(body, read, length - read);
+                request.Append(body);
+
+                var envelope = Encoding.UTF8.GetBytes("<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body>"
+                    + "<CreateResponse xmlns=\"http://webservice.bralera.com/\">" + result + "</CreateResponse></soap:Body></soap:Envelope>");
+                var head = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Type: text/xml; charset=utf-8\r\nContent-Length: " + envelope.Length + "\r\nConnection: close\r\n\r\n");
+                stream.Write(head, 0, head.Length);
+                stream.Write(envelope, 0, envelope.Length);
+                return request.ToString();
+            }
         }
     }
 }

@@ -82,6 +82,18 @@ namespace Garratix.Tests
         }
 
         [Fact]
+        public void J30_Devices_CheckGarratixVersionPassesTheShippedVersionAndDatesAnOtherOne()
+        {
+            Site.Request(7);
+            var shipped = System.IO.File.ReadAllLines(System.IO.Path.Combine(Site.Root, "GARRATIX_Version", "VersionNumber.txt"))[0];
+
+            var current = JObject.Parse(Site.Post("WebAPI/ApiBase/CheckGarratixVersion", "{\"DeviceGarratixVersion\":\"" + shipped + "\"}").Body());
+            Assert.True((bool)current["Success"]);
+            Assert.Equal("", (string)current["Message"]);
+            Site.AssertReachesSqlServer(Site.Post("WebAPI/ApiBase/CheckGarratixVersion", "{\"DeviceGarratixVersion\":\"1.0\"}"), "DoctorService.GetEFullDate");
+        }
+
+        [Fact]
         public void J31_Dates_DiffBetweenTwoShamsiDatesAsksTheSqlFunction()
         {
             Site.Request(7);

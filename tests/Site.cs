@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Security.Principal;
 using System.Text;
 using System.Web;
+using System.Web.Hosting;
 using System.Web.Http;
 using Garratix.BusinessLogic;
 using Garratix.BusinessLogic.Configuration;
@@ -49,6 +50,18 @@ namespace Garratix.Tests
             }
         }
 
+        // The site root, 003_Garratix/; Server.MapPath maps "~/" there.
+        public static string Root
+        {
+            get
+            {
+                var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+                while (!File.Exists(Path.Combine(dir.FullName, "003_Garratix", "Web.config")))
+                    dir = dir.Parent;
+                return Path.Combine(dir.FullName, "003_Garratix");
+            }
+        }
+
         public static void Start()
         {
             ConfigSystem.SetValue(null, _siteConfig);
@@ -69,12 +82,25 @@ namespace Garratix.Tests
         // A request of the web pages: nobody logged in (userId null) or the user with that id, whose row is already loaded.
         public static void Request(int? userId = null)
         {
-            var context = new HttpContext(new HttpRequest("", "http://localhost/", ""), new HttpResponse(TextWriter.Null));
+            AppDomain.CurrentDomain.SetData(".appPath", Root + Path.DirectorySeparatorChar);
+            AppDomain.CurrentDomain.SetData(".appVPath", "/");
+            var context = new HttpContext(new SiteRequest());
             context.User = new GenericPrincipal(new GenericIdentity(userId == null ? "" : userId.ToString(), userId == null ? "" : "Forms"), new string[0]);
             HttpContext.Current = context;
             if (userId != null)
                 typeof(GarratixContext).GetField("_user", BindingFlags.NonPublic | BindingFlags.Instance)
                     .SetValue(GarratixContext.Current, new User { UserID = userId.Value, UserName = "rep" + userId });
+        }
+
+        // A request of the site's root page; Server.MapPath maps its paths under the site root as the host does.
+        private class SiteRequest : SimpleWorkerRequest
+        {
+            public SiteRequest() : base("/", Root + Path.DirectorySeparatorChar, "", "", TextWriter.Null) { }
+
+            public override string MapPath(string virtualPath)
+            {
+                return Path.Combine(Root, virtualPath.TrimStart('/'));
+            }
         }
 
         public static HttpResponseMessage Post(string path, string json = "{}", bool fromApp = true)

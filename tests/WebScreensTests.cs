@@ -17,14 +17,6 @@ namespace Garratix.Tests
     // Issue 9: the MVC screens find their views and the .asmx services answer through the class their markup names.
     public class WebScreensTests
     {
-        private static string SiteRoot()
-        {
-            var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!File.Exists(Path.Combine(dir.FullName, "003_Garratix", "Web.config")))
-                dir = dir.Parent;
-            return Path.Combine(dir.FullName, "003_Garratix");
-        }
-
         [Fact]
         public void EveryManagementPageReturnsTheViewOfItsName()
         {
@@ -34,7 +26,7 @@ namespace Garratix.Tests
             foreach (var action in actions)
             {
                 var result = Assert.IsAssignableFrom<ViewResultBase>(action.Invoke(new ManagementController(), action.GetParameters().Select(p => p.ParameterType.IsValueType ? Activator.CreateInstance(p.ParameterType) : null).ToArray()));
-                Assert.True(File.Exists(Path.Combine(SiteRoot(), "Views", "Management", (string.IsNullOrEmpty(result.ViewName) ? action.Name : result.ViewName) + ".cshtml")), action.Name);
+                Assert.True(File.Exists(Path.Combine(Site.Root, "Views", "Management", (string.IsNullOrEmpty(result.ViewName) ? action.Name : result.ViewName) + ".cshtml")), action.Name);
             }
         }
 
@@ -43,7 +35,7 @@ namespace Garratix.Tests
         {
             Site.Request();
             Site.Start();
-            var markup = File.ReadAllText(Path.Combine(SiteRoot(), "API", "Services", "DoctorWService.asmx"));
+            var markup = File.ReadAllText(Path.Combine(Site.Root, "API", "Services", "DoctorWService.asmx"));
             var service = (WebService)Activator.CreateInstance(Type.GetType(Regex.Match(markup, "Class=\"([^\"]+)\"").Groups[1].Value, true));
             var checkLogin = service.GetType().GetMethod("CheckLogin");
             Assert.NotNull(checkLogin.GetCustomAttribute<WebMethodAttribute>());
@@ -63,7 +55,7 @@ namespace Garratix.Tests
         {
             var failures = new List<string>();
             var forms = 0;
-            foreach (var view in Directory.GetFiles(Path.Combine(SiteRoot(), "Views"), "*.cshtml", SearchOption.AllDirectories))
+            foreach (var view in Directory.GetFiles(Path.Combine(Site.Root, "Views"), "*.cshtml", SearchOption.AllDirectories))
             {
                 foreach (Match form in Regex.Matches(File.ReadAllText(view), "<form[^>]*data-api=\"~/([^\"]+)\"[^>]*>(.*?)</form>", RegexOptions.Singleline))
                 {
@@ -84,14 +76,15 @@ namespace Garratix.Tests
         private static JObject FormJson(string form)
         {
             var json = new JObject();
-            foreach (Match input in Regex.Matches(form, "<(input|select|textarea)\\b([^>]*)>(?:(.*?)</(?:select|textarea)>)?", RegexOptions.Singleline))
+            foreach (Match input in Regex.Matches(form, "<(input)\\b([^>]*)>|<(select|textarea)\\b([^>]*)>(.*?)</\\3>", RegexOptions.Singleline))
             {
-                var attributes = input.Groups[2].Value;
+                var tag = input.Groups[1].Value + input.Groups[3].Value;
+                var attributes = input.Groups[2].Value + input.Groups[4].Value;
                 var name = Attribute(attributes, "name");
                 if (name == null)
                     continue;
                 var type = Attribute(attributes, "data-type") ?? Attribute(attributes, "type");
-                var value = input.Groups[1].Value == "input" ? Attribute(attributes, "value") ?? "" : input.Groups[1].Value == "textarea" ? input.Groups[3].Value : SelectedOption(input.Groups[3].Value);
+                var value = tag == "input" ? Attribute(attributes, "value") ?? "" : tag == "textarea" ? input.Groups[5].Value : SelectedOption(input.Groups[5].Value);
                 JToken token;
                 if (Attribute(attributes, "type") == "checkbox")
                     token = Regex.IsMatch(attributes, "\\bchecked\\b");

@@ -72,6 +72,11 @@ namespace Garratix.Controllers
             }
             return RedirectToAction("ThankYouPage");
         }
+
+        public ActionResult ThankYouPage()
+        {
+            return View();
+        }
     }
 
 }

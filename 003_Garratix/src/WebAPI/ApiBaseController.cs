@@ -46,7 +46,7 @@ namespace Garratix.Controllers
             var response = new JsonResponse();
             response.Message = "";
 
-            string txtPath = System.Web.HttpContext.Current.Server.MapPath("\\GARRATIX_Version\\VersionNumber.txt");
+            string txtPath = System.Web.HttpContext.Current.Server.MapPath("~/GARRATIX_Version/VersionNumber.txt");
             List<string> listAllFiles = IoC.Resolve<ICmnService>().readFromFile(txtPath) as List<string>;
 
             if (listAllFiles.Count != 0)

@@ -314,7 +314,7 @@ namespace Garratix.Controllers
         {
             var userID = IoC.Resolve<IAppService>().ResolveUserID(Token);
             var Store = args["Store"].ToObject<string>();
-            File.WriteAllText(HttpContext.Current.Server.MapPath("\\GARRATIX_Version\\JsonUploads\\Garratix_" + userID + "_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".json"), Store);
+            File.WriteAllText(HttpContext.Current.Server.MapPath("~/GARRATIX_Version/JsonUploads/Garratix_" + userID + "_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".json"), Store);
             return new JsonResponse()
             {
                 Success = true

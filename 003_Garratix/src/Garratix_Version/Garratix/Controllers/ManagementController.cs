@@ -256,7 +256,7 @@ namespace Garratix.Controllers
 
         public virtual ActionResult JsonUploads()
         {
-            DirectoryInfo directoryInfo = new DirectoryInfo(Server.MapPath(@"~") + @"\GARRATIX_Version\JsonUploads");
+            DirectoryInfo directoryInfo = new DirectoryInfo(Server.MapPath("~/GARRATIX_Version/JsonUploads"));
 
             FileInfo[] files = directoryInfo.GetFiles("*.json");
 

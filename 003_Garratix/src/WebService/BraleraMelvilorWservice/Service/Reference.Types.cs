@@ -1,7 +1,7 @@
 // The client and the types of the Bralera sales-invoice web service that Reference.cs uses and that its WSDL
 // generator would have written beside it (the Niksan proxy of the same service takes them from here). Only what
-// the invoice sending of both BraleRa channels (OutputWservices, OutputWservicesNiksan) needs is here; the enums'
-// values and the members of the serial and increase/decrease rows are not known.
+// the invoice sending of both BraleRa channels (OutputWservices, OutputWservicesNiksan) needs is here; the members
+// of the serial and increase/decrease rows are not known.
 namespace Garratix.BraleraMelvilorWservice {
     using System.Web.Services;
     using System.Web.Services.Description;
@@ -20,15 +20,22 @@ namespace Garratix.BraleraMelvilorWservice {
     [XmlType(Namespace="http://webservice.bralera.com/")]
     public class Sale_Invoice_IncDec : BaseWebServiceDataViewModel { }
 
-    public enum EOutputDataReturnType { }
+    // The settings' enums: XmlSerializer needs a member in each. Their real values are not known and the invoice
+    // sending sends none of them (their Specified flags stay false), so each has only its default.
+    [XmlType(Namespace="http://webservice.bralera.com/")]
+    public enum EOutputDataReturnType { None }
 
-    public enum ERefrenceNOGenerateType { }
+    [XmlType(Namespace="http://webservice.bralera.com/")]
+    public enum ERefrenceNOGenerateType { None }
 
-    public enum ERefrenceNOValidateType { }
+    [XmlType(Namespace="http://webservice.bralera.com/")]
+    public enum ERefrenceNOValidateType { None }
 
-    public enum ETransactionScope { }
+    [XmlType(Namespace="http://webservice.bralera.com/")]
+    public enum ETransactionScope { None }
 
-    public enum EControlType { }
+    [XmlType(Namespace="http://schemas.datacontract.org/2004/07/FpcTotal.WebService.CommonViewModels")]
+    public enum EControlType { None }
 
     [XmlType(Namespace="http://schemas.datacontract.org/2004/07/System.Web.Mvc")]
     public class SelectListItem {

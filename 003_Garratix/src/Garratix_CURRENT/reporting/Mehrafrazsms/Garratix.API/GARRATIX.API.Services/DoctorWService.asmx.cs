@@ -44,7 +44,7 @@ namespace Garratix.API.Services
             resultDto = checkLogin.Check(userName, password);
             if (resultDto.Success == true)
             {
-                FormsAuthenticationTicket decryptedTicket = FormsAuthentication.Decrypt(HttpContext.Current.Request.Cookies.Get(FormsAuthentication.FormsCookieName).Value);
+                FormsAuthenticationTicket decryptedTicket = FormsAuthentication.Decrypt(HttpContext.Current.Response.Cookies.Get(FormsAuthentication.FormsCookieName).Value);
                 string userDto = decryptedTicket.UserData.ToString();
 
                 jsonResponse.Data = decryptedTicket.Name;
