@@ -39,6 +39,9 @@ namespace Garratix.Tests
         internal static void KeepSiteConfig()
         {
             _siteConfig = ConfigSystem.GetValue(null);
+            // the application's paths, as the host gives them
+            AppDomain.CurrentDomain.SetData(".appPath", Root + Path.DirectorySeparatorChar);
+            AppDomain.CurrentDomain.SetData(".appVPath", "/");
         }
 
         public static HttpClient Client
@@ -51,15 +54,14 @@ namespace Garratix.Tests
         }
 
         // The site root, 003_Garratix/; Server.MapPath maps "~/" there.
-        public static string Root
+        public static readonly string Root = FindRoot();
+
+        private static string FindRoot()
         {
-            get
-            {
-                var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-                while (!File.Exists(Path.Combine(dir.FullName, "003_Garratix", "Web.config")))
-                    dir = dir.Parent;
-                return Path.Combine(dir.FullName, "003_Garratix");
-            }
+            var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (!File.Exists(Path.Combine(dir.FullName, "003_Garratix", "Web.config")))
+                dir = dir.Parent;
+            return Path.Combine(dir.FullName, "003_Garratix");
         }
 
         public static void Start()
@@ -82,8 +84,6 @@ namespace Garratix.Tests
         // A request of the web pages: nobody logged in (userId null) or the user with that id, whose row is already loaded.
         public static void Request(int? userId = null)
         {
-            AppDomain.CurrentDomain.SetData(".appPath", Root + Path.DirectorySeparatorChar);
-            AppDomain.CurrentDomain.SetData(".appVPath", "/");
             var context = new HttpContext(new SiteRequest());
             context.User = new GenericPrincipal(new GenericIdentity(userId == null ? "" : userId.ToString(), userId == null ? "" : "Forms"), new string[0]);
             HttpContext.Current = context;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -91,7 +92,10 @@ namespace Garratix.Tests
                 else if (value == "")
                     token = JValue.CreateNull();
                 else if (type == "number")
-                    token = decimal.Parse(value) % 1 == 0 ? new JValue(long.Parse(value)) : new JValue(decimal.Parse(value));
+                {
+                    var number = decimal.Parse(value, CultureInfo.InvariantCulture);
+                    token = number % 1 == 0 ? new JValue((long)number) : new JValue(number);
+                }
                 else if (type == "bool")
                     token = value == "true";
                 else
