@@ -25,7 +25,7 @@ namespace Garratix.Controllers
         public virtual ActionResult HospitalEdit()
         {
             ViewBag.Title = "ویرایش بیمارستان";
-            return View("HospitalAdd");
+            return View();
         }
     }
 }
