@@ -144,7 +144,7 @@ namespace Garratix.BusinessLogic.Cmn
                 context.ExecuteStoreCommand(
                   "EXEC SP_MW_RivalCompany_Ins @Name, @LocationID, @IsActive, @Tel, @Website, @Email, @Address, @InsertUserID, @RivalCompanyID OUT",
                   new SqlParameter("@Name", Name),
-                  new SqlParameter("@LocationID", LocationID),
+                  new SqlParameter("@LocationID", LocationID ?? (object)SqlInt32.Null),
                   new SqlParameter("@IsActive", IsActive),
                   new SqlParameter("@Tel", Tel),
                   new SqlParameter("@Website", Website),
@@ -163,7 +163,7 @@ namespace Garratix.BusinessLogic.Cmn
                 context.ExecuteStoreCommand("EXEC SP_MW_RivalCompany_Up @RivalCompanyID, @Name, @LocationID, @IsActive, @Tel, @Website, @Email, @Address, @EditUserID",
                   new SqlParameter("@RivalCompanyID", RivalCompanyID),
                   new SqlParameter("@Name", Name),
-                  new SqlParameter("@LocationID", LocationID),
+                  new SqlParameter("@LocationID", LocationID ?? (object)SqlInt32.Null),
                   new SqlParameter("@IsActive", IsActive),
                   new SqlParameter("@Tel", Tel),
                   new SqlParameter("@Website", Website),
@@ -237,7 +237,7 @@ namespace Garratix.BusinessLogic.Cmn
                 context.ExecuteStoreCommand("EXEC SP_MW_RivalProductGroup_Up @ProductGroupID, @Name, @ParentID, @IsActive, @EditUserID"
                     , new SqlParameter("@ProductGroupID", RivalProductGroupID)
                     , new SqlParameter("@Name", Name)
-                    , new SqlParameter("@ParentID", ParentID)
+                    , new SqlParameter("@ParentID", ParentID ?? (object)SqlInt32.Null)
                     , new SqlParameter("@IsActive", IsActive)
                     , new SqlParameter("@EditUserID", GarratixContext.Current.User.UserID));
             }
@@ -349,7 +349,7 @@ namespace Garratix.BusinessLogic.Cmn
                    new SqlParameter("@Name", Name),
                    new SqlParameter("@FromDateID", FromDateID),
                    new SqlParameter("@ToDateID", ToDateID),
-                   new SqlParameter("@Description", Description),
+                   new SqlParameter("@Description", (object)Description ?? DBNull.Value),
                    new SqlParameter("@IsActive", IsActive),
                    new SqlParameter("@InsertUserID", GarratixContext.Current.User.UserID),
                    new SqlParameter("@ProductID", ProductID),
