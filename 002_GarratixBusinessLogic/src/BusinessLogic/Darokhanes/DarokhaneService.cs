@@ -176,6 +176,7 @@ namespace Garratix.BusinessLogic.Darokhanes
             {
                 if (!Context.IsAttached(darokhaneTime))
                     Context.DarokhaneTimes.Attach(darokhaneTime);
+                Context.ObjectStateManager.ChangeObjectState(darokhaneTime, EntityState.Modified);
 
                 Context.SaveChanges();
 
@@ -352,6 +353,7 @@ namespace Garratix.BusinessLogic.Darokhanes
             {
                 if (!Context.IsAttached(darokhaneVisit))
                     Context.DarokhaneVisits.Attach(darokhaneVisit);
+                Context.ObjectStateManager.ChangeObjectState(darokhaneVisit, EntityState.Modified);
 
                 Context.SaveChanges();
 
