@@ -95,7 +95,7 @@ namespace Garratix.BusinessLogic.Doctors
             {
                 var ActionPlanRanges = _garratixContextForRead.SP_MW_GetUserActionPlanRangeDetailByUserID(UserID).ToList();
 
-                var IsActive = ActionPlanRanges.FirstOrDefault().IsActive;
+                var IsActive = ActionPlanRanges.FirstOrDefault()?.IsActive;
 
                 if(IsActive == false)
                 {
@@ -192,7 +192,8 @@ namespace Garratix.BusinessLogic.Doctors
 
                            
 
-                            ptoday = ptoday + item.Range.GetValueOrDefault();
+                            ptoday = IoC.Resolve<IDoctorService>().GetPersianMonthID(dt) + item.Range.GetValueOrDefault();
+                            Year = IoC.Resolve<IDoctorService>().GetPersianYearID(dt);
                            
 
                             if(ptoday>12)
@@ -208,6 +209,7 @@ namespace Garratix.BusinessLogic.Doctors
 
                             }
 
+                            if (ptoday == 0) { ptoday = 12; Year = Year - 1; }
                             string MM = ptoday < 10 ? "0" + ptoday.ToString() : ptoday.ToString();
                            
                             string DD = item.Range == 0 ? Day < 10 ? "0" + Day.ToString() : Day.ToString() : "01";
@@ -233,6 +235,7 @@ namespace Garratix.BusinessLogic.Doctors
 
                             }
 
+                            if (ptoday == 0) { ptoday = 12; Year = Year - 1; }
                             MM = ptoday < 10 ? "0" + ptoday.ToString() : ptoday.ToString();
                            
 
