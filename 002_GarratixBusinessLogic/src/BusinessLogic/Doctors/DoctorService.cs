@@ -524,7 +524,7 @@ namespace Garratix.BusinessLogic.Doctors
                 {
                     IoC.Resolve<IDoctorService>().CreateExeptionLog(new ExceptionLog { ClassName = "DoctorService", ErrorMessage = "تعداد رکورد های محاسبه شده نامعتبر است ", FunctionName = "SearchDoctors", UserID = GarratixContext.Current.User.UserID, LogDateTime = DateTime.Now });
                 }
-                PagedList<DoctorSearch> DoctorSearchPagedList = new PagedList<DoctorSearch>(DoctorSearchList, startIndex, pageSize, (int)totalRecords.Value);//محاسبه تعداد کل با پیج بندی
+                PagedList<DoctorSearch> DoctorSearchPagedList = new PagedList<DoctorSearch>(DoctorSearchList, startIndex, pageSize, totalRecords.Value == DBNull.Value ? 0 : (int)totalRecords.Value);//محاسبه تعداد کل با پیج بندی
 
                 return DoctorSearchPagedList;
             }
