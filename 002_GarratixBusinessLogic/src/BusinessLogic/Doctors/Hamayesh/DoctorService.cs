@@ -53,6 +53,7 @@ namespace Garratix.BusinessLogic.Doctors
             {
                 if (!_context.IsAttached(doctorHamayesh))
                     _context.DoctorHamayeshs.Attach(doctorHamayesh);
+                _context.ObjectStateManager.ChangeObjectState(doctorHamayesh, EntityState.Modified);
 
                 _context.SaveChanges();
 
@@ -144,6 +145,7 @@ namespace Garratix.BusinessLogic.Doctors
             {
                 if (!_context.IsAttached(doctorHospital))
                     _context.DoctorHospitals.Attach(doctorHospital);
+                _context.ObjectStateManager.ChangeObjectState(doctorHospital, EntityState.Modified);
 
                 _context.SaveChanges();
 
@@ -432,6 +434,7 @@ namespace Garratix.BusinessLogic.Doctors
             {
                 if (!_context.IsAttached(doctorSkill))
                     _context.DoctorSkills.Attach(doctorSkill);
+                _context.ObjectStateManager.ChangeObjectState(doctorSkill, EntityState.Modified);
 
                 _context.SaveChanges();
             }
