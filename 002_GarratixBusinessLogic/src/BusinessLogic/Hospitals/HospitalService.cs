@@ -179,6 +179,11 @@ namespace Garratix.BusinessLogic.Hospitals
             using (GarratixObjectContext context = new GarratixObjectContext(ConnectionString))
             {
                 context.SP_MW_Hospital_Del(hospitalId, GarratixContext.Current.User.UserID);
+                if (CacheEnabled)
+                {
+                    //remove all caches related to hospitals
+                    _cacheManager.RemoveByPattern(HOSPITALS_PATTERN_KEY);
+                }
             }
         }
 
@@ -318,19 +323,19 @@ namespace Garratix.BusinessLogic.Hospitals
                 hospital.TotalBedCount = CommonHelper.EnsureMaximumLength(_hospital.TotalBedCount, 5);
                 context.SP_MW_Hospital_Up(
                                             hospital.HospitalID,
-                                            _hospital.Name,
-                                            _hospital.Chief,
-                                            _hospital.ModirDakheli,
-                                            _hospital.ModirEdari,
-                                            _hospital.ModirAmoozeshi,
-                                            _hospital.ModirPoshtibani,
-                                            _hospital.SupervisionOffice,
-                                            _hospital.ModireMali,
-                                            _hospital.WebSite,
-                                            _hospital.VabasteBe,
+                                            hospital.Name,
+                                            hospital.Chief,
+                                            hospital.ModirDakheli,
+                                            hospital.ModirEdari,
+                                            hospital.ModirAmoozeshi,
+                                            hospital.ModirPoshtibani,
+                                            hospital.SupervisionOffice,
+                                            hospital.ModireMali,
+                                            hospital.WebSite,
+                                            hospital.VabasteBe,
                                             _hospital.ActionTypeID,
-                                            _hospital.Description,
-                                            _hospital.TotalBedCount,
+                                            hospital.Description,
+                                            hospital.TotalBedCount,
                                             GarratixContext.Current.User.UserID,
                                             _hospital.IsActive);
 
@@ -541,6 +546,10 @@ namespace Garratix.BusinessLogic.Hospitals
                     hospitalAddress.HospitalID,
                     hospitalAddress.LocationID, hospitalAddress.Address, hospitalAddress.PostCode, hospitalAddress.EditUserID,
                     hospitalAddress.LAT, hospitalAddress.LANG, hospitalAddress.RouteID);
+                if (CacheEnabled)
+                {
+                    _cacheManager.RemoveByPattern(string.Format(HOSPITALADDRESSES_BY_ID_KEY, hospitalAddress.HospitalAddressID));
+                }
             }
         }
 
@@ -699,7 +708,7 @@ namespace Garratix.BusinessLogic.Hospitals
                 ObjectParameter outCount = new ObjectParameter("TotalCount", typeof(int));
                 var result = context.SP_MW_GetAllDarokhanesForHospital(hospitalId, locationTreeCode, darokhaneName, whereStr,
                     isFirstLoad == 1, GarratixContext.Current.User.UserID, startIndex, pageSize, outCount);
-                var pagedRes = new PagedList<DarokhanesForHospital>(result.ToList(), startIndex / pageSize, pageSize);
+                var pagedRes = new PagedList<DarokhanesForHospital>(result.ToList(), startIndex / pageSize, pageSize, (int)outCount.Value);
                 return pagedRes;
             }
 
