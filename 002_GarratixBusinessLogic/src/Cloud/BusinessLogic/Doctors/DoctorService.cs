@@ -107,7 +107,10 @@ namespace Garratix.BusinessLogic.Doctors
             using (var objectContext = new GarratixObjectContext(ConnectionString))
             {
                 if (!objectContext.IsAttached(doctorVisitSample))
+                {
                     objectContext.DoctorVisitSamples.Attach(doctorVisitSample);
+                    objectContext.ObjectStateManager.GetObjectStateEntry(doctorVisitSample).SetModified();
+                }
 
                 objectContext.SaveChanges();
             }
