@@ -48,7 +48,7 @@ namespace Garratix.BusinessLogic.Reports
                              from urt in db.UserReportTrustees.Where(o => r.ReportID == o.ReportID).DefaultIfEmpty()
                              where r.IsActive == true && r.ParentReportID == null && (urt.UserID == userId || r.ReportServerUrl == null) && user.IsAppUser == true && r.ReportType_DfnID == urlType
                              orderby r.ParentReportID, r.SortCode
-                             select r).ToList();
+                             select r).Distinct().OrderBy(r => r.ParentReportID).ThenBy(r => r.SortCode).ToList();
 
                 return roots;
             }
@@ -121,7 +121,7 @@ namespace Garratix.BusinessLogic.Reports
             {
 
                 var Userreporttrust = db.UserReportTrustees.Where(u => u.ReportID == reportid && u.UserID == userid);
-                return Userreporttrust.First();
+                return Userreporttrust.FirstOrDefault();
 
             }
         }
