@@ -333,7 +333,8 @@ namespace Garratix.BusinessLogic.Cmn
                 if (!directory.Exists) { System.IO.Directory.CreateDirectory(directory.FullName); }
             }
             string path = "/FileToImport/" + GarratixContext.Current.User.UserID.ToString() + "_" + code + ".xlsx";
-            file.SaveAs(System.Web.HttpContext.Current.Server.MapPath(path));
+            if (file != null)
+                file.SaveAs(System.Web.HttpContext.Current.Server.MapPath(path));
             return path;
         }
 
