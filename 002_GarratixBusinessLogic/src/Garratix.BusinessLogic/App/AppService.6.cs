@@ -214,11 +214,12 @@ namespace Garratix.BusinessLogic.App
 								else if (Lost_Condation) frequencyStatusID = 1310104; // Lost
 								else frequencyStatusID = 1310105; // none
 
-								return frequencyStatusID == filter_Frequency_statusID;
+								if (frequencyStatusID != filter_Frequency_statusID)
+									return false;
 							}
 							else if (filter_Frequency_statusID == 1310105 && NoneCondation == true)
 							{
-								return true;
+								// none status matches; continue with the location and address filters
 							}
 							else
 							{
@@ -227,10 +228,11 @@ namespace Garratix.BusinessLogic.App
 						}
 						else
 						{
-							return (filter_Frequency_statusID == 1310105);
+							if (filter_Frequency_statusID != 1310105)
+								return false;
 						}
 					}
-					else if (string.IsNullOrEmpty(DoctorFilter_Location.ToString()) && string.IsNullOrEmpty(DoctorFilter_Address))
+					if (string.IsNullOrEmpty(DoctorFilter_Location.ToString()) && string.IsNullOrEmpty(DoctorFilter_Address))
 					{
 						return true;
 					}
