@@ -70,12 +70,12 @@ namespace Garratix.BusinessLogic.App
                             SELECT *
                             FROM Tbl_TempActionPlan
                             WHERE NemaiandeID = @CurrentUserId
-                              AND EntityID = @EntityId";
+                              AND (EntityID = @EntityId OR (@EntityId IS NULL AND EntityID IS NULL))";
 
                 using (SqlCommand command = new SqlCommand(query, connection))
                 {
                     command.Parameters.AddWithValue("@CurrentUserId", currentUserId);
-                    command.Parameters.AddWithValue("@EntityId", entityId);
+                    command.Parameters.AddWithValue("@EntityId", entityId ?? (object)DBNull.Value);
 
                     using (SqlDataReader reader = command.ExecuteReader())
                     {
@@ -141,7 +141,7 @@ namespace Garratix.BusinessLogic.App
                             FROM Tbl_TempActionPlan tap
                             JOIN Tbl_Darokhane d on tap.EntityObjectID = d.DarokhaneID
                             WHERE NemaiandeID = @CurrentUserId
-                              AND EntityID = @EntityId";
+                              AND (EntityID = @EntityId OR (@EntityId IS NULL AND EntityID IS NULL))";
                 }
                 else
                 {
@@ -150,14 +150,14 @@ namespace Garratix.BusinessLogic.App
                             FROM Tbl_TempActionPlan tap
                             JOIN Tbl_Doctor d on tap.EntityObjectID = d.DoctorID
                             WHERE NemaiandeID = @CurrentUserId
-                              AND EntityID = @EntityId";
+                              AND (EntityID = @EntityId OR (@EntityId IS NULL AND EntityID IS NULL))";
                 }
                
 
                 using (SqlCommand command = new SqlCommand(query, connection))
                 {
                     command.Parameters.AddWithValue("@CurrentUserId", currentUserId);
-                    command.Parameters.AddWithValue("@EntityId", entityId);
+                    command.Parameters.AddWithValue("@EntityId", entityId ?? (object)DBNull.Value);
 
                     using (SqlDataReader reader = command.ExecuteReader())
                     {
