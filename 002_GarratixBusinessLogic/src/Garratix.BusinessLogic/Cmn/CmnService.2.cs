@@ -179,9 +179,12 @@ namespace Garratix.BusinessLogic.Cmn
         {
             using (GarratixObjectContext _garratixEntities = new GarratixObjectContext(ConnectionString))
             {
-                int userId = GarratixContext.Current.GetUser(deviceToken).UserID;
+                var tabUser = GarratixContext.Current.GetUser(deviceToken);
+                int userId = tabUser.UserID;
 
-                _garratixEntities.SP_MW_CostUser_Up(CostUserID, UserID, CostDateID, CostID, Amount, CalcTypeID, LocationID, Description, Status, StatusComment, userId);
+                var costUser = GetCostUserByID(CostUserID);
+                if (tabUser.ClearUserName.ToLower() == "admin" || (costUser != null && costUser.UserID == userId))
+                    _garratixEntities.SP_MW_CostUser_Up(CostUserID, UserID, CostDateID, CostID, Amount, CalcTypeID, LocationID, Description, Status, StatusComment, userId);
             }
         }
 
