@@ -21,10 +21,10 @@ namespace Garratix.BusinessLogic.Cmn
             {
                 ctx.ExecuteStoreCommand("EXEC SP_MW_BonusProduct_Up @BonusProductID, @Name, @FromDateID, @ToDateID, @Description, @IsActive, @EditUserID, @ProductID, @RivalProductID",
                     new SqlParameter("@BonusProductID", BonusProductID),
-                    new SqlParameter("@Name", Name),
+                    new SqlParameter("@Name", (object)Name ?? DBNull.Value),
                     new SqlParameter("@FromDateID", FromDateID),
                     new SqlParameter("@ToDateID", ToDateID),
-                    new SqlParameter("@Description", Description),
+                    new SqlParameter("@Description", (object)Description ?? DBNull.Value),
                     new SqlParameter("@IsActive", IsActive),
                     new SqlParameter("@EditUserID", GarratixContext.Current.User.UserID),
                     new SqlParameter("@ProductID", ProductID),
@@ -49,10 +49,10 @@ namespace Garratix.BusinessLogic.Cmn
                 SqlParameter TotalCount = new SqlParameter("@TotalCount", SqlDbType.BigInt);
                 TotalCount.Direction = ParameterDirection.Output;
                 List<BonusProductSearch> Details = ctx.ExecuteStoreQuery<BonusProductSearch>("EXEC SP_MW_BonusProduct_Search @Name, @FromDateID, @ToDateID, @Description, @IsActive, @ProductID, @RivalProductID, @StartIndex, @RecordNum, @TotalCount OUT",
-                    new SqlParameter("@Name", Name),
-                    new SqlParameter("@FromDateID", FromDate),
-                    new SqlParameter("@ToDateID", ToDate),
-                    new SqlParameter("@Description", Description),
+                    new SqlParameter("@Name", (object)Name ?? DBNull.Value),
+                    new SqlParameter("@FromDateID", (object)FromDate ?? DBNull.Value),
+                    new SqlParameter("@ToDateID", (object)ToDate ?? DBNull.Value),
+                    new SqlParameter("@Description", (object)Description ?? DBNull.Value),
                     new SqlParameter("@IsActive", IsActive),
                     new SqlParameter("@ProductID", ProductID),
                     new SqlParameter("@RivalProductID", RivalProductID),
