@@ -81,7 +81,7 @@ namespace Garratix.BusinessLogic.Cmn
             using (var model = new GarratixObjectContext(ConnectionString))
             {
                 var query = model.Definitions.Where(d => d.Path.Contains(path));
-                var query1 = query.Where(sd => sd.ParentDfnID == query.FirstOrDefault().DfnID);
+                var query1 = query.Where(sd => sd.ParentDfnID == model.Definitions.Where(p => p.Path == path).FirstOrDefault().DfnID);
                 return query1.ToList();
             }
         }
