@@ -182,7 +182,7 @@ namespace Garratix.BusinessLogic.Cmn
 
                 var g = from an in ctx.Anbars.ToList().Join(ctx.AnbarTypes.ToList(), o1 => o1.AnbarTypeID, o2 => o2.AnbarTypeID, (o1, o2) => new { a = o1, t = o2 })
                         join agh in ctx.AnbarGhesmats.ToList() on an.a.AnbarID equals agh.AnbarID
-                        where agh.IsActive && an.t.IsActive
+                        where agh.IsActive && an.t.IsActive && an.a.IsActive && arr.Contains(an.a.AnbarID)
                         orderby an.a.Name
                         select new AnbarTreeNode()
                         {
