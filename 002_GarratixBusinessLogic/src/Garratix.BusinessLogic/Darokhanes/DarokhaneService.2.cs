@@ -60,6 +60,7 @@ namespace Garratix.BusinessLogic.Darokhanes
 			{
 				if (!context.IsAttached(darokhaneVisitProduct))
 					context.DarokhaneVisitProducts.Attach(darokhaneVisitProduct);
+				context.ObjectStateManager.GetObjectStateEntry(darokhaneVisitProduct).SetModified();
 				context.SaveChanges();
 
 				if (CacheEnabled)
@@ -178,6 +179,7 @@ namespace Garratix.BusinessLogic.Darokhanes
 			{
 				if (!context.IsAttached(darokhaneVisitSample))
 					context.DarokhaneVisitSamples.Attach(darokhaneVisitSample);
+				context.ObjectStateManager.GetObjectStateEntry(darokhaneVisitSample).SetModified();
 				context.SaveChanges();
 
 				if (CacheEnabled)
@@ -425,7 +427,7 @@ namespace Garratix.BusinessLogic.Darokhanes
 		{
 			using (GarratixObjectContext context = new GarratixObjectContext(ConnectionString))
 			{
-				var result = context.ExecuteStoreQuery<string>("SP_MW_DarokhaneRelatedInfo @DarokhaneID", new System.Data.SqlClient.SqlParameter("@DarokhaneID", darokhaneId)).FirstOrDefault().ToString();
+				var result = context.ExecuteStoreQuery<string>("SP_MW_DarokhaneRelatedInfo @DarokhaneID", new System.Data.SqlClient.SqlParameter("@DarokhaneID", darokhaneId)).FirstOrDefault();
 
 				return result;
 			}
