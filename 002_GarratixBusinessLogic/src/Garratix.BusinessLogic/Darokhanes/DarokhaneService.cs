@@ -214,6 +214,10 @@ namespace Garratix.BusinessLogic.Darokhanes
             using (var _context = new GarratixObjectContext(ConnectionString))
                 _context.SP_MW_Darokhane_Del(darokhaneId, GarratixContext.Current.User.UserID);
 
+            if (CacheEnabled)
+            {
+                _cacheManager.RemoveByPattern(DAROKHANES_PATTERN_KEY);
+            }
         }
 
         public string UpdateDarokhane(int DarokhaneID, string Name, string Moases, string MasoleFani, string ModireKharid,
