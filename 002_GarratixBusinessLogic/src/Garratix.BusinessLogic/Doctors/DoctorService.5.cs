@@ -238,14 +238,15 @@ namespace Garratix.BusinessLogic.Doctors
         public List<AutoComplete> GetAllPakhshMarkazByName(string name)
         {
             int[] arr = _resourceManager.GetResManager<PakhshMarkazResource>("").PakhshMarkazWhereArr;
+            int[] arrPakhsh = _resourceManager.GetResManager<PakhshResource>("").PakhshWhereArr;
             using (var _dbContext = new GarratixObjectContext(ConnectionString))
             {
                 var query1 = (from pm in _dbContext.PakhshMarkazs
                               join p in _dbContext.Pakhshes on pm.PakhshID equals p.PakhshID
                               where pm.IsActive == true && p.IsActive == true
-                              && (p.Name.Contains(name) || (pm.MarkazName.Contains(name) && arr.Contains(pm.PakhshMarkazID)))
+                              && (p.Name.Contains(name) || pm.MarkazName.Contains(name)) && arr.Contains(pm.PakhshMarkazID)
                               select new AutoComplete { ID = pm.PakhshMarkazID, Value = "پخش " + p.Name + "-" + "مرکز " + pm.MarkazName, Type = "m" }).Union(from p in _dbContext.Pakhshes
-                                                                                                                                    where p.IsActive == true && p.Name.Contains(name)
+                                                                                                                                    where p.IsActive == true && p.Name.Contains(name) && arrPakhsh.Contains(p.PakhshID)
                                                                                                                                     select new AutoComplete { ID = p.PakhshID, Value = "پخش " + p.Name, Type = "p" });
                 List<AutoComplete> f = new List<AutoComplete>(query1.ToList());
                 return f;
