@@ -139,6 +139,7 @@ namespace Garratix.BusinessLogic.Doctors
                 _doc.Monshi = CommonHelper.EnsureMaximumLength(_doctor.Monshi, 100);
                  context.SP_MW_Doctor_Up(_doc.DoctorID, _doctor.DisplayName, _doctor.BirthDate, _doctor.Nezam,
                     _doctor.GradeID, _doctor.IsActive, _doctor.ActionTypeID, _doctor.DocDesc, GarratixContext.Current.User.UserID, _doctor.Gender, _doc.Monshi);
+                context.SaveChanges();
 
                 if (CacheEnabled) 
                     _cacheManager.RemoveByPattern(DOCTORS_PATTERN_KEY);
@@ -182,6 +183,8 @@ namespace Garratix.BusinessLogic.Doctors
             using (GarratixObjectContext context = new GarratixObjectContext(ConnectionString))
             {
                 context.SP_MW_Doctor_Del(doctorId, GarratixContext.Current.User.UserID);
+                if (CacheEnabled)
+                    _cacheManager.RemoveByPattern(DOCTORS_PATTERN_KEY);
             }
         }
 
@@ -428,6 +431,8 @@ namespace Garratix.BusinessLogic.Doctors
                                                 doctorAddress.LAT,
                                                 doctorAddress.LANG,
                                                 doctorAddress.RouteID);
+                if (CacheEnabled)
+                    _cacheManager.RemoveByPattern(string.Format(DOCTORADDRESSES_BY_ID_KEY, doctorAddress.DoctorAddressID));
             }
         }
 
