@@ -148,7 +148,7 @@ namespace Garratix.BusinessLogic.Foroshes
             for (int i = 0; i < InventoryColumns.Length; i++)
             {
                 decimal value;
-                if (TryGetDecimal(row, table, InventoryColumns[i], out value)) return true;
+                if (TryGetDecimal(row, table, InventoryColumns[i], out value) && value != 0) return true;
             }
             return false;
         }
