@@ -275,7 +275,8 @@ namespace Garratix.BusinessLogic.Messages
                                join u in dataContext.Users
                                on m.SenderUserID equals u.UserID
                                where (m.Msg.Contains(msg) || msg == null)
-                               && (m.SendDateID >= fromSendDateID && m.SendDateID <= toSendDateID)
+                               && (m.SendDateID >= fromSendDateID || fromSendDateID == null)
+                               && (m.SendDateID <= toSendDateID || toSendDateID == null)
                                && (m.DeliveryStatus == deliveryStatus || deliveryStatus == -1)
                                && m.IsReceived == 0
                                orderby m.MessageID
@@ -490,7 +491,8 @@ namespace Garratix.BusinessLogic.Messages
                                 join u in dataContext.Users
                                 on f.SendUserID equals u.UserID
                                 where (f.Msg.Contains(msg) || msg == null)
-                                && (f.SendDateID >= formDateID && f.SendDateID <= toDateID)
+                                && (f.SendDateID >= formDateID || formDateID == null)
+                                && (f.SendDateID <= toDateID || toDateID == null)
                                 && u.IsActive == true
                                 orderby f.FeedBackID
                                 select f) as ObjectQuery<Feedback>).Include("NpUser");
