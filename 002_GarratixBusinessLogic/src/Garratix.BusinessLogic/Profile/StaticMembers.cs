@@ -18,28 +18,37 @@ public static class StaticMembers
 
     public static void SetLoggedInUserList(string userId)
     {
-        if (!_LoggedInUserList.ContainsKey(userId.ToString()))
-            _LoggedInUserList.Add(userId.ToString(), 1);
-        else
+        lock (_LoggedInUserList.SyncRoot)
         {
-            var count = (int)_LoggedInUserList[userId.ToString()];
-            _LoggedInUserList.Remove(userId.ToString());
-            _LoggedInUserList.Add(userId.ToString(), count + 1);
+            if (!_LoggedInUserList.ContainsKey(userId.ToString()))
+                _LoggedInUserList.Add(userId.ToString(), 1);
+            else
+            {
+                var count = (int)_LoggedInUserList[userId.ToString()];
+                _LoggedInUserList.Remove(userId.ToString());
+                _LoggedInUserList.Add(userId.ToString(), count + 1);
+            }
         }
     }
 
     public static void RemoveLoggedInUserList(string userId)
     {
-        var count = (int)_LoggedInUserList[userId.ToString()];
+        lock (_LoggedInUserList.SyncRoot)
+        {
+            if (!_LoggedInUserList.ContainsKey(userId.ToString()))
+                return;
 
-        if (count > 1)
-        {
-            _LoggedInUserList.Remove(userId.ToString());
-            _LoggedInUserList.Add(userId.ToString(), count - 1);
-        }
-        else
-        {
-            _LoggedInUserList.Remove(userId.ToString());
+            var count = (int)_LoggedInUserList[userId.ToString()];
+
+            if (count > 1)
+            {
+                _LoggedInUserList.Remove(userId.ToString());
+                _LoggedInUserList.Add(userId.ToString(), count - 1);
+            }
+            else
+            {
+                _LoggedInUserList.Remove(userId.ToString());
+            }
         }
     }
 }
