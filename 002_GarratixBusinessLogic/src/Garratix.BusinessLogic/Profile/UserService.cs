@@ -643,7 +643,7 @@ namespace Garratix.BusinessLogic.Profile
         /// <returns></returns>
         public User GetUserByIdIncludingInactives(int userId)
         {
-            var key = string.Format(USERS_BY_ID_KEY, userId); //userId  
+            var key = string.Format(USERS_BY_ID_KEY, userId) + "-all"; //userId  
             var fromCache = _cacheManager.Get(key);
             if (CacheEnabled && fromCache != null)
             {
@@ -673,7 +673,7 @@ namespace Garratix.BusinessLogic.Profile
         /// <returns></returns>
         public User GetUserByIdAll(int userId)
         {
-            var key = string.Format(USERS_BY_ID_KEY, userId); //userId  
+            var key = string.Format(USERS_BY_ID_KEY, userId) + "-all"; //userId  
             var fromCache = _cacheManager.Get(key);
             if (CacheEnabled && fromCache != null)
             {
@@ -786,6 +786,7 @@ namespace Garratix.BusinessLogic.Profile
                 garratix.SP_MW_UserPassword_Up(newPassword, userid);
                 var key = string.Format(USERS_BY_ID_KEY, userid);
                 _cacheManager.Remove(key);
+                _cacheManager.Remove(key + "-all");
             }
         }
         /// <summary>
@@ -1444,7 +1445,11 @@ namespace Garratix.BusinessLogic.Profile
 
                     //cacher removal
                     if (CacheEnabled)
+                    {
                         _cacheManager.RemoveByPattern(USERS_PATTERN_KEY);
+                        _cacheManager.Remove(string.Format(USERRESES_BY_USERID_KEY, modelUsers.UserID));
+                        _cacheManager.Remove(string.Format(ACLOBJECTS_BY_USERID_KEY, modelUsers.UserID));
+                    }
                 }
                 finally
                 {
@@ -2403,6 +2408,7 @@ namespace Garratix.BusinessLogic.Profile
             {
 
                 garratix.UserWorkDays.Attach(userWorkDay);
+                garratix.ObjectStateManager.ChangeObjectState(userWorkDay, EntityState.Modified);
                 garratix.SaveChanges();
 
             }
