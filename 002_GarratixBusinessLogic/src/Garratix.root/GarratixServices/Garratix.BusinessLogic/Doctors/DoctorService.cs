@@ -54,7 +54,7 @@ namespace Garratix.BusinessLogic.Doctors
                           join p in db.Pakhshes
                           on pm.PakhshID equals p.PakhshID
                           where (pm.IsActive == true && p.IsActive == true
-                         && (p.Name.Contains(name) || (pm.MarkazName).Contains(name) && PakhshMarkazWhereArr.Contains(pm.PakhshMarkazID)))
+                         && ((p.Name.Contains(name) || (pm.MarkazName).Contains(name)) && PakhshMarkazWhereArr.Contains(pm.PakhshMarkazID)))
                           select new AutoComplete()
                           {
                               ID = pm.PakhshMarkazID,
@@ -79,7 +79,7 @@ namespace Garratix.BusinessLogic.Doctors
                           join p in db.Pakhshes
                           on pm.PakhshID equals p.PakhshID
                           where (pm.IsActive == true && p.IsActive == true
-                         && (p.Name.Contains(name) || (pm.MarkazName).Contains(name) && PakhshMarkazWhereArr.Contains(pm.PakhshMarkazID)))
+                         && ((p.Name.Contains(name) || (pm.MarkazName).Contains(name)) && PakhshMarkazWhereArr.Contains(pm.PakhshMarkazID)))
                           select new AutoComplete()
                           {
                               ID = pm.PakhshMarkazID,
