@@ -53,6 +53,7 @@ namespace Garratix.BusinessLogic.Doctors
             {
                 if (!context.IsAttached(doctorTime))
                     context.DoctorTimes.Attach(doctorTime);
+                context.ObjectStateManager.ChangeObjectState(doctorTime, EntityState.Modified);
                 context.SaveChanges();
             }
 
@@ -264,6 +265,7 @@ namespace Garratix.BusinessLogic.Doctors
             {
                 if (!context.IsAttached(doctorVisit))
                     context.DoctorVisits.Attach(doctorVisit);
+                context.ObjectStateManager.ChangeObjectState(doctorVisit, EntityState.Modified);
                 context.SaveChanges();
             }
             if (CacheEnabled)
@@ -517,6 +519,7 @@ namespace Garratix.BusinessLogic.Doctors
             {
                 if (!context.IsAttached(doctorVisitProduct))
                     context.DoctorVisitProducts.Attach(doctorVisitProduct);
+                context.ObjectStateManager.ChangeObjectState(doctorVisitProduct, EntityState.Modified);
                 context.SaveChanges();
                 if (CacheEnabled)
                 {
