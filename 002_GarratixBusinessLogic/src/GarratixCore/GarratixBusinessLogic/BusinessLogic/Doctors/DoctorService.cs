@@ -99,7 +99,7 @@ namespace Garratix.BusinessLogic.Doctors
 			using (var context = new GarratixObjectContext(this.ConnectionString))
 			{
 				var stringBuilder = context.ExecuteStoreQuery<string>("SP_MW_DoctorRelatedInfo @DoctorID",
-					new System.Data.SqlClient.SqlParameter("@DoctorID", doctorId)).FirstOrDefault().ToString();
+					new System.Data.SqlClient.SqlParameter("@DoctorID", doctorId)).FirstOrDefault();
 					
 
 				return stringBuilder;
