@@ -228,7 +228,7 @@ namespace Garratix.BusinessLogic.Cmn
         {
             using (GarratixObjectContext unitOfWork = new GarratixObjectContext(ConnectionString))
             {
-                var res = (from d in unitOfWork.DorehMalys where d.AzTarikhID < Today && d.TaTarikhID > Today select d).Where(s => s.AzTarikhID < ResidDateID && s.TaTarikhID > ResidDateID).FirstOrDefault();
+                var res = (from d in unitOfWork.DorehMalys where d.AzTarikhID <= Today && d.TaTarikhID >= Today select d).Where(s => s.AzTarikhID <= ResidDateID && s.TaTarikhID >= ResidDateID).FirstOrDefault();
                 return res == null ? false : true;
             }
         }
