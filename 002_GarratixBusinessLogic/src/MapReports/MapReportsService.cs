@@ -56,10 +56,10 @@ namespace Garratix.BusinessLogic.MapReports
                             StartTime = reader["StartTime"].ToString(),
                             EndTime = reader["EndTime"].ToString(),
                             StopTime = reader["StopTime"].ToString(),
-                            EntityID = int.Parse(reader["EntityID"].ToString()),
+                            EntityID = reader["EntityID"] == System.DBNull.Value ? (int?)null : int.Parse(reader["EntityID"].ToString()),
                             Name = reader["Name"].ToString(),
                             Address = reader["Address"].ToString(),
-                            Planned = int.Parse(reader["Planned"].ToString())
+                            Planned = reader["Planned"] == System.DBNull.Value ? (int?)null : int.Parse(reader["Planned"].ToString())
                         });
 
                     }
