@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Data.Objects;
 using System.Linq;
 using Garratix.BusinessLogic.Caching;
@@ -108,7 +109,10 @@ namespace Garratix.BusinessLogic.Darokhanes
             using (var darokhaneContactInfoes = new GarratixObjectContext(ConnectionString))
             {
                 if (!darokhaneContactInfoes.IsAttached(darokhaneContactInfo))
+                {
                     darokhaneContactInfoes.DarokhaneContactInfoes.Attach(darokhaneContactInfo);
+                    darokhaneContactInfoes.ObjectStateManager.ChangeObjectState(darokhaneContactInfo, EntityState.Modified);
+                }
                 darokhaneContactInfoes.SaveChanges();
                 if (CacheEnabled)
                 {
@@ -159,6 +163,10 @@ namespace Garratix.BusinessLogic.Darokhanes
                 context.SP_MW_DarokhaneContactInfo_Del(
                     EntityContactInfoID,
                     GarratixContext.Current.User.UserID);
+                if (CacheEnabled)
+                {
+                    _cacheManager.RemoveByPattern(DAROKHANECONTACTINFOES_PATTERN_KEY);
+                }
             }
         }
 
