@@ -220,7 +220,7 @@ namespace Garratix.BusinessLogic.QGs
                 var query = from f in context.Forms join fe in context.FormEntities
                             on f.FormID equals fe.FormID
                             where (f.IsActive == true &&
-                            fe.EntityID == (int)EntityType.Visit)
+                            fe.EntityID == entityId)
                             select f;
                 var list = query.ToList();
                 return list;
@@ -492,6 +492,7 @@ namespace Garratix.BusinessLogic.QGs
             {
                 if (!context.IsAttached(formAnswer))
                     context.FormAnswers.Attach(formAnswer);
+                context.ObjectStateManager.ChangeObjectState(formAnswer, EntityState.Modified);
                 context.SaveChanges();
 
             }
@@ -1211,7 +1212,7 @@ WHERE 1 = 1";
             {
                 conn.Open();
                 using (var cmd = new SqlCommand(
-                    @"SELECT SubTourID, PackageNo, COUNT(*) AS RowCount
+                    @"SELECT SubTourID, PackageNo, COUNT(*) AS [RowCount]
                       FROM dbo.Tbl_QuestionTourDisplay
                       WHERE TourID = @TourID
                       GROUP BY SubTourID, PackageNo
