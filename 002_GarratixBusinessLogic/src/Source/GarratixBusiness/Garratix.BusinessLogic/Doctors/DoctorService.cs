@@ -3,6 +3,7 @@ using Garratix.BusinessLogic.Data;
 using Garratix.Common;
 using Garratix.Common.Utils;
 using System;
+using System.Data;
 using System.Data.Objects;
 
 using System.Collections.Generic;
@@ -24,6 +25,8 @@ namespace Garratix.BusinessLogic.Doctors
             using (var ctx = new GarratixObjectContext(ConnectionString))
             {
                 ctx.SP_MW_DoctorAddress_Del(doctorId, doctorAddressId, GarratixContext.Current.User.UserID);
+                if (CacheEnabled)
+                    _cacheManager.RemoveByPattern(string.Format(DOCTORADDRESSES_BY_ID_KEY, doctorAddressId));
             }
         }
         #endregion
@@ -92,7 +95,7 @@ namespace Garratix.BusinessLogic.Doctors
             if (doctorBuildingId == 0)
                 return null;
 
-            string key = string.Format(DOCTORS_BY_ID_KEY, doctorBuildingId);
+            string key = DOCTORBUILDINGS_PATTERN_KEY + "id-" + doctorBuildingId;
             var item = _cacheManager.Get(key);
             if (CacheEnabled && item != null)
             {
@@ -138,6 +141,7 @@ namespace Garratix.BusinessLogic.Doctors
             using (var ctx = new GarratixObjectContext(ConnectionString))
             {
                 if (!ctx.IsAttached(doctorBuilding)) ctx.DoctorBuildings.Attach(doctorBuilding);
+                ctx.ObjectStateManager.ChangeObjectState(doctorBuilding, EntityState.Modified);
                 ctx.SaveChanges();
                 if (CacheEnabled)
                 {
@@ -287,6 +291,7 @@ namespace Garratix.BusinessLogic.Doctors
             using (var ctx = new GarratixObjectContext(ConnectionString))
             {
                 if (!ctx.IsAttached(doctorContactInfo)) ctx.DoctorContactInfoes.Attach(doctorContactInfo);
+                ctx.ObjectStateManager.ChangeObjectState(doctorContactInfo, EntityState.Modified);
                 ctx.SaveChanges();
             }
             if (CacheEnabled)
@@ -387,7 +392,7 @@ namespace Garratix.BusinessLogic.Doctors
             if (doctorDoctorBuildingId == 0)
                 return null;
 
-            string key = string.Format(DOCTORS_BY_ID_KEY, doctorDoctorBuildingId);
+            string key = string.Format(DOCTORDOCTORBUILDINGS_BY_ID_KEY, doctorDoctorBuildingId);
             var item = _cacheManager.Get(key);
             if (CacheEnabled && item != null)
             {
