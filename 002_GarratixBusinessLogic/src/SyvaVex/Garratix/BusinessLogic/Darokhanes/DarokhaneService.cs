@@ -61,7 +61,10 @@ namespace Garratix.BusinessLogic.Darokhanes
             using (GarratixObjectContext context = new GarratixObjectContext( ConnectionString))
             {
                 if (context.IsAttached(darokhaneHamayesh) == false)
+                {
                     context.DarokhaneHamayeshes.Attach(darokhaneHamayesh);
+                    context.ObjectStateManager.ChangeObjectState(darokhaneHamayesh, System.Data.EntityState.Modified);
+                }
 
                 context.SaveChanges();
 
@@ -146,7 +149,10 @@ namespace Garratix.BusinessLogic.Darokhanes
             using (GarratixObjectContext context = new GarratixObjectContext( ConnectionString))
             {
                 if (context.IsAttached(darokhaneHospital) == false)
+                {
                     context.DarokhaneHospitals.Attach(darokhaneHospital);
+                    context.ObjectStateManager.ChangeObjectState(darokhaneHospital, System.Data.EntityState.Modified);
+                }
 
                 context.SaveChanges();
 
@@ -178,6 +184,10 @@ namespace Garratix.BusinessLogic.Darokhanes
                 context.SP_MW_DarokhaneHospital_Del(darokhaneId,
                                 hospitalId,
                                 GarratixContext.Current.User.UserID);
+                if (CacheEnabled)
+                {
+                    _cacheManager.RemoveByPattern(DAROKHANEHOSPITALS_PATTERN_KEY);
+                }
             }
         }
 
@@ -325,6 +335,11 @@ namespace Garratix.BusinessLogic.Darokhanes
                                 darokhaneAddress.LANG,
                                 darokhaneAddress.DarokhaneHospitalTogglingCode,
                                 darokhaneAddress.RouteID);
+
+                if (CacheEnabled)
+                {
+                    _cacheManager.RemoveByPattern(string.Format(DAROKHANEADDRESSES_BY_ID_KEY, darokhaneAddress.DarokhaneAddressID));
+                }
             }
         }
 
@@ -355,6 +370,11 @@ namespace Garratix.BusinessLogic.Darokhanes
                 context.SP_MW_DarokhaneAddress_Del(darokhaneId,
                                 darokhaneAddressId,
                                 GarratixContext.Current.User.UserID);
+
+                if (CacheEnabled)
+                {
+                    _cacheManager.RemoveByPattern(string.Format(DAROKHANEADDRESSES_BY_ID_KEY, darokhaneAddressId));
+                }
             }
         }
         #endregion Darokhane Address
@@ -404,7 +424,7 @@ namespace Garratix.BusinessLogic.Darokhanes
                 var query = from dt in context.DarokhaneTimes
                             where
                                 (
-                                    (dt.DarokhaneID == darokhaneId)
+                                    (dt.DarokhaneID == darokhaneId) && (dt.DarokhaneAddressID == darokhaneAddressId)
                                 )
                             orderby dt.DayOfWeek, dt.SecondTimeInterval
                             select dt;
