@@ -45,15 +45,19 @@ SELECT CAST(SCOPE_IDENTITY() AS INT);", connection, tran))
             List<ForoshImport_Errors> Errors = new List<ForoshImport_Errors>();
             using (Data.GarratixObjectContext db = new Data.GarratixObjectContext(ConnectionString))
             {
-                db.ExecuteStoreCommand("Delete From Tbl_Kardex_Hamkaran");
-
                 string HamkaranKardexConnection = System.Configuration.ConfigurationManager.ConnectionStrings["TELLEVELConnectionString"].ToString();
                 
 
                 using (SqlConnection sqlCon = new SqlConnection(HamkaranKardexConnection))
                 {
                     sqlCon.Open();
-                    using (SqlBulkCopy bulkcopy = new SqlBulkCopy(sqlCon))
+                    using (SqlTransaction tran = sqlCon.BeginTransaction())
+                    {
+                    using (SqlCommand cmd = new SqlCommand("Delete From Tbl_Kardex_Hamkaran", sqlCon, tran))
+                    {
+                        cmd.ExecuteNonQuery();
+                    }
+                    using (SqlBulkCopy bulkcopy = new SqlBulkCopy(sqlCon, SqlBulkCopyOptions.Default, tran))
                     {
                         try
                         {
@@ -67,6 +71,8 @@ SELECT CAST(SCOPE_IDENTITY() AS INT);", connection, tran))
                             Errors.Add(error);
                             return Errors;
                         }
+                    }
+                    tran.Commit();
                     }
                 }
             }
