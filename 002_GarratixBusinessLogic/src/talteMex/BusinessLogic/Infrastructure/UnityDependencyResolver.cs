@@ -223,7 +223,7 @@ namespace Garratix.BusinessLogic.Infrastructure
 
             if (OperationContext.Current != null)
             {
-                var container = OperationContext.Current.Extensions.Find<ContainerExtension>();
+                var container = OperationContext.Current.Extensions.OfType<ContainerExtension>().FirstOrDefault(e => e.Key == _key);
 
                 if (container != null)
                 {
@@ -250,7 +250,7 @@ namespace Garratix.BusinessLogic.Infrastructure
         {
             if (OperationContext.Current != null)
             {
-                var container = OperationContext.Current.Extensions.Find<ContainerExtension>();
+                var container = OperationContext.Current.Extensions.OfType<ContainerExtension>().FirstOrDefault(e => e.Key == _key);
 
                 if (container != null)
                     OperationContext.Current.Extensions.Remove(container);
@@ -271,12 +271,13 @@ namespace Garratix.BusinessLogic.Infrastructure
         {
             if (OperationContext.Current != null)
             {
-                var container = OperationContext.Current.Extensions.Find<ContainerExtension>();
+                var container = OperationContext.Current.Extensions.OfType<ContainerExtension>().FirstOrDefault(e => e.Key == _key);
 
                 if (container == null)
                 {
                     container = new ContainerExtension
                     {
+                        Key = _key,
                         Value = newValue
                     };
                     OperationContext.Current.Extensions.Add(container);
@@ -298,6 +299,8 @@ namespace Garratix.BusinessLogic.Infrastructure
 
         private class ContainerExtension : IExtension<OperationContext>
         {
+            public Guid Key { get; set; }
+
             public object Value { get; set; }
 
             public void Attach(OperationContext owner)
