@@ -68,7 +68,8 @@ namespace Garratix.Tests
         {
             var rows = new Dictionary<int, UserRes>
             {
-                [5] = new UserRes { UserWhere = "1=1", UserWhereIn = "3,4", LocationWhere = "TreeCode LIKE '1.%'", LocationWhereIn = "7,8", TourWhere = "1=0", TourWhereIn = "9" }
+                [5] = new UserRes { UserWhere = "1=1", UserWhereIn = "3,4", LocationWhere = "TreeCode LIKE '1.%'", LocationWhereIn = "7,8", TourWhere = "1=0", TourWhereIn = "9" },
+                [7] = new UserRes { TourWhere = "1=1", TourWhereIn = null }
             };
             IoC.InitializeWith(new Resolver(new UserServiceRows(rows).GetTransparentProxy()));
             var resources = new ResourceManager();
@@ -77,6 +78,7 @@ namespace Garratix.Tests
             Assert.Equal("it.TreeCode LIKE '1.%'", resources.GetResManager<LocationResource>(5).LocationWhereProp);
             Assert.Equal(new[] { 7, 8 }, resources.GetResManager<LocationResource>(5).LocationWhereArr);
             Assert.Equal(new[] { -1 }, resources.GetResManager<TourResource>(5).TourWhereArr);
+            Assert.Equal(new[] { -1 }, resources.GetResManager<TourResource>(7).TourWhereArr);
             Assert.Equal("1=0", resources.GetResManager<UserResource>(6).UserWhere);
         }
 

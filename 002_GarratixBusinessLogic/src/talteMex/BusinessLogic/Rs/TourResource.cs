@@ -10,7 +10,7 @@ namespace Garratix.BusinessLogic.Rs
         {
             get
             {
-                if (!string.IsNullOrEmpty(TourWhere) && TourWhere != "1=0")
+                if (!string.IsNullOrEmpty(TourWhereIn) && TourWhere != "1=0")
                 {
                     var arr = TourWhereIn.Split(',');
                     int[] res = new int[arr.Count()];
