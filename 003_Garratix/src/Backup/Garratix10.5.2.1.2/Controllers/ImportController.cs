@@ -218,6 +218,11 @@ namespace Garratix.Controllers
                 {
                     excelReader = ExcelReaderFactory.CreateOpenXmlReader(stream);
                 }
+                else
+                {
+                    Errors.Add("این فرمت فایل صحیح نمی باشد");
+                    return Json(Errors);
+                }
                 excelReader.IsFirstRowAsColumnNames = true;
                 DataSet result = excelReader.AsDataSet();
 
@@ -399,7 +404,7 @@ namespace Garratix.Controllers
                                                     return Json(Errors);
                                             }
                                         }
-                                        else
+                                        else if (num.Count != 0)
                                         {
                                             if (GlobalDt.Rows[j]["ForoshFee"].ToString() == "" || GlobalDt.Rows[j]["ForoshFee"].ToString() == null
                                             || GlobalDt.Rows[j]["BargashtFee"].ToString() == "" || GlobalDt.Rows[j]["BargashtFee"].ToString() == null)
@@ -679,6 +684,8 @@ namespace Garratix.Controllers
 
                         foreach (ForoshMappingColumns Item2 in mapColumns)
                         {
+                            if (!GlobalDt.Columns.Contains(Item2.SQLColumn))
+                                continue;
                             if (Item2.SQLColumn == "BargashtNum" && fee.Count > 0)
                             {
                                 Dt.Rows[j]["KhalesNum"] = long.Parse(GlobalDt.Rows[j]["ForoshNum"].ToString()) - long.Parse(GlobalDt.Rows[j]["BargashtNum"].ToString());
