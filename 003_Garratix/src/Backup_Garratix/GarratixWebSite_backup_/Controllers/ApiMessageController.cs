@@ -526,6 +526,7 @@ namespace Garratix.Controllers
             }
 
             string newWhereStr = "";
+            if (!whereStr.EndsWith(",")) whereStr += ",";
             if (whereStr.EndsWith(","))
             {
                 whereStr = whereStr.Substring(0, whereStr.Length - 1);
