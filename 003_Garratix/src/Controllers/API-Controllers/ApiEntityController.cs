@@ -98,9 +98,10 @@ namespace Garratix.Controllers
                 RouteIds = RouteIds.Substring(0, RouteIds.Length - 1);
 
             string whereIds = "";
-            if (BaseStatic.ReplaceFunction(whereStr).EndsWith(","))
+            if (!string.IsNullOrEmpty(whereStr))
             {
-                whereStr = whereStr.Substring(0, whereStr.Length - 1);
+                if (BaseStatic.ReplaceFunction(whereStr).EndsWith(","))
+                    whereStr = whereStr.Substring(0, whereStr.Length - 1);
 
 
                 foreach (var i in whereStr.Split(','))
@@ -343,9 +344,10 @@ namespace Garratix.Controllers
                 RouteIds = RouteIds.Substring(0, RouteIds.Length - 1);
 
             string whereIds = "";
-            if (BaseStatic.ReplaceFunction(whereStr).EndsWith(","))
+            if (!string.IsNullOrEmpty(whereStr))
             {
-                whereStr = whereStr.Substring(0, whereStr.Length - 1);
+                if (BaseStatic.ReplaceFunction(whereStr).EndsWith(","))
+                    whereStr = whereStr.Substring(0, whereStr.Length - 1);
 
 
                 foreach (var i in whereStr.Split(','))
