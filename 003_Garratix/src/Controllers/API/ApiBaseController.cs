@@ -537,12 +537,20 @@ namespace Garratix.Controllers
         [HttpPost]
         public List<ExceptionLog> GetAllExceptionLogs()
         {
+            if (!IoC.Resolve<IUserService>().UserHasWebServiceUrlPermission(GarratixContext.Current.User.UserID, "/WebAPI/ApiBase/GetAllExceptionLogs"))
+            {
+                return new List<ExceptionLog>();
+            }
             return IoC.Resolve<ICmnService>().GetAllExceptionLogs();
         }
 
         [HttpPost]
         public void DeleteExceptionLogs([FromBody] string ids)
         {
+            if (!IoC.Resolve<IUserService>().UserHasWebServiceUrlPermission(GarratixContext.Current.User.UserID, "/WebAPI/ApiBase/DeleteExceptionLogs"))
+            {
+                return;
+            }
             IoC.Resolve<ICmnService>().DeleteExceptionLogs(ids);
         }
 
@@ -597,6 +605,10 @@ namespace Garratix.Controllers
         [HttpGet]
         public Dictionary<string, object> DumpCache()
         {
+            if (!IoC.Resolve<IUserService>().UserHasWebServiceUrlPermission(GarratixContext.Current.User.UserID, "/WebAPI/ApiBase/DumpCache"))
+            {
+                return new Dictionary<string, object>();
+            }
             return IoC.Resolve<IDoctorService>().DumpCache();
         }
 
