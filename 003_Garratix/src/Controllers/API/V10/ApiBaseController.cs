@@ -220,6 +220,12 @@ namespace Garratix.Controllers
             var CheckDeviceCount = args["CheckDeviceCount"].ToObject<int>();
 
             var resp = new WebDto.JsonResponse<WebDto.Doctors.JsonDeviceUser>();
+            if (!IoC.Resolve<BLP.IUserService>().UserHasWebServiceUrlPermission(GarratixContext.Current.User.UserID, "/WebAPI/ApiBase/DeviceUserIns"))
+            {
+                resp.Success = true;
+                resp.HasPermission = false;
+                return resp;
+            }
 
             if (CheckDeviceCount == 1)
             {
@@ -454,7 +460,7 @@ namespace Garratix.Controllers
             catch (Exception x)
             {
                 resp.Success = false;
-                resp.Message = x.InnerException.Message;
+                resp.Message = (x.InnerException ?? x).Message;
             }
             resp.HasPermission = true;
             return resp;
@@ -467,6 +473,12 @@ namespace Garratix.Controllers
             var darokhaneVisitInvoiceDetailId = args["darokhaneVisitInvoiceDetailId"].ToObject<int>();
 
             var resp = new WebDto.JsonResponse();
+            if (!IoC.Resolve<BLP.IUserService>().UserHasWebServiceUrlPermission(GarratixContext.Current.User.UserID, "/WebAPI/ApiBase/DeleteInvoices"))
+            {
+                resp.Success = true;
+                resp.HasPermission = false;
+                return resp;
+            }
             try
             {
                 IoC.Resolve<BLC.ICmnService>().DeleteDarokhaneVisitInvoiceDetails(entityId, darokhaneVisitInvoiceDetailId);
@@ -475,7 +487,7 @@ namespace Garratix.Controllers
             catch (Exception x)
             {
                 resp.Success = false;
-                resp.Message = x.InnerException.Message;
+                resp.Message = (x.InnerException ?? x).Message;
             }
             resp.HasPermission = true;
             return resp;
