@@ -26,6 +26,7 @@ namespace Garratix.Controllers
 
         }
 
+        [Authorize]
         [HttpPost]
         [OutputCache(Duration = 0, NoStore = true)]
         public ActionResult FileHamkaranAdd(HttpPostedFileBase file)
@@ -98,7 +99,8 @@ namespace Garratix.Controllers
                     maxcount = dtnew.Rows.Count;
                 }
                 int i2 = 0;
-                for (int i = 0; i < maxcount; i++)
+                int totalcount = result.Tables[sheetnumber].Rows.Count;
+                for (int i = 0; i < totalcount; i++)
                 {
                     if (IoC.Resolve<ICmnService>().AreRowEmpty(result.Tables[sheetnumber].Rows[i]))
                     {
