@@ -74,7 +74,7 @@ namespace Garratix.Controllers
             {
 
                 jResult.Success = false;
-                jResult.Message = ex.InnerException.Message;
+                jResult.Message = (ex.InnerException ?? ex).Message;
 
             }
             jResult.HasPermission = true;
@@ -105,7 +105,7 @@ namespace Garratix.Controllers
             {
 
                 jResult.Success = false;
-                jResult.Message = ex.InnerException.Message;
+                jResult.Message = (ex.InnerException ?? ex).Message;
 
             }
             jResult.HasPermission = true;
@@ -162,7 +162,7 @@ namespace Garratix.Controllers
             catch (Exception ex)
             {
                 ret.Success = false;
-                ret.Message = ex.InnerException.Message;
+                ret.Message = (ex.InnerException ?? ex).Message;
 
             }
             ret.HasPermission = true;
