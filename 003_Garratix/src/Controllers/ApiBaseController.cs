@@ -271,7 +271,7 @@ namespace Garratix.Controllers
           ErrorMessage = ex.Message
         });
         jsonResponse.HasPermission = true;
-        jsonResponse.Success = true;
+        jsonResponse.Success = false;
         data[0] = jsonResponse;
         return data;
       }
