@@ -156,7 +156,7 @@ namespace Garratix.Controllers
             {
                  
                 ret.Success = false;
-                ret.Message = ex.InnerException.Message;
+                ret.Message = (ex.InnerException ?? ex).Message;
                 ret.HasPermission = true;
                 
             }
@@ -170,7 +170,7 @@ namespace Garratix.Controllers
             var jr = new JsonResponse<JsonTreeNode[]>();
             JsonTreeNode[] ret = Map<ActionTypeTreeNode, JsonTreeNode>(IoC.Resolve<IDoctorService>().GetActionType_Resource(Name), (src, dst) =>
             {
-                dst.ParentID = (dst.ParentID == null) ? "R0" : dst.ParentID;
+                dst.ParentID = (dst.ParentID == null) ? "a0" : dst.ParentID;
             });
 
             Array.Resize(ref ret, ret.Length + 1);
