@@ -100,7 +100,7 @@ namespace Garratix.Controllers
                 IoC.Resolve<IDoctorService>().CreateExeptionLog(ex_log);
                 result.Success = false;
                 result.HasPermission = true;
-                result.Message = ex.InnerException.Message;
+                result.Message = ex.InnerException?.Message ?? ex.Message;
             }
             return result;
         }
