@@ -17,7 +17,10 @@ namespace CaptchaMvc.HtmlHelpers
             var expected = context.Session == null ? null : context.Session["Captcha"];
             var posted = context.Request.Form["Captcha"];
             if (expected != null && posted != null && posted.Trim() == expected.ToString())
+            {
+                context.Session["Captcha"] = null;
                 return true;
+            }
 
             controller.ViewData.ModelState.AddModelError("Captcha", errorText);
             return false;

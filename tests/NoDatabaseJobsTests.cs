@@ -47,6 +47,7 @@ namespace Garratix.Tests
             Assert.False(captcha.ModelState.IsValid);
             var redirect = Assert.IsType<RedirectToRouteResult>(captcha.Index(new SubscribeModel { Captcha = sum.ToString() }));
             Assert.Equal("ThankYouPage", redirect.RouteValues["action"]);
+            Assert.IsType<ViewResult>(captcha.Index(new SubscribeModel { Captcha = sum.ToString() }));
         }
 
         [Fact]

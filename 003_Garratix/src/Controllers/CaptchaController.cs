@@ -70,6 +70,7 @@ namespace Garratix.Controllers
                 ModelState.AddModelError("Captcha", "Wrong value of sum, please try again.");
                 return View(model);
             }
+            Session["Captcha"] = null;
             return RedirectToAction("ThankYouPage");
         }
 
