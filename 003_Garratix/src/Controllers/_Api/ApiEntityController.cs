@@ -337,6 +337,8 @@ namespace Garratix.Controllers
             int startIndex = args["startIndex"].ToObject<Int32>();
 
             string whereStr_ = string.Empty;
+            if (!string.IsNullOrEmpty(whereStr) && !whereStr.EndsWith(","))
+                whereStr += ",";
             if (whereStr.EndsWith(","))
             {
                 whereStr = whereStr.Substring(0, whereStr.Length - 1);
@@ -388,6 +390,8 @@ namespace Garratix.Controllers
             int FlagFirstLoad = args["FlagFirstLoad"].ToObject<Int32>();
 
             string whereStr_ = string.Empty;
+            if (!string.IsNullOrEmpty(whereStr) && !whereStr.EndsWith(","))
+                whereStr += ",";
             if (whereStr.EndsWith(","))
             {
                 whereStr = whereStr.Substring(0, whereStr.Length - 1);
@@ -438,6 +442,8 @@ namespace Garratix.Controllers
             int startIndex = args["startIndex"].ToObject<Int32>();
 
             string whereStr_ = string.Empty;
+            if (!string.IsNullOrEmpty(whereStr) && !whereStr.EndsWith(","))
+                whereStr += ",";
             if (whereStr != null && whereStr.EndsWith(","))
             {
                 whereStr = whereStr.Substring(0, whereStr.Length - 1);
@@ -484,7 +490,7 @@ namespace Garratix.Controllers
 
                     dst.DarokhaneAddress = src.NpDarokhaneAddresses.Count == 0 ? string.Empty : src.NpDarokhaneAddresses.First().Address;
 
-                    dst.DarokhaneAddressLocation = (src.NpDarokhaneAddresses.Count == 0 || src.NpDarokhaneAddresses.First().NpLocation.Name == null ? string.Empty : src.NpDarokhaneAddresses.First().NpLocation.LocationText);
+                    dst.DarokhaneAddressLocation = (src.NpDarokhaneAddresses.Count == 0 || src.NpDarokhaneAddresses.First().NpLocation == null || src.NpDarokhaneAddresses.First().NpLocation.Name == null ? string.Empty : src.NpDarokhaneAddresses.First().NpLocation.LocationText);
                 });
             return new JsonResponse<JsonDarokhane[]>()
             {
