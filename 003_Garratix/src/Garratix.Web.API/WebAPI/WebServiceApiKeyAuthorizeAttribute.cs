@@ -124,9 +124,9 @@ namespace Garratix.API.WebAPI
             IEnumerable<string> forwarded;
             if (TrustForwardedHeaders() && request.Headers.TryGetValues("X-Forwarded-For", out forwarded))
             {
-                var value = forwarded.FirstOrDefault();
+                var value = forwarded.LastOrDefault();
                 if (!string.IsNullOrWhiteSpace(value))
-                    return value.Split(',')[0].Trim();
+                    return value.Split(',').Last().Trim();
             }
             return HttpContext.Current == null ? null : HttpContext.Current.Request.UserHostAddress;
         }
