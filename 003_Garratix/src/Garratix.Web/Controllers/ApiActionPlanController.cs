@@ -324,10 +324,12 @@ namespace Garratix.Controllers
             jsonActionPlan.ToDateID = IoC.Resolve<IDoctorService>().GetShamsiDateID(jsonActionPlan.ToDateStr);
 
             int[] ActionPlanIds = new int[ids.Split(',').Length];
+            List<BusinessLogic.Doctors.ActionPlan> actionPlans = new List<BusinessLogic.Doctors.ActionPlan>();
             for (int i = 0; i < ids.Split(',').Length; i++)
             {
                 ActionPlanIds[i] = Convert.ToInt32(ids.Split(',')[i]);
                 jsonActionPlan.EntityObjectID = ActionPlanIds[i];
+                actionPlans.Add(GarratixMapper.Map<JsonActionPlan, BusinessLogic.Doctors.ActionPlan>(jsonActionPlan));
             }
 
             BusinessLogic.Doctors.ActionPlan searchModel = new BusinessLogic.Doctors.ActionPlan();
@@ -338,8 +340,6 @@ namespace Garratix.Controllers
             searchModel.NemaiandeID = jsonActionPlan.NemaiandeID;
             searchModel.ActionPlanStatusDfnID = jsonActionPlan.ActionPlanStatusDfnID;
             BusinessLogic.Doctors.ActionPlan actionPlan = GarratixMapper.Map<JsonActionPlan, BusinessLogic.Doctors.ActionPlan>(jsonActionPlan);
-            List<BusinessLogic.Doctors.ActionPlan> actionPlans = new List<BusinessLogic.Doctors.ActionPlan>();
-            actionPlans.Add(actionPlan);
             var errors = ActionPlansInsertErrors(actionPlans, jsonActionPlan.StartDateID.GetValueOrDefault());
             if (errors == "")
             {
@@ -412,6 +412,13 @@ namespace Garratix.Controllers
         public JsonResponse CreateGeneralActionPlan([FromBody]JsonActionPlan jsonActionPlan)
         {
             JsonResponse result = new JsonResponse();
+
+            if (IoC.Resolve<IUserService>().UserHasWebServiceUrlPermission(GarratixContext.Current.User.UserID, "/WebAPI/ApiActionPlan/CreateActionPlanGeneral") == false)
+            {
+                result.Success = true;
+                result.HasPermission = false;
+                return result;
+            }
 
             jsonActionPlan.Pri = 1;
             jsonActionPlan.IsActive = true;
@@ -495,7 +502,7 @@ namespace Garratix.Controllers
         public JsonResponse[] CreateActionPlanSingle_Tab([FromBody]List<JsonActionPlan> jsonActionPlans, string DeviceTockenID)
         {
             JsonResponse result = new JsonResponse();
-            JsonResponse[] results = new JsonResponse[1];
+            List<JsonResponse> results = new List<JsonResponse>();
             string exceptionMessage = "";
             try
             {
@@ -504,9 +511,10 @@ namespace Garratix.Controllers
                     //ثبت برنامه اجرایی به صورت منفرد    
                     if (jsonActionPlan.NemaiandeID == 0)
                     {
+                        result = new JsonResponse();
                         result.Message = "نماینده در سیستم شناسائی نشده است";
-                        results[0] = result;
-                        return results;
+                        results.Add(result);
+                        return results.ToArray();
                     }
                     else
                     {
@@ -519,21 +527,25 @@ namespace Garratix.Controllers
                         jsonActionPlan.EntityVisitTourID = (jsonActionPlan.EntityVisitTourID == 0 ? null : jsonActionPlan.EntityVisitTourID);
                         jsonActionPlan.ConfirmUserID = (jsonActionPlan.ConfirmUserID == 0 ? null : jsonActionPlan.ConfirmUserID);
                         result = CreateActionPlanSingleFunc_Tab(jsonActionPlan, DeviceTockenID);
+                        results.Add(result);
                     }
                 }
-                results[0] = result;
-                return results;
+                if (results.Count == 0)
+                    results.Add(result);
+                return results.ToArray();
             }
-            catch (SqlException)
+            catch (SqlException ex)
             {
+                exceptionMessage = ex.Message + (ex.InnerException != null ? ex.InnerException.Message : "");
             }
             catch (Exception ex)
             {
                 exceptionMessage = ex.Message + (ex.InnerException != null ? ex.InnerException.Message : "");
             }
+            result = new JsonResponse();
             result.Message = result.Message + "\n" + exceptionMessage;
-            results[0] = result;
-            return results;
+            results.Add(result);
+            return results.ToArray();
         }
 
         /// <summary>
