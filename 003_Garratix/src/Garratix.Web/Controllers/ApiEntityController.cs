@@ -351,6 +351,11 @@ namespace Garratix.Controllers
         {
             int srcDoctorId = args["srcDoctorId"].ToObject<int>();
             int desDoctorId = args["desDoctorId"].ToObject<int>();
+            if (!IoC.Resolve<IUserService>().UserHasWebServiceUrlPermission(GarratixContext.Current.User.UserID,
+                    "/WebAPI/ApiBase/DoctorInfoSwap"))
+            {
+                return new JsonResponse() { Success = true, HasPermission = false };
+            }
             IoC.Resolve<IDoctorService>().DoctorInfoSwap(srcDoctorId, desDoctorId, GarratixContext.Current.User.UserID);
             return new JsonResponse() { Success = true };
         }
@@ -360,6 +365,11 @@ namespace Garratix.Controllers
         {
             int srcDarokhaneId = args["srcDarokhaneId"].ToObject<int>();
             int desDarokhaneId = args["desDarokhaneId"].ToObject<int>();
+            if (!IoC.Resolve<IUserService>().UserHasWebServiceUrlPermission(GarratixContext.Current.User.UserID,
+                    "/WebAPI/ApiBase/DarokhaneInfoSwap"))
+            {
+                return new JsonResponse() { Success = true, HasPermission = false };
+            }
             IoC.Resolve<IDarokhaneService>().DarokhaneInfoSwap(srcDarokhaneId, desDarokhaneId, GarratixContext.Current.User.UserID);
             return new JsonResponse() { Success = true };
         }
