@@ -165,7 +165,7 @@ namespace Garratix.Controllers
             }
             catch (Exception ex)
             {
-                response.Message = ex.InnerException.Message;
+                response.Message = (ex.InnerException ?? ex).Message;
                 response.Success=false;
                 response.HasPermission = true;
             }
@@ -426,7 +426,7 @@ namespace Garratix.Controllers
             }
             catch (Exception ex)
             {
-                response.Message = ex.InnerException.Message;
+                response.Message = (ex.InnerException ?? ex).Message;
                 response.HasPermission = true;
                 response.Success = false;
             }
@@ -460,7 +460,7 @@ namespace Garratix.Controllers
             }
             catch (Exception ex)
             {
-                response.Message = ex.InnerException.Message;
+                response.Message = (ex.InnerException ?? ex).Message;
                 response.HasPermission = true;
                 response.Success = false;
             }
@@ -477,11 +477,11 @@ namespace Garratix.Controllers
             int? Ghafase = args["Ghafase"].ToObject<int?>();
             byte? Satr = args["Satr"].ToObject<byte?>();
             byte? Sotoon = args["Sotoon"].ToObject<byte?>();
-            double? Tool = args["Tool"].ToObject<int?>() == null ? (double?)null : args["Tool"].ToObject<int?>();
-            double? Arz = args["Arz"].ToObject<int?>() == null ? (double?)null : args["Arz"].ToObject<int?>();
-            double? Ertefa = args["Ertefa"].ToObject<int?>() == null ? (double?)null : args["Ertefa"].ToObject<int?>();
+            double? Tool = args["Tool"].ToObject<double?>();
+            double? Arz = args["Arz"].ToObject<double?>();
+            double? Ertefa = args["Ertefa"].ToObject<double?>();
             int? LengthUnit = args["LengthUnit"].ToObject<int?>();
-            double? MaxWeight = args["MaxWeight"].ToObject<int?>() == null ? (double?)null : args["MaxWeight"].ToObject<int?>();
+            double? MaxWeight = args["MaxWeight"].ToObject<double?>();
             int? WeightUnit = args["WeightUnit"].ToObject<int?>();
             bool IsActive = args["IsActive"].ToObject<bool>();
 
@@ -503,7 +503,7 @@ namespace Garratix.Controllers
             }
             catch (Exception ex)
             {
-                response.Message = ex.InnerException.Message;
+                response.Message = (ex.InnerException ?? ex).Message;
                 response.HasPermission = true;
                 response.Success = false;
             }
@@ -536,7 +536,7 @@ namespace Garratix.Controllers
             }
             catch (Exception ex)
             {
-                response.Message = ex.InnerException.Message;
+                response.Message = (ex.InnerException ?? ex).Message;
                 response.HasPermission = true;
                 response.Success = false;
             }
@@ -571,7 +571,7 @@ namespace Garratix.Controllers
             }
             catch (Exception ex)
             {
-                response.Message = ex.InnerException.Message;
+                response.Message = (ex.InnerException ?? ex).Message;
                 response.HasPermission = true;
                 response.Success = false;
             }
