@@ -70,7 +70,8 @@ namespace Garratix.Controllers
         {
             string DeviceTokenID = args["deviceToken"].ToObject<string>();
             var result = new JsonResponse<JsonForm[]>();
-            if (IoC.Resolve<IUserService>().UserHasWebServiceUrlPermission(BusinessLogic.GarratixContext.Current.GetUser(DeviceTokenID).UserID, "WebAPI/ApiForm/GetAllActiveForm") == false)
+            var user = BusinessLogic.GarratixContext.Current.GetUser(DeviceTokenID);
+            if (user == null || IoC.Resolve<IUserService>().UserHasWebServiceUrlPermission(user.UserID, "WebAPI/ApiForm/GetAllActiveForm") == false)
             {
                 result.Success = true;
                 result.HasPermission = false;
@@ -100,7 +101,14 @@ namespace Garratix.Controllers
         public JsonResponse<JsonFormAnswer[]> GetAllFormAnswerByFormIds([FromBody] Garratix.API.DTO.Tablet.JsonEntityIdsDeviceToken jsonEntityIdsModel)
         {
             var result = new JsonResponse<JsonFormAnswer[]>();
-            int UserID = BusinessLogic.GarratixContext.Current.GetUser(jsonEntityIdsModel.DeviceTockenID).UserID;
+            var user = BusinessLogic.GarratixContext.Current.GetUser(jsonEntityIdsModel.DeviceTockenID);
+            if (user == null)
+            {
+                result.HasPermission = false;
+                result.Success = true;
+                return result;
+            }
+            int UserID = user.UserID;
             var data = GarratixMapper.Map<BusinessLogic.QGs.GetAllFormAnswer, JsonFormAnswer>
                 (IoC.Resolve<BusinessLogic.QGs.IQGService>().GetAllFormAnswerByFormIds(BaseStatic.ReplaceFunction(jsonEntityIdsModel.FormIDs), UserID));
             result.Success = true;
@@ -199,6 +207,7 @@ namespace Garratix.Controllers
             return new JsonResponse<JsonFormType[]>()
             {
                 Data = data,
+                Success = true,
             };
         }
 
@@ -209,6 +218,7 @@ namespace Garratix.Controllers
             return new JsonResponse<JsonForm[]>()
             {
                 Data = data,
+                Success = true,
             };
         }
 
@@ -263,6 +273,7 @@ namespace Garratix.Controllers
                 return result;
             }
             var apps = IoC.Resolve<BusinessLogic.QGs.IQGService>().GetFormListForVisit(entityId, entityObjectId);
+            result.Success = true;
             var model = GarratixMapper.Map<BusinessLogic.QGs.FormDoctorVisitSearch, JsonForm>(apps);
 
             result.Message = apps.Count.ToString();
@@ -284,6 +295,7 @@ namespace Garratix.Controllers
                 return result;
             }
             var apps = IoC.Resolve<BusinessLogic.QGs.IQGService>().GetFormListForDarokhaneVisit(entityId, entityObjectId);
+            result.Success = true;
             var model = GarratixMapper.Map<BusinessLogic.QGs.FormDoctorVisitSearch, JsonForm>(apps);
 
             result.Message = apps.Count.ToString();
@@ -298,6 +310,7 @@ namespace Garratix.Controllers
             int entityId = args["entityId"].ToObject<int>();
             var result = new JsonResponse<JsonForm[]>();
             var apps = IoC.Resolve<BusinessLogic.QGs.IQGService>().GetFormListByEntityID(entityId);
+            result.Success = true;
             var model = GarratixMapper.Map<BusinessLogic.QGs.Form, JsonForm>(apps);
 
             result.Message = apps.Count.ToString();
@@ -313,6 +326,7 @@ namespace Garratix.Controllers
             int entityId = args["entityId"].ToObject<int>();
             var result = new JsonResponse<JsonFilledForm[]>();
             var apps = IoC.Resolve<BusinessLogic.QGs.IQGService>().GetFilledFormList(entityObjectId, entityId);
+            result.Success = true;
             var model = GarratixMapper.Map<BusinessLogic.QGs.FilledForm, JsonFilledForm>(apps);
             result.Message = apps.Count.ToString();
             result.Data = model;
@@ -384,6 +398,7 @@ namespace Garratix.Controllers
             else
             {
                 result.HasPermission = true;
+                result.Success = true;
             }
 
             var res = IoC.Resolve<BusinessLogic.QGs.IQGService>().GetFormDisplay(formId, entityId, entityObjectId, BaseStatic.ReplaceFunction(answeringCode));
@@ -409,10 +424,12 @@ namespace Garratix.Controllers
             {
                 result.Success = true;
                 result.HasPermission = false;
+                return result;
             }
             else
             {
                 result.HasPermission = true;
+                result.Success = true;
             }
             var res = IoC.Resolve<BusinessLogic.QGs.IQGService>().GetFormForUpdate(formId, entityId, entityObjectId, BaseStatic.ReplaceFunction(answeringCode), parentFormQuestionID);
             var model = GarratixMapper.Map<BusinessLogic.QGs.GetFormForUpdate, JsonFormUpdate>(res);
@@ -431,10 +448,12 @@ namespace Garratix.Controllers
             {
                 result.Success = true;
                 result.HasPermission = false;
+                return result;
             }
             else
             {
                 result.HasPermission = true;
+                result.Success = true;
             }
 
             var res = IoC.Resolve<BusinessLogic.QGs.IQGService>().GetFormGroupQuestion(formId);
@@ -457,6 +476,7 @@ namespace Garratix.Controllers
             try
             {
                 IoC.Resolve<BusinessLogic.QGs.IQGService>().CreateForm(json, entityId, entityObjectId);
+                result.Success = true;
             }
             catch (Exception ex)
             {
