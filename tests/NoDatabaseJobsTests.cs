@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.Specialized;
 using System.Net;
 using System.Net.Http;
 using System.Security;
@@ -23,12 +24,24 @@ namespace Garratix.Tests
                 get { return _values.TryGetValue(name, out var value) ? value : null; }
                 set { _values[name] = value; }
             }
+            public override void Add(string name, object value) { _values[name] = value; }
+        }
+
+        private class FormRequest : HttpRequestBase
+        {
+            private readonly NameValueCollection _form;
+            public FormRequest(NameValueCollection form) { _form = form; }
+            public override string this[string key] { get { return _form[key]; } }
+            public override NameValueCollection Form { get { return _form; } }
         }
 
         private class SessionContext : HttpContextBase
         {
             private readonly Session _session = new Session();
+            private readonly FormRequest _request;
+            public SessionContext(NameValueCollection form = null) { _request = new FormRequest(form ?? new NameValueCollection()); }
             public override HttpSessionStateBase Session { get { return _session; } }
+            public override HttpRequestBase Request { get { return _request; } }
         }
 
         [Fact]
@@ -48,6 +61,20 @@ namespace Garratix.Tests
             var redirect = Assert.IsType<RedirectToRouteResult>(captcha.Index(new SubscribeModel { Captcha = sum.ToString() }));
             Assert.Equal("ThankYouPage", redirect.RouteValues["action"]);
             Assert.IsType<ViewResult>(captcha.Index(new SubscribeModel { Captcha = sum.ToString() }));
+        }
+
+        [Fact]
+        public void TheLoginCheckAsksForTheCaptchaAfterAFailedLoginWhateverCounterTheClientSends()
+        {
+            Site.Request();
+            var account = new AccountController();
+            var form = new NameValueCollection { { "countershow", "0" }, { "username", "u" }, { "password", "p" } };
+            account.ControllerContext = new ControllerContext(new SessionContext(form), new RouteData(), account);
+            account.Session["_SessionCompany"] = 1;
+
+            var answer = (Garratix.Web.API.DTO.JsonResponse)Assert.IsType<JsonResult>(account.CheckCaptchaEnterKey()).Data;
+            Assert.False(answer.Success);
+            Assert.Equal("کد امنیتی صحیح وارد نشده است", answer.Message);
         }
 
         [Fact]

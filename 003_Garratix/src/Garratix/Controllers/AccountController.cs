@@ -330,7 +330,7 @@ namespace Garratix.Controllers
             }
 
 
-            if ((value == 0) || (value == 1))
+            if (((value == 0) || (value == 1)) && Convert.ToInt32(Session["_SessionCompany"]) < 2)
             {
 
                 var q = Wservice.CheckLogin(get_UserName, get_Pass);
@@ -486,7 +486,7 @@ namespace Garratix.Controllers
             String get_UserName = Request["username"].ToString();
             String get_Pass = Request["password"].ToString();
 
-            if (value == 0)
+            if (value == 0 && Convert.ToInt32(Session["_SessionCompany"]) < 1)
             {
 
                 var q = Wservice.CheckLogin(get_UserName, get_Pass);
@@ -591,7 +591,7 @@ namespace Garratix.Controllers
 
 
 
-            if (value == 0)
+            if (value == 0 && Convert.ToInt32(Session["_SessionCompany"]) < 1)
             {
 
                 var q = Wservice.CheckLogin(get_UserName, get_Pass);
@@ -680,7 +680,7 @@ namespace Garratix.Controllers
 
 
 
-            if (value == 0)
+            if (value == 0 && Convert.ToInt32(Session["_SessionCompany"]) < 1)
             {
 
                 var q = Wservice.CheckLogin(get_UserName, get_Pass);
