@@ -115,7 +115,7 @@ namespace Garratix.Controllers
             {
                 
                     save = IoC.Resolve<ICmnService>().CreateLocation(Name, ParentID, IsActive, IsCapital, ParentCode);
-                    var Code = IoC.Resolve<ICmnService>().GetLocationByID_Resource(save).Code.Value;
+                    string Code = save == -1 ? "-1" : IoC.Resolve<ICmnService>().GetLocationByID_Resource(save).Code.Value.ToString();
                 
                 if (save == -1)
                 {
@@ -133,7 +133,7 @@ namespace Garratix.Controllers
             }
             catch (Exception ex)
             {
-                returnObj.Message = ex.InnerException.Message;
+                returnObj.Message = (ex.InnerException ?? ex).Message;
                 returnObj.Success = false;
             }
 
@@ -170,7 +170,7 @@ namespace Garratix.Controllers
             }
             catch (Exception ex)
             {
-                save.Message = ex.InnerException.Message;
+                save.Message = (ex.InnerException ?? ex).Message;
                 save.Success = false;
             }
 
@@ -191,7 +191,7 @@ namespace Garratix.Controllers
             catch (Exception ex)
             {
                 save.Success = false;
-                save.Message = ex.InnerException.Message;
+                save.Message = (ex.InnerException ?? ex).Message;
               
             }
             save.HasPermission = true;
@@ -295,7 +295,7 @@ namespace Garratix.Controllers
             }
             catch (Exception ex)
             {
-                save.Message = ex.InnerException.Message;
+                save.Message = (ex.InnerException ?? ex).Message;
                 save.Success = false;
             }
 
@@ -323,7 +323,7 @@ namespace Garratix.Controllers
             }
             catch (Exception ex)
             {
-                save.Message = ex.InnerException.Message;
+                save.Message = (ex.InnerException ?? ex).Message;
                 save.Success = false;
                 save.HasPermission = true;
             }
@@ -356,7 +356,7 @@ namespace Garratix.Controllers
             }
             catch (Exception ex)
             {
-                save.Message = ex.InnerException.Message;
+                save.Message = (ex.InnerException ?? ex).Message;
                 save.Success = false;
             }
 
