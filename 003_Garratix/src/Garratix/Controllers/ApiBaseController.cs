@@ -215,11 +215,19 @@ namespace Garratix.Controllers
                     {
                         _JsonResponse_.Success = false;
                         _JsonResponse_.Message = (innerEx.InnerException ?? innerEx).ToString();
+                        _CheckError.unSuccessMessage = _JsonResponse_.Message + "<br />";
+                        if (!CEs.Contains(_CheckError)) { CEs.Add(_CheckError); }
+                        VisitInvoiceSendStatuses.RemoveAll(s => visitinvoice.Any(v => v.VisitInvoiceDetailID == s.VisitInvoiceDetailID));
+                        foreach (GetDarokhaneVisitInvoice_ForSend item in visitinvoice)
+                        {
+                            VisitInvoiceSendStatuses.Add(new VisitInvoiceSendStatus { EntityID = (short)1, VisitInvoiceDetailID = item.VisitInvoiceDetailID, ExternalSalesChannelID = ExternalSalesChannelID, TrackingCode = "NULL", InvoiceStatusDfnID = 17201, SendInfoMessage = _JsonResponse_.Message });
+                        }
                     }
                 }
             }
 
-            IoC.Resolve<ICmnService>().DarokhaneVisitInvoiceDetails_Staus_Up(VisitInvoiceSendStatuses, GarratixContext.Current.User.UserID, int.Parse(RequestDate), RequestTime);
+            if (VisitInvoiceSendStatuses.Count != 0)
+                IoC.Resolve<ICmnService>().DarokhaneVisitInvoiceDetails_Staus_Up(VisitInvoiceSendStatuses, GarratixContext.Current.User.UserID, int.Parse(RequestDate), RequestTime);
             #endregion
             var mapperResult = GarratixMapper.Map<CheckError, JsonCheckError>(CEs).ToArray();
             _JsonResponse.Data = mapperResult;
@@ -382,10 +390,18 @@ namespace Garratix.Controllers
                     {
                         _JsonResponse_.Success = false;
                         _JsonResponse_.Message = (innerEx.InnerException ?? innerEx).ToString();
+                        _CheckError.unSuccessMessage = _JsonResponse_.Message + "<br />";
+                        if (!CEs.Contains(_CheckError)) { CEs.Add(_CheckError); }
+                        VisitInvoiceSendStatuses.RemoveAll(s => visitinvoice.Any(v => v.VisitInvoiceDetailID == s.VisitInvoiceDetailID));
+                        foreach (GetDarokhaneVisitInvoice_ForSend item in visitinvoice)
+                        {
+                            VisitInvoiceSendStatuses.Add(new VisitInvoiceSendStatus { EntityID = (short)1, VisitInvoiceDetailID = item.VisitInvoiceDetailID, ExternalSalesChannelID = externalSalesChannelID, TrackingCode = "NULL", InvoiceStatusDfnID = 17201, SendInfoMessage = _JsonResponse_.Message });
+                        }
                     }
                 }
             }
-            IoC.Resolve<ICmnService>().DarokhaneVisitInvoiceDetails_Staus_Up(VisitInvoiceSendStatuses, GarratixContext.Current.User.UserID, Convert.ToInt32(RequestDate), RequestTime);
+            if (VisitInvoiceSendStatuses.Count != 0)
+                IoC.Resolve<ICmnService>().DarokhaneVisitInvoiceDetails_Staus_Up(VisitInvoiceSendStatuses, GarratixContext.Current.User.UserID, Convert.ToInt32(RequestDate), RequestTime);
             #endregion
             var mapperResult = GarratixMapper.Map<CheckError, JsonCheckError>(CEs).ToArray();
             _JsonResponse.Data = mapperResult;
