@@ -93,14 +93,12 @@ namespace Garratix.Controllers
 
             var whereArr = "";
             if (whereStr.ReplaceFunction().EndsWith(","))
-            {
                 whereStr = whereStr.Substring(0, whereStr.Length - 1);
-                foreach (var str in whereStr.Split(','))
-                    whereArr += str + ",";
+            foreach (var str in (whereStr ?? "").Split(','))
+                whereArr += str + ",";
 
-                if (whereArr.EndsWith(","))
-                    whereArr = whereArr.Substring(0, whereArr.Length - 1);
-            }
+            if (whereArr.EndsWith(","))
+                whereArr = whereArr.Substring(0, whereArr.Length - 1);
 
             var data = IoC.Resolve<IDarokhaneService>().SearchDarokhanes(name.ReplaceFunction(), darokhaneId,
                 moases.ReplaceFunction(), gradeID,
