@@ -76,7 +76,7 @@ namespace Garratix.Controllers.V2
                 foreach (var key in ModelState.Keys)
                 {
                     var error = ModelState[key];
-                    var errorKey = key.Split('.')[1];
+                    var errorKey = key.IndexOf('.') >= 0 ? key.Split('.')[1] : key;
                     if (error.Errors.Count > 0)
                     {
                         errorsDictionary[errorKey] = error.Errors.Select(e => e.ErrorMessage).ToList();
