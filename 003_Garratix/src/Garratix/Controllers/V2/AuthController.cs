@@ -103,6 +103,11 @@ namespace Garratix.Controllers.V2
 
                 return BadRequest("امضای نادرست رفرش توکن! با پشتیبانی تماس بگیرید.", HttpStatusCode.Unauthorized);
             }
+            catch (System.Security.SecurityException)
+            {
+
+                return BadRequest("توکن منقضی شده یا نامعتبر است", HttpStatusCode.Unauthorized);
+            }
         }
 
         [JWTAuthentication]
