@@ -37,11 +37,11 @@ namespace Garratix.Controllers
             int ? Ghafase = args["Ghafase"].ToObject<int?>();
             byte ? Satr = args["Satr"].ToObject<byte?>();
             byte ? Sotoon = args["Sotoon"].ToObject<byte?>();
-            double ? Tool = args["Tool"].ToObject<int?>();
-            double ? Arz = args["Arz"].ToObject<int?>();
-            double ? Ertefa = args["Ertefa"].ToObject<int?>();
+            double ? Tool = args["Tool"].ToObject<double?>();
+            double ? Arz = args["Arz"].ToObject<double?>();
+            double ? Ertefa = args["Ertefa"].ToObject<double?>();
             int ? LengthUnit = args["LengthUnit"].ToObject<int?>();
-            double ? MaxWeight = args["MaxWeight"].ToObject<int?>();
+            double ? MaxWeight = args["MaxWeight"].ToObject<double?>();
             int ? WeightUnit = args["WeightUnit"].ToObject<int?>();
             bool IsActive = args["IsActive"].ToObject<bool>();
 
@@ -73,7 +73,7 @@ namespace Garratix.Controllers
             catch (Exception ex)
             {
 
-                response.Message = ex.InnerException.Message;
+                response.Message = (ex.InnerException ?? ex).Message;
                 response.HasPermission = true;
                 response.Success = false;
             }
@@ -112,7 +112,7 @@ namespace Garratix.Controllers
             catch (Exception ex)
             {
 
-                response.Message = ex.InnerException.Message;
+                response.Message = (ex.InnerException ?? ex).Message;
                 response.HasPermission = true;
                 response.Success = false;
             }
@@ -152,7 +152,7 @@ namespace Garratix.Controllers
             {
 
                 response.Success = false;
-                response.Message = ex.InnerException.Message;
+                response.Message = (ex.InnerException ?? ex).Message;
             }
 
             response.HasPermission = true;
@@ -191,7 +191,7 @@ namespace Garratix.Controllers
             {
 
                 response.Success = false;
-                response.Message = ex.InnerException.Message;
+                response.Message = (ex.InnerException ?? ex).Message;
             }
 
             response.HasPermission = true;
@@ -407,7 +407,7 @@ namespace Garratix.Controllers
             {
 
                 response.Success = false;
-                response.Message = ex.InnerException.Message;
+                response.Message = (ex.InnerException ?? ex).Message;
             }
 
             response.HasPermission = true;
@@ -476,7 +476,7 @@ namespace Garratix.Controllers
                 });
                 response.Success = false;
                 response.HasPermission = true;
-                response.Message = ex.InnerException.Message;
+                response.Message = (ex.InnerException ?? ex).Message;
 
 
             }
@@ -519,7 +519,7 @@ var message = ex.Message + ex.InnerException?.Message;
                 });
                 response.Success = false;
                 response.HasPermission = true;
-                response.Message = ex.InnerException.Message;
+                response.Message = (ex.InnerException ?? ex).Message;
 
 
             }
@@ -589,7 +589,7 @@ var message = ex.Message + ex.InnerException?.Message;
                 });
                 response.Success = false;
                 response.HasPermission = true;
-                response.Message = ex.InnerException.Message;
+                response.Message = (ex.InnerException ?? ex).Message;
 
 
             }
@@ -687,7 +687,7 @@ var message = ex.Message + ex.InnerException?.Message;
                 });
                 response.Success = false;
                 response.HasPermission = true;
-                response.Message = ex.InnerException.Message;
+                response.Message = (ex.InnerException ?? ex).Message;
 
 
             }
