@@ -229,11 +229,14 @@ namespace Garratix.Controllers
             {
                 IoC.Resolve<ITourService>().UpdateTourStatus(TourVisitSubTourID, StatusValue);
                 response.HasPermission = true;
+                response.Success = true;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
 
-                response.HasPermission = false;
+                response.Success = false;
+                response.Message = ex.InnerException?.Message ?? ex.Message;
+                response.HasPermission = true;
             }
             return response;
         }
@@ -247,13 +250,15 @@ namespace Garratix.Controllers
             {
                 var query = IoC.Resolve<ITourService>().GetTourStatus(TourVisitSubTourID);
                 response.HasPermission = true;
+                response.Success = true;
                 response.Data = query;
             }
             catch (Exception ex)
             {
 
+                response.Success = false;
                 response.Message = ex.Message;
-                response.HasPermission = false;
+                response.HasPermission = true;
             }
 
             return response;
@@ -267,6 +272,8 @@ namespace Garratix.Controllers
             var query = IoC.Resolve<ITourService>().GetTourStatusByTourID(TourID);
             JsonGetTourStatusByTourID[] data = GarratixMapper.Map<GetTourStatusByTourID, JsonGetTourStatusByTourID>(query);
             response.Data = data;
+            response.HasPermission = true;
+            response.Success = true;
             return response;
         }
 
