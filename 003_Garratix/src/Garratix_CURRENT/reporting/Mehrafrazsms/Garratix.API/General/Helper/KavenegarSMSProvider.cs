@@ -62,12 +62,8 @@ namespace Garratix.API.Services
                     {
                         List<Kavenegar.Models.ReceiveResult> receiveResult;
 
-                        do
-                        {
-                            receiveResult = api.Receive(_senderLine, 1);
-                            receiveRawResult.AddRange(receiveResult);
-                        }
-                        while (receiveResult.Count >= 100);
+                        receiveResult = api.Receive(_senderLine, 1);
+                        receiveRawResult.AddRange(receiveResult);
 
                         break;
                     }
@@ -89,12 +85,8 @@ namespace Garratix.API.Services
                     {
                         List<Kavenegar.Models.ReceiveResult> receiveResult;
 
-                        do
-                        {
-                            receiveResult = api.Receive(_senderLine, 1);
-                            receiveRawResult.AddRange(receiveResult);
-                        }
-                        while (receiveResult.Count >= 100);
+                        receiveResult = api.Receive(_senderLine, 1);
+                        receiveRawResult.AddRange(receiveResult);
 
                         List<Kavenegar.Models.ReceiveResult> receiveResult2;
 
