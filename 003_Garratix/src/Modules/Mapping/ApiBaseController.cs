@@ -78,7 +78,7 @@ namespace Garratix.Controllers
 		{
 			Web.API.DTO.Tours.JsonTourVisitProduct[] res2 = GarratixMapper.Map<TourVisitProduct, Web.API.DTO.Tours.JsonTourVisitProduct>(IoC.Resolve<ITourService>().GetAllTourVisitProductsForTour_Tab(BaseStatic.ReplaceFunction(jsonEntityIdsModel.TourIDs), jsonEntityIdsModel.DeviceTockenID), delegate (TourVisitProduct src, Web.API.DTO.Tours.JsonTourVisitProduct dst)
 			{
-				dst.ProductName = ((src.NpProduct != null) ? src.NpProduct.CommonName : ((src.NpBrand.Name != null) ? src.NpBrand.Name : ""));
+				dst.ProductName = ((src.NpProduct != null) ? src.NpProduct.CommonName : ((src.NpBrand != null && src.NpBrand.Name != null) ? src.NpBrand.Name : ""));
 			});
 			Web.API.DTO.JsonResponse<Web.API.DTO.Tours.JsonTourVisitProduct[]> res = new Web.API.DTO.JsonResponse<Web.API.DTO.Tours.JsonTourVisitProduct[]>();
 			res.Success = true;
