@@ -313,11 +313,11 @@ namespace Garratix.Controllers
         {
             int darokhaneId = args["darokhaneId"].ToObject<int>();
             string userIds = args["userIds"].ToObject<string>();
-            if (BaseStatic.ReplaceFunction(userIds).EndsWith(","))
+            if (userIds.EndsWith(","))
             {
                 userIds = userIds.Substring(0, userIds.Length - 1);
             }
-            IoC.Resolve<IDarokhaneService>().CreateFavoriteDarokhanes(darokhaneId, userIds);
+            IoC.Resolve<IDarokhaneService>().CreateFavoriteDarokhanes(darokhaneId, BaseStatic.ReplaceFunction(userIds));
             return new JsonResponse
             {
                 Success = true
