@@ -112,6 +112,13 @@ namespace Garratix.Controllers
                 tradeZondIDs = tradeZondIDs.Substring(0, tradeZondIDs.Length - 1);
             }
 
+            if (!IoC.Resolve<IUserService>().UserHasWebServiceUrlPermission(GarratixContext.Current.User.UserID, "/WebAPI/ApiEntity/CreateDoctorTradeZone"))
+            {
+                json.Success = true;
+                json.HasPermission = false;
+                return json;
+            }
+
             IoC.Resolve<IDoctorService>().DoctorTradeZoneDelIns(tradeZondIDs, doctorID);
 
             json.Success = true;
