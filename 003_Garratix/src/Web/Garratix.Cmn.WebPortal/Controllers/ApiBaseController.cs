@@ -108,6 +108,12 @@ namespace Garratix.Controllers
             int userID = args["userID"].ToObject<int>();
             int roleObjectID = args["roleObjectID"].ToObject<int>();
 
+            IUserService us = IoC.Resolve<IUserService>();
+            if (!us.UserHasWebServiceUrlPermission(GarratixContext.Current.User.UserID, "/WebAPI/ApiBase/SetUserRoleObject"))
+            {
+                return new JsonResponse { Success = true, HasPermission = false };
+            }
+
             IoC.Resolve<ICmnService>().SetUserRoleObject(userID, roleObjectID);
 
             return new JsonResponse
@@ -214,6 +220,12 @@ namespace Garratix.Controllers
             int userID = args["userID"].ToObject<int>();
             int roleResourceID = args["roleResourceID"].ToObject<int>();
             int changeType = args["changeType"].ToObject<int>();
+
+            IUserService us = IoC.Resolve<IUserService>();
+            if (!us.UserHasWebServiceUrlPermission(GarratixContext.Current.User.UserID, "/WebAPI/ApiBase/SetUserRoleResource"))
+            {
+                return new JsonResponse { Success = true, HasPermission = false };
+            }
 
             IoC.Resolve<ICmnService>().SetUserRoleResource(userID, roleResourceID, changeType);
 
@@ -525,6 +537,14 @@ namespace Garratix.Controllers
             bool isActive = args["IsActive"].ToObject<bool>();
 
             JsonResponse<int> res = new JsonResponse<int>();
+
+            IUserService us = IoC.Resolve<IUserService>();
+            if (!us.UserHasWebServiceUrlPermission(GarratixContext.Current.User.UserID, "/WebAPI/ApiBase/CreateSkillGroup"))
+            {
+                res.Success = true;
+                res.HasPermission = false;
+                return res;
+            }
 
             int result = IoC.Resolve<ICmnService>().CreateSkillGroup(name, skillIds, isActive);
             res.Data = result;
