@@ -40,6 +40,21 @@ namespace Garratix.Tests
         }
 
         [Fact]
+        public void J25_Gps_DoctorVisitPointsWithProductListsEndingInACommaReachTheVisitPointsProcedure()
+        {
+            Site.Request(7);
+            var args = new JObject { ["productIds"] = "p3,g4,", ["pubProductIds"] = "p1,t2," };
+            foreach (var key in new[] { "visitDateFrom", "visitDateTo", "visitInsertDateFrom", "visitInsertDateTo", "visitAddress", "doctorNezam", "doctorDisplayName", "locationIds", "skillIds", "nemaiandeIds", "tourIds", "DoubleNemaiandeID", "RouteIds", "visitDescription", "hospitalsIds" })
+                args[key] = "";
+            foreach (var key in new[] { "visitInsertUser", "doctorGrade", "doctorActionType", "IsMissedCall", "visitActionPlanClockSet", "VisitImportanceDfnID", "callTypeID" })
+                args[key] = 0;
+            foreach (var key in new[] { "isElmiVisit", "isPubVisit", "isMoreThanOneVisitInDay", "visitPointType" })
+                args[key] = false;
+            var r = Site.Post("WebAPI/ApiVisit/SearchDoctorVisitPoints", args.ToString());
+            Site.AssertReachesSqlServer(r, "DoctorService.SearchDoctorVisitPoints");
+        }
+
+        [Fact]
         public void J26_MapReports_UserInFieldDataReachesTheMapReportsProcedure()
         {
             Site.Request(7);

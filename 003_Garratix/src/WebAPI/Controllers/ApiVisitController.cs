@@ -148,7 +148,7 @@ namespace Garratix.Controllers
 
             if (pubProductIds.Length > 1)
             {
-                string[] _pubProductIdsStr = pubProductIds.Split(',');
+                string[] _pubProductIdsStr = pubProductIds.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
                 foreach (var productItem in _pubProductIdsStr)
                 {
                     if (productItem.Substring(0, 1) == "p")
@@ -176,7 +176,7 @@ namespace Garratix.Controllers
 
             if (productIds.Length > 1)
             {
-                string[] _productIdsStr = productIds.Split(',');
+                string[] _productIdsStr = productIds.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
                 foreach (var productItem in _productIdsStr)
                 {
                     if (productItem.Substring(0, 1) == "p")
@@ -583,7 +583,7 @@ namespace Garratix.Controllers
                 (visitDateFrom, visitDateTo, visitInsertDateFrom, visitInsertDateTo, visitAddress,
                 visitInsertUser, darokhaneName, darokhaneGrade, darokhaneActionType, isElmiVisit,
                 isPubVisit, isMoreThanOneVisitInDay, locationIds, nemaiandeIds, tourIds,
-                _productIds, _productGroupIds, pubProductIds, _pubProductTypeIds, IsMissedCall,
+                _productIds, _productGroupIds, _pubProductIds, _pubProductTypeIds, IsMissedCall,
                 visitActionPlanClockSet, VisitImportanceDfnID, callTypeID, DoubleNemaiandeID, RouteIds, visitDescription, hospitalsIds, visitPointType));
 
 
@@ -1087,7 +1087,7 @@ namespace Garratix.Controllers
                 if (doctorVisit.CallTypeID == 6)
                 {
                     if (doctorVisit.DoubleNemaiandeID != null)
-                        doctorVisit.DisplayName = IoC.Resolve<IUserService>().GetUserById(doctorVisit.DoubleNemaiandeID.Value).DisplayName;
+                        doctorVisit.DisplayName = IoC.Resolve<IUserService>().GetUserById(doctorVisit.DoubleNemaiandeID.Value)?.DisplayName ?? "";
                     else doctorVisit.DisplayName = "";
                 }
                 else doctorVisit.DisplayName = "";
@@ -1297,7 +1297,7 @@ namespace Garratix.Controllers
                 if (darokhaneVisit.CallTypeID == 6)
                 {
                     if (darokhaneVisit.DoubleNemaiandeID != null)
-                        darokhaneVisit.DisplayName = IoC.Resolve<IUserService>().GetUserById(darokhaneVisit.DoubleNemaiandeID.Value).DisplayName;
+                        darokhaneVisit.DisplayName = IoC.Resolve<IUserService>().GetUserById(darokhaneVisit.DoubleNemaiandeID.Value)?.DisplayName ?? "";
                     else darokhaneVisit.DisplayName = "";
                 }
                 else darokhaneVisit.DisplayName = "";
