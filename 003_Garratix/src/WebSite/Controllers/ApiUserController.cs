@@ -284,7 +284,8 @@ namespace Garratix.Controllers
         [HttpPost]
         public JsonResponse<Garratix.API.DTO.Profile.JsonUserUserpermission> UploadSaveUserImage_tab(byte[] imageByte, string deviceToken)
         {
-            var FilePath = Path.Combine("/Images/Personel/", GarratixContext.Current.GetUser(deviceToken).UserID.ToString() + ".jpg");
+            Directory.CreateDirectory(System.Web.Hosting.HostingEnvironment.MapPath("~/Images/Personel/"));
+            var FilePath = Path.Combine(System.Web.Hosting.HostingEnvironment.MapPath("~/Images/Personel/"), GarratixContext.Current.GetUser(deviceToken).UserID.ToString() + ".jpg");
             File.WriteAllBytes(FilePath, imageByte);
 
             var response = new JsonResponse<Garratix.API.DTO.Profile.JsonUserUserpermission>();
@@ -706,6 +707,8 @@ namespace Garratix.Controllers
                     if (pass != check.PubProductChange(jsonEntityIdsModel.Password))
                     {
                         response.Message = @"رمز عبور اشتباه می باشد.";
+                        response.Success = false;
+                        return response;
                     }
                 }
                 response.Data = ret;
