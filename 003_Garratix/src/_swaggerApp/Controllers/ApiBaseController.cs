@@ -442,9 +442,15 @@ namespace Garratix.Controllers
             int productID = args["ProductID"].ToObject<int>();
             int rivalProductID = args["RivalProductID"].ToObject<int>();
 
+            if (!IoC.Resolve<IUserService>().UserHasWebServiceUrlPermission(GarratixContext.Current.User.UserID, "/WebAPI/ApiBase/CreateBonusProduct"))
+            {
+                return new JsonResponse<long>() { Success = true, HasPermission = false };
+            }
+
             var result = new JsonResponse<long>()
             {
                 Success = true,
+                HasPermission = true,
                 Data = IoC.Resolve<ICmnService>().CreateBonusProduct(name, fromDateID, toDateID, description, isActive, productID, rivalProductID)
             };
 
@@ -463,11 +469,17 @@ namespace Garratix.Controllers
             int productID = args["ProductID"].ToObject<int>();
             int rivalProductID = args["RivalProductID"].ToObject<int>();
 
+            if (!IoC.Resolve<IUserService>().UserHasWebServiceUrlPermission(GarratixContext.Current.User.UserID, "/WebAPI/ApiBase/UpdateBonusProduct"))
+            {
+                return new JsonResponse() { Success = true, HasPermission = false };
+            }
+
             IoC.Resolve<ICmnService>().UpdateBonusProduct(bonusProductID, name, fromDateID, toDateID, description, isActive, productID, rivalProductID);
 
             var result = new JsonResponse()
             {
-                Success = true
+                Success = true,
+                HasPermission = true
             };
 
             return result;
