@@ -14,6 +14,7 @@ namespace Garratix.Controllers
             return View();
         }
 
+        [Authorize]
         [OutputCache(NoStore = true, Duration = 0)]
         public virtual ActionResult HospitalAdd()
         {
@@ -21,6 +22,7 @@ namespace Garratix.Controllers
             return View();
         }
 
+        [Authorize]
         [OutputCache(NoStore = true, Duration = 0)]
         public virtual ActionResult HospitalEdit()
         {

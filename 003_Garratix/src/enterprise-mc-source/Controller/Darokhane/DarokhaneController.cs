@@ -12,7 +12,7 @@ namespace Garratix.Controllers
         public virtual System.Web.Mvc.ActionResult DarokhaneSearch()
         {
             return View();}
-        [System.Web.Mvc.OutputCacheAttribute(NoStore=true, Duration=0)]
+        [System.Web.Mvc.Authorize, System.Web.Mvc.OutputCacheAttribute(NoStore=true, Duration=0)]
         public virtual System.Web.Mvc.ActionResult DarokhaneAdd()
         {
             ViewBag.Title = "داروخانه جدید"; ApiBaseController apiBaseController = new ApiBaseController();
@@ -20,7 +20,7 @@ namespace Garratix.Controllers
             ViewBag.DataCrewOnly = configresult.Data[0].DataCrew == "true";
             return View(Views.DarokhaneAdd);
         }
-        [System.Web.Mvc.OutputCacheAttribute(NoStore=true, Duration=0)]
+        [System.Web.Mvc.Authorize, System.Web.Mvc.OutputCacheAttribute(NoStore=true, Duration=0)]
         public virtual System.Web.Mvc.ActionResult DarokhaneEdit()
         {
             ViewBag.Title = "ویرایش داروخانه"; ApiBaseController apiBaseController = new ApiBaseController();

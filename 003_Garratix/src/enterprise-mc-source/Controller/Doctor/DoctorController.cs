@@ -12,12 +12,12 @@ namespace Garratix.Controllers
         public virtual System.Web.Mvc.ActionResult DoctorSearch()
         {
             return View(); }
-        [System.Web.Mvc.OutputCacheAttribute(NoStore=true, Duration=0)]
+        [System.Web.Mvc.Authorize, System.Web.Mvc.OutputCacheAttribute(NoStore=true, Duration=0)]
         public virtual System.Web.Mvc.ActionResult DoctorAdd()
         {
             ViewBag.Title = "پزشک جدید";
             return View(Views.DoctorAdd); }
-        [System.Web.Mvc.OutputCacheAttribute(NoStore=true, Duration=0)]
+        [System.Web.Mvc.Authorize, System.Web.Mvc.OutputCacheAttribute(NoStore=true, Duration=0)]
         public virtual System.Web.Mvc.ActionResult DoctorEdit()
         {
             ViewBag.Title = "ویرایش پزشک";
