@@ -110,7 +110,7 @@ namespace Garratix.Controllers
             return View();
         }
 
-        [AllowAnonymous]
+        [Authorize]
         [HttpPost]
         public string FileUpload()
         {
@@ -128,6 +128,10 @@ namespace Garratix.Controllers
                 if (blb != null)
                 {
                     var extention = HttpContext.Request.Files["UploadedImage"].FileName.Substring(HttpContext.Request.Files["UploadedImage"].FileName.LastIndexOf('.'));
+                    if (!new[] { ".jpg", ".jpeg", ".png", ".gif", ".bmp" }.Contains(extention.ToLowerInvariant()))
+                    {
+                        return dbImagePath;
+                    }
                     var fileName = IoC.Resolve<IUserService>().GetLastUserID() + extention;
                     blb.SaveAs(Server.MapPath(relativePath + fileName));
 
@@ -138,7 +142,7 @@ namespace Garratix.Controllers
         }
 
         //change user image
-        [AllowAnonymous]
+        [Authorize]
         [HttpPost]
         public string UpdateFileUpload()
         {
@@ -159,6 +163,10 @@ namespace Garratix.Controllers
                     var userService = new CmnWService();
 
                     var extention = HttpContext.Request.Files["UploadedImage"].FileName.Substring(HttpContext.Request.Files["UploadedImage"].FileName.LastIndexOf('.'));
+                    if (!new[] { ".jpg", ".jpeg", ".png", ".gif", ".bmp" }.Contains(extention.ToLowerInvariant()))
+                    {
+                        return dbImagePath;
+                    }
                     var fileName = userId + extention;
                     blb.SaveAs(Server.MapPath(relativePath + fileName));
 
