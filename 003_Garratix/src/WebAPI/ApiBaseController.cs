@@ -393,7 +393,7 @@ namespace Garratix.Controllers
             }
             catch (Exception ex)
             {
-                response.Message = ex.InnerException.Message;
+                response.Message = (ex.InnerException ?? ex).Message;
                 response.Success = false;
             }
 
@@ -441,7 +441,7 @@ namespace Garratix.Controllers
             }
             catch (Exception ex)
             {
-                response.Message = ex.InnerException.Message;
+                response.Message = (ex.InnerException ?? ex).Message;
                 response.Success = false;
             }
 
@@ -476,7 +476,7 @@ namespace Garratix.Controllers
             catch (Exception ex)
             {
                 response.Success = false;
-                response.Message = ex.InnerException.Message;
+                response.Message = (ex.InnerException ?? ex).Message;
             }
             response.HasPermission = true;
             return response;
