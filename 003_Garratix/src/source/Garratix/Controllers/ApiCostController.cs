@@ -102,7 +102,7 @@ namespace Garratix.Controllers
             catch (Exception ex)
             {
                 response.Success = false;
-                response.Message = ex.InnerException.Message;
+                response.Message = (ex.InnerException ?? ex).Message;
                 response.HasPermission = true;
                 return response;
             }
@@ -161,7 +161,7 @@ namespace Garratix.Controllers
             {
                 response.Success = false;
                 response.HasPermission = true;
-                response.Message = ex.InnerException.Message;
+                response.Message = (ex.InnerException ?? ex).Message;
 
                 return response;
             }
@@ -197,7 +197,7 @@ namespace Garratix.Controllers
             {
                 response.Success = false;
                 response.HasPermission = true;
-                response.Message = ex.InnerException.Message;
+                response.Message = (ex.InnerException ?? ex).Message;
 
                 return response;
             }
@@ -555,7 +555,7 @@ namespace Garratix.Controllers
             }
             catch (Exception exp)
             {
-                response.Message = exp.InnerException.Message;
+                response.Message = (exp.InnerException ?? exp).Message;
                 response.Success = false;
                 response.HasPermission = true;
                 result[0] = response;
@@ -616,7 +616,7 @@ namespace Garratix.Controllers
             }
             catch (Exception exp)
             {
-                response.Message = exp.InnerException.Message;
+                response.Message = (exp.InnerException ?? exp).Message;
                 response.Success = false;
                 response.HasPermission = true;
                 result[0] = response;
