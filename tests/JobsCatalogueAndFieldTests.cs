@@ -13,12 +13,12 @@ using Xunit;
 
 namespace Garratix.Tests
 {
-    // J12-J22: tours, warehouse, Excel imports, routes, products, distribution, geography, look-ups, grades, costs, forms.
+    // Tours, warehouse, Excel imports, routes, products, distribution, geography, look-ups, grades, costs, forms.
     // Each job's call goes through its action, its service and the model, and stops only at SqlClient's connection.
     public class JobsCatalogueAndFieldTests
     {
         [Fact]
-        public void J12_Tours_CreateTourReachesTheTourInsertProcedure()
+        public void Tours_CreateTourReachesTheTourInsertProcedure()
         {
             Site.Request(7);
             var r = Site.Post("WebAPI/ApiTour/CreateTour", "{\"Name\":\"t\",\"StartDateID\":\"14030101\",\"EndDateID\":\"14030130\",\"WorkDayNum\":\"20\",\"IsActive\":true,\"TourDesc\":\"\"}");
@@ -26,7 +26,7 @@ namespace Garratix.Tests
         }
 
         [Fact]
-        public void J13_Warehouse_CreateResidReachesTheReceiptProcedure()
+        public void Warehouse_CreateResidReachesTheReceiptProcedure()
         {
             Site.Request(7);
             var r = Site.Post("WebAPI/ApiBase/CreateResid", "{\"AnbarID\":1,\"PakhshMarkazID\":2,\"PakhshID\":3,\"TarikhFormIDStr\":\"1403/01/05\",\"kardexSatrDetailsStr\":\"5,10\"}");
@@ -34,7 +34,7 @@ namespace Garratix.Tests
         }
 
         [Fact]
-        public void J14_ExcelImport_ForoshSheetIsReadThenReachesTheDistributorColumnMapping()
+        public void ExcelImport_ForoshSheetIsReadThenReachesTheDistributorColumnMapping()
         {
             Site.Request(7);
             Site.Start(); // after the request: it puts back the site's configuration that the new HttpContext swapped out
@@ -48,7 +48,7 @@ namespace Garratix.Tests
         }
 
         [Fact]
-        public void J14_ExcelImport_FileAddShowsTheRowsAroundABlankRow()
+        public void ExcelImport_FileAddShowsTheRowsAroundABlankRow()
         {
             Site.Request(7);
             Site.Start();
@@ -63,7 +63,7 @@ namespace Garratix.Tests
         }
 
         [Fact]
-        public void J15_Routes_SearchRouteReachesTheRouteSearchProcedure()
+        public void Routes_SearchRouteReachesTheRouteSearchProcedure()
         {
             Site.Request(7);
             var r = Site.Post("WebAPI/ApiBase/SearchRoute", "{\"Name\":\"r\",\"DoctorIDs\":\"\",\"DarokhaneIDs\":\"\",\"IsActive\":1,\"StartIndex\":0,\"RecordNum\":10}");
@@ -71,14 +71,14 @@ namespace Garratix.Tests
         }
 
         [Fact]
-        public void J16_Products_GetProductTreeReachesTheProductTreeProcedure()
+        public void Products_GetProductTreeReachesTheProductTreeProcedure()
         {
             Site.Request(7);
             Site.AssertReachesSqlServer(Site.Post("WebAPI/ApiBase/GetProductTree"), "GarratixObjectContext.SP_MW_GetProductTree");
         }
 
         [Fact]
-        public void J17_Distribution_CreatePakhshReachesThePakhshInsertProcedure()
+        public void Distribution_CreatePakhshReachesThePakhshInsertProcedure()
         {
             Site.Request(7);
             var r = Site.Post("WebAPI/ApiBase/CreatePakhsh", "{\"Name\":\"p\",\"Code\":\"12\",\"Address\":\"\",\"Tel\":\"\",\"Website\":\"\",\"Email\":\"\",\"IsActive\":true,\"IsCodeUnique\":true}");
@@ -86,21 +86,21 @@ namespace Garratix.Tests
         }
 
         [Fact]
-        public void J18_Geography_GetLocationTreeReachesTheLocationTreeProcedure()
+        public void Geography_GetLocationTreeReachesTheLocationTreeProcedure()
         {
             Site.Request(7);
             Site.AssertReachesSqlServer(Site.Post("WebAPI/ApiBase/GetLocationTree"), "GarratixObjectContext.SP_MW_GetLocationTree");
         }
 
         [Fact]
-        public void J19_LookUps_GetSkillTreeReachesTheSkillTreeProcedure()
+        public void LookUps_GetSkillTreeReachesTheSkillTreeProcedure()
         {
             Site.Request(7);
             Site.AssertReachesSqlServer(Site.Post("WebAPI/ApiBase/GetSkillTree"), "GarratixObjectContext.SP_MW_GetFullSkillTree");
         }
 
         [Fact]
-        public void J20_Grades_DoctorProductGradeInsUpReachesTheGradeProcedure()
+        public void Grades_DoctorProductGradeInsUpReachesTheGradeProcedure()
         {
             Site.Request(7);
             var r = Site.Post("WebAPI/ApiEntity/DoctorProductGradeInsUp", "{\"doctorId\":5,\"doctorProductGradesStr\":\"1,2/\"}");
@@ -108,7 +108,7 @@ namespace Garratix.Tests
         }
 
         [Fact]
-        public void J21_Costs_CreateCostUserReachesTheCostClaimProcedure()
+        public void Costs_CreateCostUserReachesTheCostClaimProcedure()
         {
             Site.Request(7);
             var r = Site.Post("WebAPI/ApiCost/CreateCostUser", "{\"UserID\":7,\"CostID\":2,\"CostDateID\":14030105,\"LocationID\":null,\"CalcTypeID\":null,\"Amount\":50000,\"Description\":\"taxi\",\"Status\":0,\"StatusComment\":\"\"}");
@@ -116,7 +116,7 @@ namespace Garratix.Tests
         }
 
         [Fact]
-        public void J22_Forms_GetFilledFormListReachesTheFilledFormsProcedure()
+        public void Forms_GetFilledFormListReachesTheFilledFormsProcedure()
         {
             Site.Request(7);
             var r = Site.Post("WebAPI/ApiForm/GetFilledFormList", "{\"entityObjectId\":5,\"entityId\":1}");

@@ -11,12 +11,12 @@ using Xunit;
 
 namespace Garratix.Tests
 {
-    // J01, J03-J11: log in, the mobile app's housekeeping and offline sync, doctor, pharmacy and hospital records,
+    // Log in, the mobile app's housekeeping and offline sync, doctor, pharmacy and hospital records,
     // favourites, visits, action plans and visit invoices, each through its Web API route down to SQL Server.
     public class JobsEntitiesAndVisitsTests
     {
         [Fact]
-        public void J01_LogIn_AppLoginLooksTheUserUpByName()
+        public void LogIn_AppLoginLooksTheUserUpByName()
         {
             Site.Request();
             var response = Site.Post("WebAPI/App/Login?Token=0", "{\"UserName\":\"rep7\",\"Password\":\"Rep@1234\",\"SerialNumber\":\"SN-1\",\"Version\":2.5}");
@@ -24,7 +24,7 @@ namespace Garratix.Tests
         }
 
         [Fact]
-        public void J03_AppHousekeeping_FetchLogsReadsTheFetchLogTable()
+        public void AppHousekeeping_FetchLogsReadsTheFetchLogTable()
         {
             Site.Request();
             var response = Site.Client.GetAsync("WebAPI/App/FetchLogs").Result;
@@ -32,7 +32,7 @@ namespace Garratix.Tests
         }
 
         [Fact]
-        public void J04_OfflineSync_I18nReadsTheAppStrings()
+        public void OfflineSync_I18nReadsTheAppStrings()
         {
             Site.Request();
             var response = Site.Post("WebAPI/App/i18n?Token=T1");
@@ -40,7 +40,7 @@ namespace Garratix.Tests
         }
 
         [Fact]
-        public void J05_DoctorRecords_SetDoctorTimesReachesTheDoctorTimeProcedure()
+        public void DoctorRecords_SetDoctorTimesReachesTheDoctorTimeProcedure()
         {
             Site.Request(7);
             var response = Site.Post("WebAPI/ApiEntity/SetDoctorTimes", "{\"doctorId\":3,\"timeType\":\"Address\",\"idForTime\":4,\"doctorTimesStr\":\"1,08:00,12:00\"}");
@@ -48,7 +48,7 @@ namespace Garratix.Tests
         }
 
         [Fact]
-        public void J06_PharmacyRecords_CreateDarokhaneAddressReachesTheAddressProcedure()
+        public void PharmacyRecords_CreateDarokhaneAddressReachesTheAddressProcedure()
         {
             Site.Request(7);
             var response = Site.Post("WebAPI/ApiEntity/CreateDarokhaneAddress", "{\"DarokhaneID\":3,\"LocationID\":12,\"Address\":\"Vali-Asr 10\",\"PostCode\":\"1234567890\"}");
@@ -56,7 +56,7 @@ namespace Garratix.Tests
         }
 
         [Fact]
-        public void J07_HospitalRecords_CreateHospitalAddressReachesTheAddressProcedure()
+        public void HospitalRecords_CreateHospitalAddressReachesTheAddressProcedure()
         {
             Site.Request(7);
             var response = Site.Post("WebAPI/ApiEntity/CreateHospitalAddress", "{\"HospitalID\":5,\"LocationID\":12,\"Address\":\"Enghelab 3\"}");
@@ -64,7 +64,7 @@ namespace Garratix.Tests
         }
 
         [Fact]
-        public void J08_Favourites_FavoriteDoctorInsDelReachesTheFavouriteProcedure()
+        public void Favourites_FavoriteDoctorInsDelReachesTheFavouriteProcedure()
         {
             Site.Request(7);
             var response = Site.Post("WebAPI/ApiEntity/FavoriteDoctorInsDel", "{\"doctorId\":3,\"userIds\":\"7,8,\"}");
@@ -72,7 +72,7 @@ namespace Garratix.Tests
         }
 
         [Fact]
-        public void J09_RecordAVisit_EditDoctorVisitReachesTheVisitUpdateProcedure()
+        public void RecordAVisit_EditDoctorVisitReachesTheVisitUpdateProcedure()
         {
             Site.Request(7);
             var response = Site.Post("WebAPI/ApiVisit/EditDoctorVisit", "{\"clockSetId\":1,\"visitTime\":\"10:30\",\"visitDesc\":\"samples left\",\"doctorVisitId\":9}");
@@ -80,7 +80,7 @@ namespace Garratix.Tests
         }
 
         [Fact]
-        public void J10_ActionPlans_CreateActionPlanRangeReachesTheRangeProcedure()
+        public void ActionPlans_CreateActionPlanRangeReachesTheRangeProcedure()
         {
             Site.Request(7);
             var response = Site.Post("WebAPI/ApiActionPlan/CreateActionPlanRange", "{\"Name\":\"weekly\",\"Type\":1,\"Range\":7,\"IsActive\":true,\"dayNums\":\"1,2,3\",\"Limit\":20}");
@@ -88,7 +88,7 @@ namespace Garratix.Tests
         }
 
         [Fact]
-        public void J10_ActionPlans_OfflinePharmacyPlanCarriesItsActionPlansToTheApp()
+        public void ActionPlans_OfflinePharmacyPlanCarriesItsActionPlansToTheApp()
         {
             Site.Start();
             var plan = new BusinessLogic.Darokhanes.PharmacyWeeklyPlanOffline { ActionPlans = new List<BusinessLogic.Doctors.ActionPlan> { new BusinessLogic.Doctors.ActionPlan { ActionPlanID = 5, StartDateID = 14030105 } } };
@@ -97,7 +97,7 @@ namespace Garratix.Tests
         }
 
         [Fact]
-        public void J11_VisitInvoices_SendingByIdFirstReadsTheInvoicesToSend()
+        public void VisitInvoices_SendingByIdFirstReadsTheInvoicesToSend()
         {
             Site.Request(7);
             var response = Site.Post("WebAPI/ApiBase/SendVisitInvoiceDetailsByID", "{\"ChannelType_DfnID\":1630301,\"PakhshID\":2,\"EntityID\":1,\"ExternalSalesChannelID\":1,\"CompanyID\":null,\"BrandID\":null,\"ProductID\":null,\"DarokhaneVisitInvoiceID\":\"5,6\"}");
@@ -105,7 +105,7 @@ namespace Garratix.Tests
         }
 
         [Fact]
-        public void J11_VisitInvoices_SendPostsTheInvoiceToTheSalesChannelAtItsSetting()
+        public void VisitInvoices_SendPostsTheInvoiceToTheSalesChannelAtItsSetting()
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();

@@ -8,12 +8,12 @@ using Xunit;
 
 namespace Garratix.Tests
 {
-    // J23-J31 and J33: visit questions, messages, GPS, map reports, dashboards, pickers, users, devices, dates and the
+    // Visit questions, messages, GPS, map reports, dashboards, pickers, users, devices, dates and the
     // partner export API, each through its route (or MVC action) down to the database call that SqlClient cannot open here.
     public class JobsPeopleAndReportsTests
     {
         [Fact]
-        public void J23_VisitQuestions_ProductCriteriaMatchingOpensTheQGServiceConnection()
+        public void VisitQuestions_ProductCriteriaMatchingOpensTheQGServiceConnection()
         {
             Site.Request(7);
             var json = JObject.Parse(Site.Post("WebAPI/ApiQuestion/GetVisibleProductCriteriaDfnIds", "{\"ParentDfnID\":1,\"TourID\":3,\"ProductID\":4}").Body());
@@ -24,7 +24,7 @@ namespace Garratix.Tests
         }
 
         [Fact]
-        public void J24_Messages_SentMessageSearchReachesTheMessageService()
+        public void Messages_SentMessageSearchReachesTheMessageService()
         {
             Site.Request(7);
             var r = Site.Post("WebAPI/ApiMessage/MessageSearch", "{\"msg\":\"salam\",\"date\":\"1403/01/05\",\"startIndex\":0}");
@@ -32,7 +32,7 @@ namespace Garratix.Tests
         }
 
         [Fact]
-        public void J25_Gps_MapNodesOfADeviceReachTheGpsPointsQuery()
+        public void Gps_MapNodesOfADeviceReachTheGpsPointsQuery()
         {
             Site.Request(7);
             var r = Site.Post("WebAPI/ApiBase/LoadGMapNodes", "{\"deviceId\":3,\"dateId\":14030101,\"clocksetId\":1,\"pointTypeId\":1}");
@@ -40,7 +40,7 @@ namespace Garratix.Tests
         }
 
         [Fact]
-        public void J25_Gps_DoctorVisitPointsWithProductListsEndingInACommaReachTheVisitPointsProcedure()
+        public void Gps_DoctorVisitPointsWithProductListsEndingInACommaReachTheVisitPointsProcedure()
         {
             Site.Request(7);
             var args = new JObject { ["productIds"] = "p3,g4,", ["pubProductIds"] = "p1,t2," };
@@ -55,7 +55,7 @@ namespace Garratix.Tests
         }
 
         [Fact]
-        public void J26_MapReports_UserInFieldDataReachesTheMapReportsProcedure()
+        public void MapReports_UserInFieldDataReachesTheMapReportsProcedure()
         {
             Site.Request(7);
             var r = Site.Post("WebAPI/ApiMapReports/GetUserInFieldData", "{\"DeviceID\":3,\"DateID\":14030101,\"MinimumInterval\":5,\"ActionPlanClockSetID\":1}");
@@ -63,7 +63,7 @@ namespace Garratix.Tests
         }
 
         [Fact]
-        public void J27_Dashboards_DoctorGradePieReachesItsProcedure()
+        public void Dashboards_DoctorGradePieReachesItsProcedure()
         {
             Site.Request(7);
             var r = Site.Post("WebAPI/ApiUser/GetDashboardDoctorGradePie", "{\"userIds\":\"7,8\"}");
@@ -71,7 +71,7 @@ namespace Garratix.Tests
         }
 
         [Fact]
-        public void J28_Pickers_DoctorLookUpReadsTheFormAnswerThroughTheQGService()
+        public void Pickers_DoctorLookUpReadsTheFormAnswerThroughTheQGService()
         {
             Site.Start();
             Site.Request(7);
@@ -81,7 +81,7 @@ namespace Garratix.Tests
         }
 
         [Fact]
-        public void J29_Users_UserSearchReachesItsProcedure()
+        public void Users_UserSearchReachesItsProcedure()
         {
             Site.Request(7);
             var r = Site.Post("WebAPI/ApiUser/UserSearch", "{\"displayName\":\"a\",\"departmentIds\":\"3,\",\"userTypeId\":0,\"isAppUser\":1,\"isActive\":1,\"isActionPlan\":0,\"startIndex\":0,\"hasActionPlanRange\":0,\"ActionPlanRangeIDs\":\"\"}");
@@ -89,7 +89,7 @@ namespace Garratix.Tests
         }
 
         [Fact]
-        public void J30_Devices_DeviceSearchReachesItsProcedure()
+        public void Devices_DeviceSearchReachesItsProcedure()
         {
             Site.Request(7);
             var r = Site.Post("WebAPI/ApiBase/SearchDevice", "{\"Name\":\"tab\",\"SerialNumber\":\"\",\"PhoneNumber\":\"\",\"Description\":\"\",\"IsActive\":1,\"HasUser\":-1,\"NemaiandeIDs\":\"\",\"StartIndex\":0,\"RecordNum\":10}");
@@ -97,7 +97,7 @@ namespace Garratix.Tests
         }
 
         [Fact]
-        public void J30_Devices_CheckGarratixVersionPassesTheShippedVersionAndDatesAnOtherOne()
+        public void Devices_CheckGarratixVersionPassesTheShippedVersionAndDatesAnOtherOne()
         {
             Site.Request(7);
             var shipped = System.IO.File.ReadAllLines(System.IO.Path.Combine(Site.Root, "GARRATIX_Version", "VersionNumber.txt"))[0];
@@ -109,7 +109,7 @@ namespace Garratix.Tests
         }
 
         [Fact]
-        public void J31_Dates_DiffBetweenTwoShamsiDatesAsksTheSqlFunction()
+        public void Dates_DiffBetweenTwoShamsiDatesAsksTheSqlFunction()
         {
             Site.Request(7);
             var r = Site.Post("WebAPI/ApiBase/GetDiffBetween2Dates", "{\"date1\":\"1403/01/01\",\"date2\":\"1403/02/01\"}");
@@ -117,7 +117,7 @@ namespace Garratix.Tests
         }
 
         [Fact]
-        public void J33_PartnerExport_RefusesPlainHttpAndLooksTheKeyUpInSqlServer()
+        public void PartnerExport_RefusesPlainHttpAndLooksTheKeyUpInSqlServer()
         {
             Site.Request();
             var plain = Site.Client.GetAsync("WebAPI/WebService/Tours").Result;

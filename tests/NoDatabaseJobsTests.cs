@@ -12,7 +12,7 @@ using Xunit;
 
 namespace Garratix.Tests
 {
-    // The jobs that need nothing outside the site: the captcha of the login page (J02), GC and cache figures (J34)
+    // The jobs that need nothing outside the site: the captcha of the login page, GC and cache figures
     // and the hand-written JWT of the V2 login.
     public class NoDatabaseJobsTests
     {

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Garratix.Tests
 {
-    // J32 (static drop-down lists), J34 (ping) and the SessionTimeout filter that guards the Api* controllers.
+    // The static drop-down lists, the ping and the SessionTimeout filter that guards the Api* controllers.
     public class WebApiListTests
     {
         [Fact]

@@ -18,7 +18,7 @@ using Xunit;
 
 namespace Garratix.Tests
 {
-    // Issue 6: who gets through to the MVC pages (MyAuthorize) and to the V2 actions (JWTAuthentication).
+    // who gets through to the MVC pages (MyAuthorize) and to the V2 actions (JWTAuthentication).
     public class WebRulesTests
     {
         // IUserService whose UserHasWebServiceUrlPermission grants only the given user the given page.

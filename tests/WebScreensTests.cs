@@ -15,7 +15,7 @@ using Xunit;
 
 namespace Garratix.Tests
 {
-    // Issue 9: the MVC screens find their views and the .asmx services answer through the class their markup names.
+    // the MVC screens find their views and the .asmx services answer through the class their markup names.
     public class WebScreensTests
     {
         [Fact]
