@@ -53,26 +53,26 @@ SELECT CAST(SCOPE_IDENTITY() AS INT);", connection, tran))
                     sqlCon.Open();
                     using (SqlTransaction tran = sqlCon.BeginTransaction())
                     {
-                    using (SqlCommand cmd = new SqlCommand("Delete From Tbl_Kardex_Hamkaran", sqlCon, tran))
-                    {
-                        cmd.ExecuteNonQuery();
-                    }
-                    using (SqlBulkCopy bulkcopy = new SqlBulkCopy(sqlCon, SqlBulkCopyOptions.Default, tran))
-                    {
-                        try
+                        using (SqlCommand cmd = new SqlCommand("Delete From Tbl_Kardex_Hamkaran", sqlCon, tran))
                         {
-                            bulkcopy.DestinationTableName = "Tbl_Kardex_Hamkaran";
-                            bulkcopy.WriteToServer(table);
+                            cmd.ExecuteNonQuery();
                         }
-                        catch (Exception ex)
+                        using (SqlBulkCopy bulkcopy = new SqlBulkCopy(sqlCon, SqlBulkCopyOptions.Default, tran))
                         {
-                            ForoshImport_Errors error = new ForoshImport_Errors();
-                            error.ErrorMessage = ex.Message;
-                            Errors.Add(error);
-                            return Errors;
+                            try
+                            {
+                                bulkcopy.DestinationTableName = "Tbl_Kardex_Hamkaran";
+                                bulkcopy.WriteToServer(table);
+                            }
+                            catch (Exception ex)
+                            {
+                                ForoshImport_Errors error = new ForoshImport_Errors();
+                                error.ErrorMessage = ex.Message;
+                                Errors.Add(error);
+                                return Errors;
+                            }
                         }
-                    }
-                    tran.Commit();
+                        tran.Commit();
                     }
                 }
             }
