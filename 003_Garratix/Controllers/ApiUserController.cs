@@ -284,8 +284,9 @@ namespace Garratix.Controllers
         [HttpPost]
         public JsonResponse<Garratix.API.DTO.Profile.JsonUserUserpermission> UploadSaveUserImage_tab(byte[] imageByte, string deviceToken)
         {
-            Directory.CreateDirectory(System.Web.Hosting.HostingEnvironment.MapPath("~/Images/Personel/"));
-            var FilePath = Path.Combine(System.Web.Hosting.HostingEnvironment.MapPath("~/Images/Personel/"), GarratixContext.Current.GetUser(deviceToken).UserID.ToString() + ".jpg");
+            var imageFolder = System.Web.Hosting.HostingEnvironment.MapPath("~/Images/Personel/");
+            Directory.CreateDirectory(imageFolder);
+            var FilePath = Path.Combine(imageFolder, GarratixContext.Current.GetUser(deviceToken).UserID.ToString() + ".jpg");
             File.WriteAllBytes(FilePath, imageByte);
 
             var response = new JsonResponse<Garratix.API.DTO.Profile.JsonUserUserpermission>();
