@@ -1,11 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Reflection;
 using System.Runtime.Remoting.Messaging;
 using System.Runtime.Remoting.Proxies;
+using System.Text;
 using System.Web;
 using System.Web.Mvc;
 using System.Web.Routing;
@@ -13,12 +15,13 @@ using Garratix.BusinessLogic.Infrastructure;
 using Garratix.BusinessLogic.Profile;
 using Garratix.Controllers;
 using Garratix.Controllers.V2;
-using Garratix.Pages;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace Garratix.Tests
 {
-    // who gets through to the MVC pages (MyAuthorize) and to the V2 actions (JWTAuthentication).
+    // who gets through to the MVC pages (MyAuthorize), to the Web API actions that check a right, and to the V2 actions
+    // (JWTAuthentication).
     public class WebRulesTests
     {
         // IUserService whose UserHasWebServiceUrlPermission grants only the given user the given page.
@@ -37,19 +40,20 @@ namespace Garratix.Tests
             }
         }
 
-        // MyAuthorize on Management/BonusProductAdd for a request routed the way UrlRoutingModule routes it.
-        private static ActionResult Authorize(int? userId)
+        // The authorization filters of a Management page for a request routed the way UrlRoutingModule routes it.
+        private static ActionResult Authorize(int? userId, string page = "BonusProductAdd")
         {
             Site.Request(userId);
             var http = new HttpContextWrapper(HttpContext.Current);
             var route = new RouteData();
             route.Values["controller"] = "Management";
-            route.Values["action"] = "BonusProductAdd";
+            route.Values["action"] = page;
             http.Request.RequestContext = new RequestContext(http, route);
-            var action = new ReflectedActionDescriptor(typeof(ManagementController).GetMethod("BonusProductAdd"), "BonusProductAdd",
+            var action = new ReflectedActionDescriptor(typeof(ManagementController).GetMethod(page), page,
                 new ReflectedControllerDescriptor(typeof(ManagementController)));
             var filter = new AuthorizationContext(new ControllerContext(http, route, new ManagementController()), action);
-            new MyAuthorizeAttribute().OnAuthorization(filter);
+            foreach (var attribute in action.GetFilterAttributes(true).OfType<IAuthorizationFilter>())
+                attribute.OnAuthorization(filter);
             return filter.Result;
         }
 
@@ -62,6 +66,54 @@ namespace Garratix.Tests
                 Assert.Null(Authorize(5));
                 Assert.IsType<HttpUnauthorizedResult>(Authorize(6));
                 Assert.IsType<HttpUnauthorizedResult>(Authorize(null));
+                Assert.IsType<HttpUnauthorizedResult>(Authorize(null, "JsonUploads"));
+            }
+            finally
+            {
+                Site.Start();
+            }
+        }
+
+        // The site's own services, with a UserService that grants only the given Web API urls and finds every user asked for.
+        private sealed class Granting : UserService, IUserService, IDependencyResolverFactory
+        {
+            private readonly string[] _urls;
+
+            public Granting(params string[] urls) { _urls = urls; }
+
+            public Garratix.BusinessLogic.Infrastructure.IDependencyResolver CreateInstance()
+            {
+                var resolver = new UnityDependencyResolver();
+                resolver.Register<IUserService>(this);
+                return resolver;
+            }
+
+            public new bool UserHasWebServiceUrlPermission(int userId, string webServiceUrl) { return _urls.Contains(webServiceUrl); }
+
+            public new User GetUserByIdIncludingInactives(int userId) { return new User { UserID = userId }; }
+        }
+
+        [Fact]
+        public void WebApiActionsRefuseAUserWithoutTheRightTheyCheckBeforeTheyReadOrWrite()
+        {
+            Site.Request(7);
+            var client = Site.Client;
+            IoC.InitializeWith(new Granting("/WebAPI/ApiUser/ChangePassword"));
+            try
+            {
+                foreach (var call in new[] {
+                    new[] { "WebAPI/ApiForm/GetFormDisplay", "{\"entityId\":1,\"entityObjectId\":5,\"formId\":2,\"answeringCode\":\"a\"}" },
+                    // the right to change one's own password is not the right to change another user's
+                    new[] { "WebAPI/ApiUser/ChangePasswordByUserId", "{\"userId\":8,\"newPassword\":\"Aa@12345\",\"repeatNewPassword\":\"Aa@12345\"}" },
+                    new[] { "WebAPI/ApiBase/UpdateVahed", "{\"Name\":\"kg\",\"ZaribTabdil\":1,\"IsBase\":true,\"NoeVahedDfnID\":2,\"VahedID\":3}" },
+                    new[] { "WebAPI/ApiBase/DeleteVahed", "{\"VahedID\":3}" } })
+                {
+                    var request = new HttpRequestMessage(HttpMethod.Post, call[0]) { Content = new StringContent(call[1], Encoding.UTF8, "application/json") };
+                    request.Headers.Add("HttpRequestType", "App");
+                    var answer = JObject.Parse(client.SendAsync(request).Result.Body());
+                    Assert.False((bool)answer["HasPermission"], call[0]);
+                    Assert.True((bool)answer["Success"], call[0]);
+                }
             }
             finally
             {

@@ -342,6 +342,15 @@ namespace Garratix.Controllers
             int VahedID = args["VahedID"].ToObject<int>();
             var response = new JsonResponse<int>();
 
+            if (!IoC.Resolve<IUserService>().UserHasWebServiceUrlPermission(
+                GarratixContext.Current.User.UserID,
+                "/WebAPI/ApiBase/EditAnbar"))
+            {
+                response.Success = true;
+                response.HasPermission = false;
+                return response;
+            }
+
             IoC.Resolve<ICmnService>().UpdateVahed(VahedID, Name, ZaribTabdil, IsBase, NoeVahedDfnID);
 
             response.Success = true;
@@ -398,6 +407,16 @@ namespace Garratix.Controllers
         {
             int VahedID = args["VahedID"].ToObject<int>();
             var response = new JsonResponse();
+
+            if (!IoC.Resolve<IUserService>().UserHasWebServiceUrlPermission(
+                GarratixContext.Current.User.UserID,
+                "/WebAPI/ApiBase/DeleteAnbar"))
+            {
+                response.Success = true;
+                response.HasPermission = false;
+                return response;
+            }
+
             try
             {
                 IoC.Resolve<ICmnService>().DeleteVahed(VahedID);

@@ -394,6 +394,7 @@ namespace Garratix.Controllers
             {
                 result.Success = true;
                 result.HasPermission = false;
+                return result;
             }
             else
             {

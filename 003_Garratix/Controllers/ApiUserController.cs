@@ -803,7 +803,7 @@ namespace Garratix.Controllers
             CheckLogin check = new CheckLogin();
             var response = new JsonResponse();
             var user = IoC.Resolve<IUserService>().GetUserByIdIncludingInactives(userId);     
-            if (!IoC.Resolve<Garratix.BusinessLogic.Profile.IUserService>().UserHasWebServiceUrlPermission(GarratixContext.Current.User.UserID, @"/WebAPI/ApiUser/ChangePassword"))
+            if (!IoC.Resolve<Garratix.BusinessLogic.Profile.IUserService>().UserHasWebServiceUrlPermission(GarratixContext.Current.User.UserID, @"/WebAPI/ApiUser/EditUser"))
             {
                 response.HasPermission = false;
                 response.Success = true;

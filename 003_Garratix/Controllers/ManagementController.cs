@@ -254,6 +254,7 @@ namespace Garratix.Controllers
             return View();
         }
 
+        [Pages.MyAuthorize]
         public virtual ActionResult JsonUploads()
         {
             DirectoryInfo directoryInfo = new DirectoryInfo(Server.MapPath("~/GARRATIX_Version/JsonUploads"));
