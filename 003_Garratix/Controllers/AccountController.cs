@@ -102,6 +102,7 @@ namespace Garratix.Controllers
             String get_UserName = Request["username"].ToString(); 
             String get_NewPassword = Request["newPassword-login"].ToString();
             String get_RepeatPassword = Request["repeatNewPassword-login"].ToString();
+            String get_Password = Convert.ToString(Request["password"]);
             int value = Convert.ToInt32(Request["countershow"]);
             User getOneUser = null;
 
@@ -153,6 +154,17 @@ namespace Garratix.Controllers
 
                     JsonLoginModel jlm4 = new JsonLoginModel();
                     jlm4.Counter = -10;
+
+                    return View("Login", jlm4);
+                }
+                //رمز عبور فعلی کاربر درست باشد
+                if (!ch.passwordMatches(getOneUser, get_Password))
+                {
+                    HttpContext.Session.Add("isExit", 0);
+                    HttpContext.Session.Add("Counter", -1);
+
+                    JsonLoginModel jlm4 = new JsonLoginModel();
+                    jlm4.Counter = -1;
 
                     return View("Login", jlm4);
                 }
@@ -222,6 +234,17 @@ namespace Garratix.Controllers
 
                         JsonLoginModel jlm4 = new JsonLoginModel();
                         jlm4.Counter = -10;
+
+                        return View("Login", jlm4);
+                    }
+                    //رمز عبور فعلی کاربر درست باشد
+                    if (!ch.passwordMatches(getOneUser, get_Password))
+                    {
+                        HttpContext.Session.Add("isExit", 0);
+                        HttpContext.Session.Add("Counter", -1);
+
+                        JsonLoginModel jlm4 = new JsonLoginModel();
+                        jlm4.Counter = -1;
 
                         return View("Login", jlm4);
                     }
