@@ -35,6 +35,18 @@ namespace Garratix.Tests
         }
 
         [Fact]
+        public void PricesReadOnlyTheColumnsOfTheirTableAndReachTheirProductThroughItsID()
+        {
+            using (var context = Context())
+            {
+                Assert.DoesNotContain("NpProduct_ProductPriceID", ((ObjectQuery)context.ProductPrices.Where(p => p.ProductID == 5)).ToTraceString());
+                Assert.DoesNotContain("[ProductPriceID]", ((ObjectQuery)context.PubProductPrices.Where(p => p.PubProductID == 5)).ToTraceString());
+                var withProduct = ((ObjectQuery)context.ProductPrices.Include("NpProduct")).ToTraceString();
+                Assert.Contains("ON [Extent1].[ProductID] = [Extent2].[ProductID]", withProduct);
+            }
+        }
+
+        [Fact]
         public void FunctionImportsOfEachKindFailOnlyAtTheConnection()
         {
             using (var context = Context())

@@ -18,7 +18,7 @@ namespace Garratix.BusinessLogic.Doctors
         public Nullable<int> EditDateID { get; set; }
         public Nullable<int> EditUserID { get; set; }
         #endregion [Info Class]
-        public virtual ProductPrice NpProduct { get; set; }
+        public virtual Product NpProduct { get; set; }
         public virtual ProductPriceType NpProductPriceType { get; set; }
     }
     #endregion [1]

@@ -17,7 +17,7 @@ namespace Garratix.BusinessLogic.Doctors
         public Nullable<int> EditDateID { get; set; }
         public Nullable<int> EditUserID { get; set; }
         #endregion [Info Class]
-        public virtual ProductPrice NpPubProduct { get; set; }
+        public virtual PubProduct NpPubProduct { get; set; }
     }
     #endregion [1 - doctor]
 }
