@@ -61,6 +61,8 @@ namespace Garratix.Tests
             Site.Request(7);
             var response = Site.Post("WebAPI/ApiEntity/CreateHospitalAddress", "{\"HospitalID\":5,\"LocationID\":12,\"Address\":\"Enghelab 3\"}");
             Site.AssertReachesSqlServer(response, "GarratixObjectContext.SP_MW_HospitalAddress_Ins");
+            // the check for a hospital of the same name looks the name up
+            Site.AssertReachesSqlServer(Site.Post("WebAPI/ApiEntity/CheckHospital", "{\"Name\":\"Milad\"}"), "HospitalService.GetAllHospitalsByName");
         }
 
         [Fact]

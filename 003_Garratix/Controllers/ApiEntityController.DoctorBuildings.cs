@@ -400,10 +400,10 @@ namespace Garratix.Controllers
 
             jsonResponse.Success = true;
             var numOfHospital = 0;
+            List<Hospital> data = IoC.Resolve<IHospitalService>().GetAllHospitalsByName(jsonHospital.Name).Take(10).ToList();
+            numOfHospital = data.Count;
             if (numOfHospital > 0)
             {
-                List<Hospital> data = IoC.Resolve<IHospitalService>().GetAllHospitalsByName(jsonHospital.Name).Take(10).ToList();
-                numOfHospital = data.Count;
                 var Jsondata = new JsonHospital[data.Count];
                 for (int i = 0; i < data.Count; i++)
                 {
