@@ -472,7 +472,7 @@ namespace Garratix.BusinessLogic.Doctors
             {
                 context.SP_MW_DoctorAddress_InsUpDel(doctoraddressStr, DoctorId, UserId, doctorAddresResult);
             }
-            return 0;
+            return int.Parse(doctorAddresResult.Value.ToString());
         }
     }
 }
