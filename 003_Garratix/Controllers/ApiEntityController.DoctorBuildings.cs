@@ -399,9 +399,8 @@ namespace Garratix.Controllers
             var jsonResponse = new JsonResponse<JsonHospital[]>();
 
             jsonResponse.Success = true;
-            var numOfHospital = 0;
             List<Hospital> data = IoC.Resolve<IHospitalService>().GetAllHospitalsByName(jsonHospital.Name).Take(10).ToList();
-            numOfHospital = data.Count;
+            var numOfHospital = data.Count;
             if (numOfHospital > 0)
             {
                 var Jsondata = new JsonHospital[data.Count];
