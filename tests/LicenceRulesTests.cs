@@ -3,7 +3,6 @@ using System.IO;
 using System.Net;
 using System.Net.Http;
 using System.Security.Principal;
-using System.Text;
 using System.Web;
 using System.Web.Hosting;
 using Garratix.BusinessLogic.Configuration;
@@ -139,11 +138,7 @@ namespace Garratix.Tests
         // counts no user or device seat taken; everything else is the real UserService.
         private static HttpResponseMessage PostWithSeatsFree(string path, string json)
         {
-            var client = Site.Client;
-            IoC.InitializeWith(new SeatsFreeResolverFactory());
-            var request = new HttpRequestMessage(HttpMethod.Post, path) { Content = new StringContent(json, Encoding.UTF8, "application/json") };
-            request.Headers.Add("HttpRequestType", "App");
-            return client.SendAsync(request).Result;
+            return Site.Post(path, json, services: new SeatsFreeResolverFactory());
         }
 
         private sealed class SeatsFreeResolverFactory : IDependencyResolverFactory

@@ -103,12 +103,16 @@ namespace Garratix.Tests
             }
         }
 
-        public static HttpResponseMessage Post(string path, string json = "{}", bool fromApp = true)
+        // services, when given, stand in for the site's own container for this request (the client's start resets it).
+        public static HttpResponseMessage Post(string path, string json = "{}", bool fromApp = true, IDependencyResolverFactory services = null)
         {
             var request = new HttpRequestMessage(HttpMethod.Post, path) { Content = new StringContent(json, Encoding.UTF8, "application/json") };
             if (fromApp)
                 request.Headers.Add("HttpRequestType", "App");
-            return Client.SendAsync(request).Result;
+            var client = Client;
+            if (services != null)
+                IoC.InitializeWith(services);
+            return client.SendAsync(request).Result;
         }
 
         public static string Body(this HttpResponseMessage response)

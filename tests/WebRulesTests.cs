@@ -7,7 +7,6 @@ using System.Net.Http.Headers;
 using System.Reflection;
 using System.Runtime.Remoting.Messaging;
 using System.Runtime.Remoting.Proxies;
-using System.Text;
 using System.Web;
 using System.Web.Mvc;
 using System.Web.Routing;
@@ -97,8 +96,7 @@ namespace Garratix.Tests
         public void WebApiActionsRefuseAUserWithoutTheRightTheyCheckBeforeTheyReadOrWrite()
         {
             Site.Request(7);
-            var client = Site.Client;
-            IoC.InitializeWith(new Granting("/WebAPI/ApiUser/ChangePassword"));
+            var granting = new Granting("/WebAPI/ApiUser/ChangePassword");
             try
             {
                 foreach (var call in new[] {
@@ -108,9 +106,7 @@ namespace Garratix.Tests
                     new[] { "WebAPI/ApiBase/UpdateVahed", "{\"Name\":\"kg\",\"ZaribTabdil\":1,\"IsBase\":true,\"NoeVahedDfnID\":2,\"VahedID\":3}" },
                     new[] { "WebAPI/ApiBase/DeleteVahed", "{\"VahedID\":3}" } })
                 {
-                    var request = new HttpRequestMessage(HttpMethod.Post, call[0]) { Content = new StringContent(call[1], Encoding.UTF8, "application/json") };
-                    request.Headers.Add("HttpRequestType", "App");
-                    var answer = JObject.Parse(client.SendAsync(request).Result.Body());
+                    var answer = JObject.Parse(Site.Post(call[0], call[1], services: granting).Body());
                     Assert.False((bool)answer["HasPermission"], call[0]);
                     Assert.True((bool)answer["Success"], call[0]);
                 }
